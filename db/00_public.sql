@@ -1,0 +1,1 @@
+-- Schema public: the tables and functions that the Galnelin screens share.
