@@ -1,5 +1,8 @@
 using System;
 
+// Tests share one database and drive windows on one display: they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 // The test database: the one that db/setup.sh makes (GALNELIN_DB names another, made the same way).
 static class Db
 {
