@@ -19,8 +19,6 @@ namespace Devart.Data.PostgreSql
 
         public PgSqlCommand() { }
 
-        public PgSqlCommand(string commandText) : this(commandText, null) { }
-
         public PgSqlCommand(string commandText, PgSqlConnection connection)
         {
             CommandText = commandText;

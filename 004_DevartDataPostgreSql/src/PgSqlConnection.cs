@@ -104,7 +104,6 @@ namespace Devart.Data.PostgreSql
                 throw PgSqlException.Wrap(e);
             }
             inner = conn;
-            OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
         public override void Close()
@@ -115,7 +114,6 @@ namespace Devart.Data.PostgreSql
             transaction = null;
             serverVersion = null;
             conn.Dispose();
-            OnStateChange(new StateChangeEventArgs(ConnectionState.Open, ConnectionState.Closed));
         }
 
         public new PgSqlTransaction BeginTransaction() => BeginTransaction(IsolationLevel.Unspecified);

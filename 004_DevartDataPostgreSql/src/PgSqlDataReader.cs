@@ -53,8 +53,9 @@ namespace Devart.Data.PostgreSql
                     result.Rows.Add(row);
                 }
                 // Statements that return no rows (an INSERT before a SELECT) give no result to read.
-                if (reader.FieldCount > 0 || results.Count == 0) results.Add(result);
+                if (reader.FieldCount > 0) results.Add(result);
             } while (reader.NextResult());
+            if (results.Count == 0) results.Add(new Result { Names = new string[0], Types = new Type[0], TypeNames = new string[0] });
             recordsAffected = reader.RecordsAffected;
         }
 
@@ -131,8 +132,6 @@ namespace Devart.Data.PostgreSql
         }
 
         public override bool IsDBNull(int ordinal) => Row[ordinal] is DBNull;
-
-        public bool IsDBNull(string name) => IsDBNull(GetOrdinal(name));
 
         private object NotNull(int ordinal)
         {
@@ -212,39 +211,11 @@ namespace Devart.Data.PostgreSql
 
         public string GetString(string name) => GetString(GetOrdinal(name));
 
-        public bool GetBoolean(string name) => GetBoolean(GetOrdinal(name));
-
-        public short GetInt16(string name) => GetInt16(GetOrdinal(name));
-
         public int GetInt32(string name) => GetInt32(GetOrdinal(name));
-
-        public long GetInt64(string name) => GetInt64(GetOrdinal(name));
-
-        public double GetDouble(string name) => GetDouble(GetOrdinal(name));
 
         public decimal GetDecimal(string name) => GetDecimal(GetOrdinal(name));
 
         public DateTime GetDateTime(string name) => GetDateTime(GetOrdinal(name));
-
-        public TimeSpan GetTimeSpan(string name) => GetTimeSpan(GetOrdinal(name));
-
-        public object GetValue(string name) => GetValue(GetOrdinal(name));
-
-        /// <summary>The columns, as a data adapter reads them when it fills a table with keys or schema.</summary>
-        public override DataTable GetSchemaTable()
-        {
-            var table = new DataTable("SchemaTable");
-            table.Columns.Add(SchemaTableColumn.ColumnName, typeof(string));
-            table.Columns.Add(SchemaTableColumn.ColumnOrdinal, typeof(int));
-            table.Columns.Add(SchemaTableColumn.ColumnSize, typeof(int));
-            table.Columns.Add(SchemaTableColumn.DataType, typeof(Type));
-            table.Columns.Add(SchemaTableColumn.AllowDBNull, typeof(bool));
-            table.Columns.Add(SchemaTableColumn.IsKey, typeof(bool));
-            table.Columns.Add("DataTypeName", typeof(string));
-            for (int i = 0; i < FieldCount; i++)
-                table.Rows.Add(GetName(i), i, -1, GetFieldType(i), true, false, GetDataTypeName(i));
-            return table;
-        }
 
         public override IEnumerator GetEnumerator() => new DbEnumerator(this);
     }
