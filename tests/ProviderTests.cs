@@ -86,9 +86,12 @@ public class ProviderTests
         {
             using (var conn = Open())
             {
-                new PgSqlCommand("CREATE TEMP TABLE t_conv (n int, m numeric(10,2), d date, ts timestamp, i1 interval, i2 interval, e int, b varchar(10), x varchar(10), y date, z numeric, w timestamp)", conn).ExecuteNonQuery();
-                var cmd = new PgSqlCommand("INSERT INTO t_conv VALUES (:n, :m, :d, :ts, :i1, :i2, :e, :b, :x, :y, :z, :w)", conn);
+                new PgSqlCommand("CREATE TEMP TABLE t_conv (n int, m numeric(10,2), d date, ts timestamp, i1 interval, i2 interval, e int, b varchar(10), x varchar(10), y date, z numeric, w timestamp, l bigint, v boolean, c char(4))", conn).ExecuteNonQuery();
+                var cmd = new PgSqlCommand("INSERT INTO t_conv VALUES (:n, :m, :d, :ts, :i1, :i2, :e, :b, :x, :y, :z, :w, :l, :v, :c)", conn);
                 // Added in another order than the SQL names them, one with its prefix.
+                cmd.Parameters.Add("c", PgSqlType.Char).Value = 7;
+                cmd.Parameters.Add("v", PgSqlType.Boolean).Value = "true";
+                cmd.Parameters.Add("l", PgSqlType.BigInt).Value = 5;
                 cmd.Parameters.Add("w", default(PgSqlType)).Value = new DateTime(2024, 1, 2, 3, 4, 5);
                 cmd.Parameters.Add("z", default(PgSqlType)).Value = 2.5m;
                 cmd.Parameters.Add("y", PgSqlType.Date).Value = null;
@@ -103,7 +106,7 @@ public class ProviderTests
                 cmd.Parameters.Add(":n", PgSqlType.Int).Value = "42";
                 cmd.ExecuteNonQuery();
 
-                var r = new PgSqlCommand("SELECT n, m, d, ts, i1, i2, e, b, x IS NULL AND y IS NULL, z, w FROM t_conv", conn).ExecuteReader();
+                var r = new PgSqlCommand("SELECT n, m, d, ts, i1, i2, e, b, x IS NULL AND y IS NULL, z, w, l, v, c FROM t_conv", conn).ExecuteReader();
                 Assert.True(r.Read());
                 Assert.Equal(42, r.GetInt32(0));
                 Assert.Equal(1234.56m, r.GetDecimal(1));
@@ -117,6 +120,9 @@ public class ProviderTests
                 Assert.True(r.GetBoolean(8));
                 Assert.Equal(2.5m, r.GetDecimal(9));
                 Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5), r.GetDateTime(10));
+                Assert.Equal(5L, r.GetValue(11));
+                Assert.True(r.GetBoolean(12));
+                Assert.Equal("7   ", r.GetString(13));
             }
         }
         finally
