@@ -185,18 +185,23 @@ namespace GrapeCity.ActiveReports
                 }
                 section.OnFormat();
                 section.OnBeforePrint();
+                // A control that grows pushes down the controls that start below its bottom.
+                List<ARControl> visible = section.Controls.Where(c => c.Visible).ToList();
+                var grown = visible.Select(c => (control: c, extra: c.Measure(normal) - c.Height)).Where(g => g.extra > 0).ToList();
+                var shifts = visible.ToDictionary(c => c, c => grown.Where(g => g.control != c && c.Top >= g.control.Top + g.control.Height - 0.001f)
+                    .Select(g => g.extra).DefaultIfEmpty(0).Max());
                 float height = section.Height;
-                foreach (ARControl control in section.Controls.Where(c => c.Visible))
-                    height = Math.Max(height, control.Top + control.Measure(normal));
+                foreach (ARControl control in visible)
+                    height = Math.Max(height, control.Top + shifts[control] + control.Measure(normal));
                 bool onPage = section is PageHeader || section is PageFooter;
                 float bottom = pageHeight - report.PageSettings.Margins.Bottom - (pageFooter?.Height ?? 0);
-                if (!onPage && y + height > bottom && page.Items.Count > 0)
+                if (!onPage && visible.Count > 0 && y + height > bottom && page.Items.Count > 0)
                 {
                     EndPage();
                     StartPage(true);
                 }
-                foreach (ARControl control in section.Controls.Where(c => c.Visible))
-                    page.Items.Add(control.Layout(report.PageSettings.Margins.Left, y, normal));
+                foreach (ARControl control in visible)
+                    page.Items.Add(control.Layout(report.PageSettings.Margins.Left, y + shifts[control], normal));
                 y += height;
             }
 
