@@ -210,7 +210,17 @@ namespace GrapeCity.ActiveReports.Document
         internal Color Back { get; }
         internal StringFormat Layout { get; }
 
-        internal Style With(string css) => string.IsNullOrWhiteSpace(css) ? this : new Style(values, css);
+        readonly Dictionary<string, Style> derived = new Dictionary<string, Style>();
+
+        internal Style With(string css)
+        {
+            if (string.IsNullOrWhiteSpace(css)) return this;
+            lock (derived)
+            {
+                if (!derived.TryGetValue(css, out Style style)) derived[css] = style = new Style(values, css);
+                return style;
+            }
+        }
 
         string Get(string key) => values.TryGetValue(key, out string v) ? v.ToLowerInvariant() : "";
 
