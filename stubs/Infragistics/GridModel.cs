@@ -242,6 +242,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 structureDirty = false;
                 Unwatch();
+                WatchSources();
                 string name;
                 list = ResolveList(dataSource, dataMember, out name);
                 if (list == null)
@@ -355,6 +356,10 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                 }
             }
+        }
+
+        void WatchSources()
+        {
             for (object s = dataSource; s is BindingSource; s = ((BindingSource)s).DataSource)
             {
                 var bs = (BindingSource)s;

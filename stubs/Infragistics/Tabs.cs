@@ -136,7 +136,7 @@ namespace Infragistics.Win.UltraWinTabControl
         public SharedControlsCollection SharedControls { get; }
         public UltraTabControlStyle Style { get; set; }
         public UIElementButtonStyle TabButtonStyle { get; set; }
-        public DefaultableBoolean ShowButtonSeparators { get; set; }
+        public bool ShowButtonSeparators { get; set; }
         public UltraWinTabs.TabCloseButtonVisibility TabCloseButtonVisibility { get; set; }
         public UltraWinTabs.TabLayoutStyle TabLayoutStyle { get; set; }
         public ViewStyle ViewStyle { get; set; }
