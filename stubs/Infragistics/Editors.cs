@@ -149,6 +149,128 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
+    /// <summary>A combo of value list items (or of a bound list); Value is the chosen item's DataValue.</summary>
+    public class UltraComboEditor : ComboBox, ISupportInitialize
+    {
+        object value, dataSource;
+        string displayMember, valueMember;
+        int syncing;
+        Appearance appearance;
+
+        public UltraComboEditor()
+        {
+            Items = new ValueListItemsCollection();
+            Items.Changed += (s, e) => Reload();
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+        public new ValueListItemsCollection Items { get; }
+        public new Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public string NullText { get; set; }
+        public CharacterCasing CharacterCasing { get; set; }
+        public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
+        public new Infragistics.Win.DropDownStyle DropDownStyle
+        {
+            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? Infragistics.Win.DropDownStyle.DropDownList : Infragistics.Win.DropDownStyle.DropDown; }
+            set { base.DropDownStyle = value == Infragistics.Win.DropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+        }
+        public new object DataSource { get { return dataSource; } set { dataSource = value; LoadList(); } }
+        public new string DisplayMember { get { return displayMember; } set { displayMember = value; LoadList(); } }
+        public new string ValueMember { get { return valueMember; } set { valueMember = value; LoadList(); } }
+        public event EventHandler ValueChanged;
+
+        /// <summary>Fills the items from a bound list's DisplayMember and ValueMember.</summary>
+        void LoadList()
+        {
+            if (dataSource == null) return;
+            var list = ListBindingHelper.GetList(dataSource) as System.Collections.IList;
+            if (list == null) return;
+            var props = ListBindingHelper.GetListItemProperties(list);
+            var dp = string.IsNullOrEmpty(displayMember) ? null : props.Find(displayMember, true);
+            var vp = string.IsNullOrEmpty(valueMember) ? null : props.Find(valueMember, true);
+            var items = new List<ValueListItem>();
+            foreach (var o in list)
+                items.Add(new ValueListItem(vp != null ? vp.GetValue(o) : o, dp != null ? Convert.ToString(dp.GetValue(o)) : Convert.ToString(o)));
+            Items.Clear();
+            Items.AddRange(items.ToArray());
+        }
+
+        void Reload()
+        {
+            syncing++;
+            try
+            {
+                base.Items.Clear();
+                foreach (var i in Items) base.Items.Add(i);
+                Show();
+            }
+            finally { syncing--; }
+        }
+
+        void Show()
+        {
+            syncing++;
+            try
+            {
+                var item = Items.FindByValue(value);
+                SelectedIndex = item == null ? -1 : Items.IndexOf(item);
+                if (item == null && base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = Loose.IsNull(value) ? "" : value.ToString();
+            }
+            finally { syncing--; }
+        }
+
+        void SetValue(object v, bool show)
+        {
+            var old = value;
+            value = Loose.IsNull(v) ? null : v;
+            if (show) Show();
+            if (!Loose.AreEqual(old, value)) ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>The chosen item's value, or the typed text when it matches no item.</summary>
+        public object Value
+        {
+            get { return value; }
+            set { var item = Items.FindByValue(value); SetValue(item != null ? item.DataValue : value, true); }
+        }
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                var item = Items.FindByText(value ?? "");
+                if (item != null) { SetValue(item.DataValue, true); return; }
+                syncing++;
+                try { SelectedIndex = -1; base.Text = value ?? ""; } finally { syncing--; }
+                SetValue(string.IsNullOrEmpty(value) ? null : value, false);
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (syncing == 0 && SelectedIndex >= 0 && SelectedIndex < Items.Count) SetValue(Items[SelectedIndex].DataValue, false);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (syncing > 0 || base.DropDownStyle == ComboBoxStyle.DropDownList || !Focused) return;
+            var item = Items.FindByText(base.Text);
+            SetValue(item != null ? item.DataValue : (base.Text.Length == 0 ? null : base.Text), false);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (CharacterCasing == CharacterCasing.Upper) e.KeyChar = char.ToUpper(e.KeyChar);
+            else if (CharacterCasing == CharacterCasing.Lower) e.KeyChar = char.ToLower(e.KeyChar);
+            base.OnKeyPress(e);
+        }
+    }
+
     public class UltraColorPicker : TextBox
     {
         Color color;

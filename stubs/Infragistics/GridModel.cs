@@ -56,6 +56,7 @@ namespace Infragistics.Win.UltraWinGrid
         void FireInitializeLayout();
         void FireInitializeRow(UltraGridRow row, bool reinitialize);
         bool DeleteRows(UltraGridRow[] rows, bool displayPrompt);
+        void OnRowInserted(UltraGridRow row, UltraGridRow template);
         UltraGridRow ActiveRow { get; set; }
         UltraGridCell ActiveCell { get; set; }
         void SetRowSelected(UltraGridRow row, bool selected);
@@ -209,6 +210,42 @@ namespace Infragistics.Win.UltraWinGrid
         public ViewStyleBand ViewStyleBand { get; set; }
 
         internal IList List { get { EnsureStructure(); return list; } }
+
+        UltraGridRow template;
+        bool expectingAdd;
+
+        /// <summary>The template add row of the first band, when its AllowAddNew asks for one.</summary>
+        internal UltraGridRow Template
+        {
+            get
+            {
+                if (bands.Count == 0 || !(list is IBindingList) || !((IBindingList)list).AllowNew) return null;
+                var mode = bands[0].Override.AllowAddNew != AllowAddNew.Default ? bands[0].Override.AllowAddNew : Override.AllowAddNew;
+                if (mode == AllowAddNew.Default || mode == AllowAddNew.No || mode == AllowAddNew.Yes) return null;
+                if (template == null || template.Band != bands[0]) template = new UltraGridRow(bands[0], null, null) { IsTemplateAddRow = true };
+                return template;
+            }
+        }
+
+        /// <summary>Turns the template row into a new row of the list (the user typed into it), raising AfterRowInsert.</summary>
+        UltraGridRow AddFromTemplate(UltraGridRow t)
+        {
+            var bl = (IBindingList)list;
+            expectingAdd = true;
+            object item;
+            try { item = bl.AddNew(); } finally { expectingAdd = false; }
+            var row = new UltraGridRow(t.Band, item, null) { IsAddRow = true, Index = rows.Items.Count, ListIndex = list.IndexOf(item) };
+            var items = rows.Items.ToList();
+            items.Add(row);
+            rows.Set(items);
+            template = null;
+            foreach (var c in t.CreatedCells)
+                if (c.Column.pd != null && !Loose.IsNull(c.unboundValue)) c.Column.pd.SetValue(item, Loose.ChangeType(c.unboundValue, c.Column.pd.PropertyType, item is DataRowView));
+            row.DataChanged = true;
+            Owner.OnRowInserted(row, t);
+            Owner.FireInitializeRow(row, false);
+            return row;
+        }
 
         internal void AddDesignerBand(UltraGridBand band)
         {
@@ -390,6 +427,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (expectingAdd && e.ListChangedType == ListChangedType.ItemAdded) return;
             if (e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
             {
@@ -479,6 +517,12 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var row = cell.Row;
             var column = cell.Column;
+            if (row.IsTemplateAddRow)
+            {
+                if (row != Template || list == null) { cell.unboundValue = value; return true; }
+                row = AddFromTemplate(row);
+                cell = row.Cells[column];
+            }
             if (fireEvents && !Owner.FireBeforeCellUpdate(cell, value)) return false;
             if (!cell.dataChanged) { cell.originalValue = cell.Value; }
             if (column.pd != null)
@@ -748,6 +792,9 @@ namespace Infragistics.Win.UltraWinGrid
         List<UltraGridRow> List { get { if (ParentRow == null) layout.EnsureRows(); return Items; } }
 
         public UltraGridRow ParentRow { get; }
+
+        /// <summary>The empty row at the bottom where a new row is typed, when the band allows adding.</summary>
+        public UltraGridRow TemplateAddRow { get { if (ParentRow == null) layout.EnsureRows(); return ParentRow == null ? layout.Template : null; } }
         public int Count { get { return List.Count; } }
         public UltraGridRow this[int index] { get { return List[index]; } }
         public int VisibleRowCount { get { return List.Count(r => r.IsVisible); } }
@@ -865,7 +912,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal object GetValue(UltraGridCell cell)
         {
-            if (cell.Column.pd == null) return cell.unboundValue;
+            if (cell.Column.pd == null || IsTemplateAddRow) return cell.unboundValue;
             var drv = ListObject as DataRowView;
             if (drv != null && drv.Row.RowState == DataRowState.Detached && !drv.IsNew) return DBNull.Value;
             if (drv != null && drv.Row.RowState == DataRowState.Deleted) return DBNull.Value;

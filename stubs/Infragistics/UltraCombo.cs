@@ -260,6 +260,7 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.MarkRowsDirty();
             return true;
         }
+        void IGridOwner.OnRowInserted(UltraGridRow row, UltraGridRow template) { }
         UltraGridRow IGridOwner.ActiveRow { get { return SelectedRow; } set { SelectedRow = value; } }
         UltraGridCell IGridOwner.ActiveCell { get { return null; } set { } }
         void IGridOwner.SetRowSelected(UltraGridRow row, bool selected) { if (selected) SelectedRow = row; }
