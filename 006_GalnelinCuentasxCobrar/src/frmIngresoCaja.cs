@@ -95,6 +95,8 @@ namespace Galnelin.CuentasxCobrar
                     Galnelin.Core.NotaDebito lnotadebito = new Core.NotaDebito(psConnection);
                 }
             }
+            // The enrol and unenrol buttons work on the expert customer of the active row's invoice.
+            obtenerDatosMecanico();
         }
 
         private void grFacturasPendientes_DoubleClick(object sender, EventArgs e)

@@ -38,7 +38,6 @@ namespace Galnelin.CuentasxCobrar
 
         #region Propiedades
 
-        private bool NotaCreditoAsociada { get; set; }
         public bool ProAcreditarPuntosCliente { get; private set; }
 
         #endregion

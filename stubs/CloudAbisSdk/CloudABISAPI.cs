@@ -20,6 +20,7 @@ namespace cloudabis.sdk
         public string EngineName { get; set; }
         public string RegistrationID { get; set; }
         public string Format { get; set; }
+        public string BiometricXml { get; set; }
         [JsonIgnore]
         public string Token { get; set; }
     }
@@ -30,7 +31,7 @@ namespace cloudabis.sdk
     }
 
     /// <summary>Client of the matching service at apiBaseUrl: GetToken posts the app key and secret to "token";
-    /// RemoveID posts the request, with the token as bearer, to "api/biometric/remove".</summary>
+    /// RemoveID and Register post the request, with the token as bearer, to "api/biometric/remove" and "api/biometric/register".</summary>
     public class CloudABISAPI
     {
         private readonly string appKey;
@@ -57,6 +58,13 @@ namespace cloudabis.sdk
         public CloudABISResponse RemoveID(CloudABISBiometricRequest request)
         {
             string answer = Post("api/biometric/remove", JsonConvert.SerializeObject(request), "application/json", request.Token);
+            return new CloudABISResponse { OperationResult = (string)JObject.Parse(answer)["OperationResult"] };
+        }
+
+        /// <summary>Registers the template under RegistrationID: OperationResult "SUCCESS", "ID_ALREADY_EXIST", or the service's refusal.</summary>
+        public CloudABISResponse Register(CloudABISBiometricRequest request)
+        {
+            string answer = Post("api/biometric/register", JsonConvert.SerializeObject(request), "application/json", request.Token);
             return new CloudABISResponse { OperationResult = (string)JObject.Parse(answer)["OperationResult"] };
         }
 

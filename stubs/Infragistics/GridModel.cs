@@ -861,6 +861,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
         internal IEnumerable<UltraGridCell> CreatedCells { get { return cells.Values; } }
 
+        /// <summary>The rows under this one, per child band.</summary>
+        public ChildBandsCollection ChildBands { get { return new ChildBandsCollection(this); } }
+
         internal RowsCollection ChildRows(UltraGridBand band)
         {
             RowsCollection r;
@@ -918,6 +921,22 @@ namespace Infragistics.Win.UltraWinGrid
             if (drv != null && drv.Row.RowState == DataRowState.Deleted) return DBNull.Value;
             return cell.Column.pd.GetValue(ListObject);
         }
+    }
+
+    public class UltraGridChildBand
+    {
+        internal UltraGridChildBand(UltraGridBand band, RowsCollection rows) { Band = band; Rows = rows; }
+        public UltraGridBand Band { get; }
+        public RowsCollection Rows { get; }
+    }
+
+    public class ChildBandsCollection
+    {
+        readonly UltraGridRow row;
+        internal ChildBandsCollection(UltraGridRow row) { this.row = row; }
+        IEnumerable<UltraGridBand> Bands { get { row.Layout.EnsureRows(); return row.Layout.Bands.Where(b => b.ParentBand == row.Band); } }
+        public int Count { get { return Bands.Count(); } }
+        public UltraGridChildBand this[int index] { get { var b = Bands.ElementAt(index); return new UltraGridChildBand(b, row.ChildRows(b)); } }
     }
 
     public class CellsCollection : IEnumerable<UltraGridCell>
