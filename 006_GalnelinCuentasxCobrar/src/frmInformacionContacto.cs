@@ -110,12 +110,14 @@ namespace Galnelin.CuentasxCobrar
                 imgTomadaTaller.LoadAsync(tabla_contacto.Rows[0][4].ToString());
                 imgTomadaCaja.LoadAsync(tabla_contacto.Rows[0][2].ToString());
                 // The column holds a brace-wrapped, comma-separated list. Splitting on comma and
-                // space and then removing braces turns "{u1,u2}" into "u1" and "u2". Each image is
-                // downloaded synchronously here. An empty entry or a failed download throws, which
-                // is shown and rethrown, so the form is never constructed.
+                // space and then removing braces turns "{u1,u2}" into "u1" and "u2"; empty entries
+                // (an empty list is "{}") are skipped. Each image is downloaded synchronously here.
+                // A failed download throws, which is shown and rethrown, so the form is never
+                // constructed.
                 string[] fotosDesenrolamiento = tabla_contacto.Rows[0][5].ToString().Split(',', ' ');
                 foreach (var imagenLista in fotosDesenrolamiento)
                 {
+                    if (imagenLista.Trim('{', '}').Length == 0) continue;
                     imgDesenrolamiento.Images.Add(Image.FromStream(WebRequest.Create(imagenLista.Replace("{", "").Replace("}", "")).GetResponse().GetResponseStream()));
                 }
             }
@@ -277,6 +279,8 @@ namespace Galnelin.CuentasxCobrar
                     CajaDialogo.Information("Contacto desenrolado con exito, Se ha enviado un mensaje de desenrolamiento al auditor");
                     Close();
                 }
+                else
+                    trans.Rollback();
             }
             catch (Exception ex)
             {
