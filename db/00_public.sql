@@ -231,7 +231,7 @@ CREATE FUNCTION public.ft_carga_tipos_documentos_caja()
 RETURNS TABLE (tipo int, descripcion varchar)
 LANGUAGE sql AS $$ SELECT t.tipo, t.descripcion FROM public.tipos_documentos_caja t ORDER BY t.tipo; $$;
 
--- The documents waiting at the cash box of a branch up to a date: unpaid cash invoices (1), unsigned credit invoices (2),
+-- The documents waiting at the cash box of a branch up to a date: pending cash invoices (1), unsigned credit invoices (2),
 -- unpaid receipts (3), unreleased exchanges and returns (4), unreleased credit notes (5), debit notes neither paid nor signed (6).
 CREATE FUNCTION public.sp_carga_documentos_pendientes_caja(p_fecha timestamp, p_sucursal char)
 RETURNS TABLE (tipo int, numerofactura varchar, valor_1 numeric, valor_2 timestamp, cliente varchar, id_forma_entrega int,
@@ -241,13 +241,14 @@ DECLARE
     v_sucursal varchar := trim(p_sucursal);
 BEGIN
     RETURN QUERY
-    SELECT f.tipofactura, f.numerofactura::varchar, f.total, f.fechaemision::timestamp, f.nombrecliente::varchar, 1, 'TIENDA'::varchar,
+    SELECT f.tipofactura, f.numerofactura::varchar, f.total, f.fechaemision::timestamp, f.nombrecliente::varchar, f.id_forma_entrega,
+           (CASE f.id_forma_entrega WHEN 2 THEN 'AUTOSERVICIO' WHEN 3 THEN 'DOMICILIO' ELSE 'TIENDA' END)::varchar,
            (CASE f.formapago WHEN 2 THEN 'TARJETA DEBITO' WHEN 3 THEN 'TARJETA CREDITO' WHEN 4 THEN 'EXTRA FINANCIAMIENTO' ELSE 'EFECTIVO' END)::varchar,
            EXISTS (SELECT 1 FROM api_facturacion.depositos d WHERE d.numero_factura = f.numerofactura),
            EXISTS (SELECT 1 FROM public.documentos_anulacion a WHERE a.numerodocumento = f.numerofactura AND a.sucursal = f.sucursal)
     FROM public.facturas f
     WHERE f.sucursal = v_sucursal AND NOT f.anulada AND f.fechaemision::date <= p_fecha::date
-      AND ((f.tipofactura = 1 AND NOT EXISTS (SELECT 1 FROM public.pagos_documentos p WHERE p.numerodocumento = f.numerofactura AND p.tipo = 'FACT' AND p.sucursal = f.sucursal))
+      AND ((f.tipofactura = 1 AND f.pendiente)
         OR (f.tipofactura = 2 AND NOT EXISTS (SELECT 1 FROM public.documentos_credito_firmados s WHERE s.numerodocumento = f.numerofactura AND s.sucursal = f.sucursal AND s.tipo = 2)))
     UNION ALL
     SELECT 3, r.numerorecibo, r.monto, r.fecha, r.cliente, 1, 'TIENDA', 'EFECTIVO', false, false
@@ -419,7 +420,7 @@ END $$;
 CREATE FUNCTION public.v3_sp_update_caja_cajero_fact(p_numerofact varchar, p_cajaid varchar, p_cajeroid varchar)
 RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
-    UPDATE public.facturas SET cajaid = p_cajaid, cajeroid = p_cajeroid, saldo = 0 WHERE numerofactura = p_numerofact;
+    UPDATE public.facturas SET cajaid = p_cajaid, cajeroid = p_cajeroid WHERE numerofactura = p_numerofact;
 END $$;
 
 CREATE FUNCTION public.v2_sp_update_caja_cajero_rec(p_numerofact varchar, p_cajaid varchar, p_cajeroid varchar)
@@ -427,7 +428,7 @@ RETURNS void LANGUAGE sql AS $$ UPDATE public.recibos SET cajaid = p_cajaid, caj
 
 CREATE FUNCTION public.v2_sp_update_caja_cajero_cd(p_numerocd varchar, p_cajaid varchar, p_cajeroid varchar)
 RETURNS void LANGUAGE sql AS $$
-    UPDATE public.cambiosdevoluciones SET cajaid = p_cajaid, cajeroid = p_cajeroid, cdpendiente = false WHERE numerodocumento = p_numerocd;
+    UPDATE public.cambiosdevoluciones SET cajaid = p_cajaid, cajeroid = p_cajeroid WHERE numerodocumento = p_numerocd;
 $$;
 
 CREATE FUNCTION public.ft_actualiza_caja_cajero_nota_credito(p_cajaid varchar, p_cajeroid varchar, p_num_nota varchar)
@@ -453,10 +454,18 @@ RETURNS int LANGUAGE sql AS $$
     VALUES (p_id_pago, p_tipoemisor, p_monto, p_impuesto, p_comision, p_codigo_banco, p_cuenta, p_codigo_emisor_extraf) RETURNING id;
 $$;
 
+-- A paid invoice is no longer pending; a paid exchange or return is released.
 CREATE FUNCTION public.ft_guardar_documento_pagado(p_id_pago int, p_numero_documento varchar, p_tipo varchar, p_sucursal varchar)
-RETURNS boolean LANGUAGE sql AS $$
-    INSERT INTO public.pagos_documentos VALUES (p_id_pago, p_numero_documento, p_tipo, p_sucursal) RETURNING true;
-$$;
+RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+    INSERT INTO public.pagos_documentos VALUES (p_id_pago, p_numero_documento, p_tipo, p_sucursal);
+    IF p_tipo = 'FACT' THEN
+        UPDATE public.facturas SET pendiente = false, saldo = 0 WHERE numerofactura = p_numero_documento AND sucursal = p_sucursal;
+    ELSIF p_tipo = 'C/D' THEN
+        UPDATE public.cambiosdevoluciones SET cdpendiente = false WHERE numerodocumento = p_numero_documento AND sucursal = p_sucursal;
+    END IF;
+    RETURN true;
+END $$;
 
 -- How an invoice was paid: the lines of its payments.
 CREATE FUNCTION public.ft_consulta_forma_pago_factura(p_numero_factura varchar)
