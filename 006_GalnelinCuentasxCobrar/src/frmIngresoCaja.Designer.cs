@@ -68,7 +68,6 @@ namespace Galnelin.CuentasxCobrar
             this.uTab.SuspendLayout();
             this.PanelSuperior.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbFechadePosteo)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.opGridSeleccionado)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtfiltropendientes)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor2)).BeginInit();
             this.PanelBotones.SuspendLayout();
@@ -360,7 +359,6 @@ namespace Galnelin.CuentasxCobrar
             this.uTab.ResumeLayout(false);
             this.PanelSuperior.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.cmbFechadePosteo)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.opGridSeleccionado)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtfiltropendientes)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraTextEditor2)).EndInit();
             this.PanelBotones.ResumeLayout(false);

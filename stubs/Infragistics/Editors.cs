@@ -348,36 +348,3 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         IEnumerable<string> IValueDisplay.DisplayTexts { get { return null; } }
     }
 }
-
-namespace Infragistics.Win.UltraWinEditors
-{
-    /// <summary>A set of option buttons, one per item; Value is the checked item's DataValue (null when none).</summary>
-    public class UltraOptionSet : FlowLayoutPanel, ISupportInitialize
-    {
-        object value;
-        public UltraOptionSet()
-        {
-            Items = new ValueListItemsCollection();
-            Items.Changed += (s, e) => Rebuild();
-        }
-        public void BeginInit() { }
-        public void EndInit() { }
-        public ValueListItemsCollection Items { get; }
-        public object Value
-        {
-            get { return value; }
-            set { this.value = value; foreach (RadioButton b in Controls) b.Checked = Loose.AreEqual(((ValueListItem)b.Tag).DataValue, value); ValueChanged?.Invoke(this, EventArgs.Empty); }
-        }
-        public event EventHandler ValueChanged;
-        void Rebuild()
-        {
-            Controls.Clear();
-            foreach (var item in Items)
-            {
-                var b = new RadioButton { Text = item.DisplayText, Tag = item, AutoSize = true, Checked = Loose.AreEqual(item.DataValue, value) };
-                b.CheckedChanged += (s, e) => { if (b.Checked && !Loose.AreEqual(value, item.DataValue)) Value = item.DataValue; };
-                Controls.Add(b);
-            }
-        }
-    }
-}
