@@ -397,7 +397,7 @@ public class CajaTests : IDisposable
         using (var d = new Dialogos(Caja.Si, Caja.Ok))
         {
             Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
-            Assert.True(-25L.Equals(c.Valor("select sum(puntos) from lealtad.movimientos_puntos where cliente_id = :p0", cliente)), d.Todos);
+            Assert.True((-25L).Equals(c.Valor("select sum(puntos) from lealtad.movimientos_puntos where cliente_id = :p0", cliente)), d.Todos);
         }
         Assert.Equal(c.CajaId, c.Valor("select cajaid from public.notascredito where numeronota = :p0", "N" + c.Id));
         Caja.Activar(form, 2, credito);
