@@ -161,16 +161,21 @@ sealed class Dialogos : IDisposable
                 if (!f.Modal || !f.Visible || !atendidos.Add(f)) continue;
                 var mensaje = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Vistos.Add(f.GetType().Name + ": " + (mensaje != null ? mensaje.GetValue(f) : f.Text));
-                try
+                var paso = pasos.Count == 0 ? null : pasos.Dequeue();
+                // The answer runs from the dialog's own loop, so that the timer goes on answering the dialogs it opens.
+                f.BeginInvoke((Action)(() =>
                 {
-                    if (pasos.Count == 0) throw new InvalidOperationException("no se esperaba");
-                    pasos.Dequeue()(f);
-                }
-                catch (Exception ex)
-                {
-                    Vistos.Add("ERROR " + ex.Message);
-                    f.DialogResult = DialogResult.Cancel;
-                }
+                    try
+                    {
+                        if (paso == null) throw new InvalidOperationException("no se esperaba");
+                        paso(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        Vistos.Add("ERROR " + ex.Message);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             }
         };
         timer.Start();
@@ -251,7 +256,7 @@ public class CajaTests : IDisposable
         Caja.Documentos(form, 3).Single().Selected = true;
         using (var d = new Dialogos(Caja.Con<frmSeleccioneFormaPago>(p =>
         {
-            Assert.Equal(145m, Convert.ToDecimal(Caja.Campo<Control>(p, "txtValorInicial").GetType().GetProperty("Value").GetValue(Caja.Campo<Control>(p, "txtValorInicial"))));
+            Assert.Equal(145m, Convert.ToDecimal(Caja.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(p, "txtValorInicial").Value));
             Caja.Forma(p, 0).Cells["DetallePago"].Value = 145m;
             Caja.Clic(p, "cmdAceptar_Click");
         }), Caja.Si))
