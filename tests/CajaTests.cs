@@ -162,9 +162,12 @@ sealed class Dialogos : IDisposable
                 var mensaje = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Vistos.Add(f.GetType().Name + ": " + (mensaje != null ? mensaje.GetValue(f) : f.Text));
                 var paso = pasos.Count == 0 ? null : pasos.Dequeue();
-                // The answer runs from the dialog's own loop, so that the timer goes on answering the dialogs it opens.
-                f.BeginInvoke((Action)(() =>
+                // The answer runs from a timer of its own, so that this one goes on answering the dialogs it opens.
+                var una = new System.Windows.Forms.Timer { Interval = 1 };
+                una.Tick += (s2, e2) =>
                 {
+                    una.Stop();
+                    una.Dispose();
                     try
                     {
                         if (paso == null) throw new InvalidOperationException("no se esperaba");
@@ -175,7 +178,8 @@ sealed class Dialogos : IDisposable
                         Vistos.Add("ERROR " + ex.Message);
                         f.DialogResult = DialogResult.Cancel;
                     }
-                }));
+                };
+                una.Start();
             }
         };
         timer.Start();
