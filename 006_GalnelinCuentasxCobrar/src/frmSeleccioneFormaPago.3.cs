@@ -94,13 +94,11 @@ namespace Galnelin.CuentasxCobrar
             // This raw control sequence is sent as a string straight to the drawer printer. Its
             // characters must reach the printer unchanged.
             sCmdDrawer = (char)27 + "p" + (char)0 + (char)25 + (char)25;
+            // The printer name comes from the impresora_billetera app setting. It goes to the raw
+            // print as it is: printer settings would look it up among the installed printers,
+            // which fails where the drawer's printer is not one of them.
             string printerName = ConfigurationSettings.AppSettings["impresora_billetera"];
-            // The PrintDialog is never shown. It only carries the printer settings, and the
-            // printer name comes from the impresora_billetera app setting.
-            System.Windows.Forms.PrintDialog pd = new System.Windows.Forms.PrintDialog();
-            pd.PrinterSettings = new PrinterSettings();
-            pd.PrinterSettings.PrinterName = printerName;
-            RawPrinterHelper.SendStringToPrinter(pd.PrinterSettings.PrinterName, sCmdDrawer);
+            RawPrinterHelper.SendStringToPrinter(printerName, sCmdDrawer);
         }
 
         private void chkPostearPuntos_CheckedChanged(object sender, EventArgs e)
