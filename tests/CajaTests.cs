@@ -208,6 +208,7 @@ public class CajaTests : IDisposable
         {
             foreach (var m in montos) Caja.Forma(p, m.Key).Cells["DetallePago"].Value = m.Value;
             Caja.Clic(p, "cmdAceptar_Click");
+            if (p.DialogResult != DialogResult.OK) p.DialogResult = DialogResult.Cancel;
         }), Caja.Si }.Concat(despues).ToArray());
         Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
         d.Dispose();
