@@ -332,8 +332,12 @@ public class CajaTests : IDisposable
         var form = c.Pantalla();
         int cartas = Caja.Impresos("impresora_inyeccion_caja", "").Length;
         Assert.NotNull(Caja.Campo<Control>(form, "cmdTaller").Tag);
-        Caja.Clic(form, "cmdTaller_Click");
-        Caja.Clic(form, "cmdNotasCredito_Click");
+        using (var d = new Dialogos())
+        {
+            Caja.Clic(form, "cmdTaller_Click");
+            Caja.Clic(form, "cmdNotasCredito_Click");
+            Assert.True(d.Vistos.Count == 0, d.Todos);
+        }
         Assert.Equal(1, c.Valor("select cantidad_impresiones from public.facturas where numerofactura = :p0", taller));
         Assert.Equal(1, c.Valor("select cantidad_impresiones from public.notascredito where numeronota = :p0", "N" + c.Id));
         Assert.Equal(1, c.Valor("select cantidad_impresiones from public.cambiosdevoluciones where numerodocumento = :p0", "D" + c.Id));
@@ -349,7 +353,11 @@ public class CajaTests : IDisposable
                 values (:p0, 5, 'REPUESTOS SA', 'MECANICO', 'JEFE', 'GERENTE', 100, 15)", c.Suc);
         var form = c.Pantalla();
         int antes = Caja.Impresos("impresora_termica_caja", "rptValeParaCompra").Length;
-        Caja.Clic(form, "cmdValesTaller_Click");
+        using (var d = new Dialogos())
+        {
+            Caja.Clic(form, "cmdValesTaller_Click");
+            Assert.True(d.Vistos.Count == 0, d.Todos);
+        }
         Assert.Equal(antes + 1, Caja.Impresos("impresora_termica_caja", "rptValeParaCompra").Length);
         Assert.True((bool)c.Valor("select impreso from area_servicio.vales_taller where sucursal = :p0", c.Suc));
     }
