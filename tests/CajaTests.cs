@@ -64,6 +64,8 @@ class Caja : IDisposable
                 nombrecliente, subtotal, descuento, impuesto, total, saldo, cliente_exclusivo_id, cliente_experto_id)
               values (:p0, :p1, now(), now(), :p2, 0, :p3, 1, :p4, :p5, 0, :p6, :p7, :p7, :p8, :p9)",
             numero, Suc, tipo, formaPago, cliente, subtotal, total - subtotal, total, exclusivo, experto);
+        Sql(@"insert into public.facturasdetalle (numerofactura, sucursal, codigoproducto, descripcion, cantidad, precioventa, subtotal)
+              values (:p0, :p1, 'P1', 'PRODUCTO', 1, :p2, :p2)", numero, Suc, subtotal);
         if (extra != "") Sql("update public.facturas set " + extra + " where numerofactura = :p0", numero);
         return numero;
     }
