@@ -463,13 +463,12 @@ public class CajaTests : IDisposable
         Caja.Activar(form, 1, numero);
         var d = new Dialogos(Caja.Con<frmSeleccioneFormaPago>(p =>
         {
-            using (new Dialogos(Caja.Con<Core.LectorTarjetaBanpais.frmLectorTarjetaBanpais>(l =>
-            {
-                Caja.Campo<TextBox>(l, "txtLectura").Text = ";4573221234567890=2512?";
-                Caja.Clic(l, "cmdAceptar_Click");
-            })))
-                Caja.Clic(p, "cmdDescuentoBanpais_Click");
+            Caja.Clic(p, "cmdDescuentoBanpais_Click");
             p.DialogResult = DialogResult.Cancel;
+        }), Caja.Con<Core.LectorTarjetaBanpais.frmLectorTarjetaBanpais>(l =>
+        {
+            Caja.Campo<TextBox>(l, "txtLectura").Text = ";4573221234567890=2512?";
+            Caja.Clic(l, "cmdAceptar_Click");
         }));
         Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
         d.Dispose();
