@@ -22,6 +22,8 @@ class Caja : IDisposable
 
     public Caja()
     {
+        // As the starts do: the screens expect a day-first Spanish culture.
+        Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-HN");
         Conexion = new PgSqlConnection(Db.ConnectionString);
         Conexion.Open();
         Id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();

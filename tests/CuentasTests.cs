@@ -128,20 +128,30 @@ public class CuentasTests : IDisposable
     }
 
     [Fact]
-    public void CambiaLaImagenDelDepositoDesdeElPortapapeles()
+    public void CambiaLaImagenDelDepositoPorLaDeUnPdf()
     {
         int id = Deposito(c.Factura(400));
+        string pdf = Path.Combine(Path.GetTempPath(), "deposito" + c.Id + ".pdf");
+        var documento = new PdfSharp.Pdf.PdfDocument();
+        using (var g = PdfSharp.Drawing.XGraphics.FromPdfPage(documento.AddPage()))
+            g.DrawRectangle(PdfSharp.Drawing.XBrushes.Green, 20, 20, 200, 100);
+        documento.Save(pdf);
         var form = new frmRevisionDepositoBotonPago();
         form.ConstruirControl(c.Conexion, c.Empleado, id);
         form.Show();
-        Clipboard.SetImage(new Bitmap(60, 40));
-        using (var d = new Dialogos(Caja.Si))
+        using (var d = new Dialogos(f =>
         {
-            Caja.Clic(form, "btnPegarImagen_Click");
+            Todos(f).OfType<ComboBox>().First(x => x.GetType() == typeof(ComboBox) && x.Text == "").Text = pdf;
+            Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        }))
+        {
+            Caja.Clic(form, "btnAdjuntarImagen_Click");
             Assert.True(("dep" + c.Id + "_2.jpg").Equals(c.Valor("select filename from api_facturacion.depositos where id_deposito = :p0", id)), d.Todos);
         }
         Assert.True(File.Exists(Almacen("depositos_pago_facturas/dep" + c.Id + "_2.jpg")));
     }
+
+    static System.Collections.Generic.IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
 
     [Fact]
     public void ImprimeLaFichaDelDeposito()
