@@ -10,6 +10,11 @@ namespace Devart.Common.Wizards
   {
     private const int cBufferSize = 4096;
     /// <summary>
+    /// The system's code page, read and written without a byte order mark. Under Mono that code page is
+    /// UTF-8, whose default form would add a mark to files that had none.
+    /// </summary>
+    private static readonly Encoding cSystemEncoding = Encoding.Default is UTF8Encoding ? new UTF8Encoding(false) : Encoding.Default;
+    /// <summary>
     /// Pairs of from and to strings applied in order; specific prefixes come before the bare prefix
     /// so they are replaced first.
     /// </summary>
@@ -58,7 +63,7 @@ namespace Devart.Common.Wizards
     public static string ReadFileText(string fileName, out Encoding currentEncoding)
     {
       // Detects encoding from a byte order mark and falls back to the system ANSI code page.
-      StreamReader textReader = new StreamReader(File.OpenRead(fileName), Encoding.Default, true);
+      StreamReader textReader = new StreamReader(File.OpenRead(fileName), cSystemEncoding, true);
       textReader.BaseStream.Seek(0, SeekOrigin.Begin);
 
       StringBuilder text = new StringBuilder(cBufferSize);

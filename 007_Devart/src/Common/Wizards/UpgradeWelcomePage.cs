@@ -8,7 +8,7 @@ namespace Devart.Common.Wizards
   /// Welcome page shown first by the upgrade wizard; it sets the image and description from the
   /// wizard passed in.
   /// </summary>
-  internal class UpgradeWelcomePage : WizardBase.StartEndPage
+  internal class UpgradeWelcomePage : Design.WizardBase.StartEndPage
   {
     internal Label welcomeLabel;
     private Label lbDescription;
