@@ -1,10 +1,12 @@
 // Example: plays Visual Studio's part for the provider's design-time parts. It opens a solution (a folder of
-// project files; by default a copy of SampleSolution made for the try) in the stand-in IDE, and runs the
-// upgrade wizard over it as the package's command does. What the IDE is asked to do is listed below.
+// project files; by default a copy of SampleSolution made for the try) in the stand-in IDE, loads the
+// provider's package as the IDE does (services, Initialize, the IDE's activation) and offers the package's
+// visible menu commands and a solution build in its "Visual Studio" menu. What the IDE is asked to do
+// (commands, builds, help topics, web pages, toolbox items) is listed in its window.
 using System;
+using System.ComponentModel.Design;
 using System.IO;
 using System.Windows.Forms;
-using Devart.Common.Design;
 using VisualStudioStandIn;
 
 static class Program
@@ -13,8 +15,7 @@ static class Program
   static void Main(string[] args)
   {
     string folder = args.Length > 0 ? Path.GetFullPath(args[0]) : CopySample();
-    StandInDte dte = new StandInDte(folder, "9.0");
-    Application.Run(new MainForm(dte, folder));
+    Application.Run(new MainForm(new StandInDte(folder, "9.0"), folder));
   }
 
   static string CopySample()
@@ -33,7 +34,19 @@ static class Program
 
 class MainForm : Form
 {
+  // The package's command table (its .vsct): command set and the ids of the commands in the IDE's menu.
+  static readonly Guid CommandSet = new Guid("9302C47E-696C-4eaa-AE09-CF42F1F347E5");
+  static readonly object[][] Commands =
+  {
+    new object[] { 0x100, "Help" }, new object[] { 0x700, "Home Page" }, new object[] { 0x1000, "Feedback" },
+    new object[] { 0x1400, "Product Page" }, new object[] { 0x1500, "Purchase" }, new object[] { 0x1100, "About..." },
+    new object[] { 0x1200, "License Information..." }, new object[] { 0x400, "Upgrade Wizard..." },
+  };
+
   private readonly StandInDte dte;
+  private readonly StandInShell shell;
+  private readonly string opened;
+  private int openedShown;
   private readonly TextBox log = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, WordWrap = false };
 
   public MainForm(StandInDte dte, string folder)
@@ -41,19 +54,43 @@ class MainForm : Form
     this.dte = dte;
     Text = "Design example: " + folder;
     ClientSize = new System.Drawing.Size(900, 600);
+    Controls.Add(log);
+    Log("Solution " + folder + ": " + dte.Solution.Projects.Count + " project(s)");
+    opened = StandInOpener.Install(false);
+    Log(opened == null ? "Web pages open with the system's opener" : "No opener for web pages here: the stand-in records them");
+
+    shell = new StandInShell(dte);
+    shell.LoadPackage(Type.GetType("Devart.Data.PostgreSql.Vs.PgSqlDataProviderPackage, Devart.Data.PostgreSql.Design", true));
+    shell.Activate();
+    foreach (var category in dte.Toolbox.Items)
+      foreach (var item in category.Value)
+        Log("Toolbox " + category.Key + ": " + item.TypeName);
+
     MenuStrip menu = new MenuStrip();
     ToolStripMenuItem ide = new ToolStripMenuItem("Visual Studio");
-    ide.DropDownItems.Add("Upgrade Wizard...", null, delegate { RunWizard(); });
+    foreach (object[] command in Commands)
+    {
+      MenuCommand found = shell.FindCommand(CommandSet, (int)command[0]);
+      if (found != null && found.Visible)
+        ide.DropDownItems.Add((string)command[1], null, delegate { Run(found); });
+    }
+    ide.DropDownItems.Add("Build Solution", null, delegate { dte.Solution.SolutionBuild.Build(true); ShowRecorded(); });
     menu.Items.Add(ide);
-    Controls.Add(log);
     Controls.Add(menu);
     MainMenuStrip = menu;
-    Log("Solution " + folder + ": " + dte.Solution.Projects.Count + " project(s)");
   }
 
-  void RunWizard()
+  // As the IDE does, a command's failure is shown, not thrown.
+  void Run(MenuCommand command)
   {
-    Devart.Common.Wizards.UpgWizardLauncherService.ActivateUpgradeWizard(dte, null, new VsIdeProject(dte.ActiveProject), dte.ActiveProject.Name);
+    try
+    {
+      command.Invoke();
+    }
+    catch (Exception e)
+    {
+      Log("Command failed: " + (e.InnerException ?? e).Message);
+    }
     ShowRecorded();
   }
 
@@ -62,6 +99,19 @@ class MainForm : Form
     foreach (string command in dte.ExecutedCommands)
       Log("IDE command: " + command);
     dte.ExecutedCommands.Clear();
+    foreach (string request in ((StandInSolutionBuild)dte.Solution.SolutionBuild).Requests)
+      Log("Build: " + request);
+    ((StandInSolutionBuild)dte.Solution.SolutionBuild).Requests.Clear();
+    foreach (string topic in dte.Help.Topics)
+      Log("Help viewer: " + topic);
+    dte.Help.Topics.Clear();
+    if (opened != null)
+    {
+      System.Threading.Thread.Sleep(300);
+      string[] pages = File.ReadAllLines(opened);
+      for (; openedShown < pages.Length; openedShown++)
+        Log("Web page: " + pages[openedShown]);
+    }
   }
 
   void Log(string line)

@@ -1,16 +1,16 @@
 // Stand-in for Visual Studio, the host of the provider's package, add-in and upgrade wizard: its automation
 // object (EnvDTE, VSLangProj) over a folder of project files. Builds do nothing; commands are recorded.
+// Its OLE service provider gives the toolbox (StandInShell.cs); GetObject("Help") the help viewer.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 
 namespace VisualStudioStandIn
 {
-  public class StandInDte : EnvDTE._DTE, EnvDTE.DTE
+  public class StandInDte : EnvDTE._DTE, EnvDTE.DTE, Devart.Common.Addin.ServiceProvider
   {
 
     private readonly StandInSolution solution;
@@ -38,7 +38,13 @@ namespace VisualStudioStandIn
     public EnvDTE.Events Events => events;
     public object ActiveSolutionProjects => ActiveProject == null ? new object[0] : new object[] { ActiveProject };
     public EnvDTE.Document ActiveDocument => null;
-    public object GetObject(string Name) => null;
+    /// <summary>The IDE's services by GUID, as its OLE service provider hands them out: the toolbox.</summary>
+    public object QueryService(ref Guid guidService, ref Guid riid) => guidService == typeof(System.Drawing.Design.IToolboxService).GUID ? Toolbox : null;
+
+    public readonly StandInToolbox Toolbox = new StandInToolbox();
+    public readonly StandInHelp Help = new StandInHelp();
+
+    public object GetObject(string Name) => Name == "Help" ? Help : null;
     public void ExecuteCommand(string CommandName, string CommandArgs = "") => ExecutedCommands.Add(CommandName + " " + CommandArgs);
 
     internal void RaiseBuildBegin() => events.RaiseBuildBegin();
@@ -273,11 +279,12 @@ namespace VisualStudioStandIn
       properties.Add("BuildAction", Array.IndexOf(BuildActions, element.Name.LocalName)).Changed = SetBuildAction;
     }
 
-    private void SetBuildAction(StandInProperty property)
+    private object SetBuildAction(object value)
     {
-      property.Value = Convert.ToInt32(property.Value);
-      element.Name = element.Name.Namespace + BuildActions[(int)property.Value];
+      int action = Convert.ToInt32(value);
+      element.Name = element.Name.Namespace + BuildActions[action];
       project.Save();
+      return action;
     }
 
     private string FullPath => properties.Item("FullPath").Value.ToString();
@@ -356,19 +363,15 @@ namespace VisualStudioStandIn
       this.value = value;
     }
 
-    /// <summary>Told of each value set, to write it through.</summary>
-    internal Action<StandInProperty> Changed;
+    /// <summary>Told of each value set, to write it through; gives the value to keep.</summary>
+    internal Func<object, object> Changed;
 
     public string Name { get; }
 
     public object Value
     {
       get => value;
-      set
-      {
-        this.value = value;
-        Changed?.Invoke(this);
-      }
+      set => this.value = Changed == null ? value : Changed(value);
     }
 
     void EnvDTE.Property.let_Value(object lppvReturn) => Value = lppvReturn;
@@ -466,6 +469,9 @@ namespace VisualStudioStandIn
 
     public event EnvDTE._dispBuildEvents_OnBuildBeginEventHandler OnBuildBegin;
 
+    /// <summary>Whether anyone listens for a build's beginning.</summary>
+    public bool HasBuildBeginListeners => OnBuildBegin != null;
+
     internal void RaiseBuildBegin() => OnBuildBegin?.Invoke(EnvDTE.vsBuildScope.vsBuildScopeSolution, EnvDTE.vsBuildAction.vsBuildActionBuild);
 
     // The rest of the interface: nothing here calls it.
@@ -554,17 +560,18 @@ namespace VisualStudioStandIn
 
     private readonly StandInReferences references;
     internal readonly XElement Element;
-    private readonly AssemblyName name;
+    private readonly string[] include;
 
     public StandInReference(StandInReferences references, XElement element)
     {
       this.references = references;
       Element = element;
-      name = new AssemblyName(element.Attribute("Include").Value);
+      include = element.Attribute("Include").Value.Split(',').Select(p => p.Trim()).ToArray();
     }
 
-    public string Name => name.Name;
-    public string Version => (name.Version ?? new Version(0, 0, 0, 0)).ToString();
+    /// <summary>The assembly's name and version, as the Include names them.</summary>
+    public string Name => include[0];
+    public string Version => include.Where(p => p.StartsWith("Version=")).Select(p => p.Substring(8)).FirstOrDefault() ?? "0.0.0.0";
 
     /// <summary>The project file's Private flag; the IDE copies a reference locally when it is absent.</summary>
     public bool CopyLocal

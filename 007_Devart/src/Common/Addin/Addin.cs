@@ -10,7 +10,7 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using EnvDTE;
 using Microsoft.Win32;
-using Microsoft.VisualStudio.Help.Interop;
+using IHelp = Microsoft.VisualStudio.VSHelp.Help;
 using Microsoft.VisualStudio.Shell.Interop;
 namespace Devart.Common.Addin
 {
@@ -69,7 +69,7 @@ namespace Devart.Common.Addin
           }
           else
           {
-            System.Diagnostics.Process.Start(onlineHelpUri);
+            ProcessLauncher.OpenUrl(onlineHelpUri);
           }
 
           break;
@@ -108,11 +108,11 @@ namespace Devart.Common.Addin
               }
             }
 
-            System.Diagnostics.Process.Start(onlineHelpUri);
+            ProcessLauncher.OpenUrl(onlineHelpUri);
           }
           break;
         default:
-          System.Diagnostics.Process.Start(onlineHelpUri);
+          ProcessLauncher.OpenUrl(onlineHelpUri);
           break;
       }
     }
@@ -120,7 +120,7 @@ namespace Devart.Common.Addin
     internal void OpenHomePage()
     {
       string sitePath = string.IsNullOrEmpty(m_Info.HomePageLink) ? "http://www.provider.example" : m_Info.HomePageLink;
-      System.Diagnostics.Process.Start(sitePath);
+      ProcessLauncher.OpenUrl(sitePath);
     }
 
     internal void OpenFeedbackPage()
@@ -138,17 +138,17 @@ namespace Devart.Common.Addin
         ProcessLauncher.LaunchProcess(s2, ProcessLauncher.ShowWindowStyle.Normal, true, 0);
       }
       else
-        System.Diagnostics.Process.Start(s2);
+        ProcessLauncher.OpenUrl(s2);
     }
 
     internal void OpenProductPage()
     {
-      System.Diagnostics.Process.Start(m_Info.ProductPageLink);
+      ProcessLauncher.OpenUrl(m_Info.ProductPageLink);
     }
 
     internal void OpenPurchasePage()
     {
-      System.Diagnostics.Process.Start(m_Info.PurchaseLink);
+      ProcessLauncher.OpenUrl(m_Info.PurchaseLink);
     }
 
     internal void ShowAboutDialog()
@@ -304,7 +304,7 @@ namespace Devart.Common.Addin
       // escaping.
       try
       {
-        Devart.Common.Design.VsIdeProject.GetCurrentProject(Dte, ref designerHost, ref project, ref documentName);
+        Devart.Common.Design.VsIdeProject.GetCurrentProject(Dte, out designerHost, out project, out documentName);
 
         if (project == null)
         {
@@ -351,15 +351,15 @@ namespace Devart.Common.Addin
     }
 
     /// <summary>
-    /// Fetched lazily from the global service provider and then cached. Initialize and
-    /// MarkFirstLoadComplete read Dte.Version without a null check.
+    /// Fetched lazily from the design environment (the IDE that sited the package) and then cached.
+    /// Initialize and MarkFirstLoadComplete read Dte.Version without a null check.
     /// </summary>
     internal _DTE Dte
     {
       get
       {
         if (m_DTE == null)
-          m_DTE = (_DTE)(Microsoft.VisualStudio.Shell.Package.GetGlobalService(typeof(_DTE)));
+          m_DTE = DesignEnvironment.Dte;
         return m_DTE;
       }
     }
@@ -370,6 +370,18 @@ namespace Devart.Common
 {
   internal class ProcessLauncher
   {
+    /// <summary>
+    /// Opens a web page or a mail address with the system's opener: the shell on Windows, xdg-open
+    /// elsewhere (where Mono's shell cannot open a URL).
+    /// </summary>
+    public static void OpenUrl(string url)
+    {
+      if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        System.Diagnostics.Process.Start(url);
+      else
+        System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+    }
+
     [DllImport("kernel32", CharSet = CharSet.Auto, SetLastError = true)]
     private static extern void GetStartupInfo([In, Out] StartupInfo lpStartupInfo);
 

@@ -52,7 +52,7 @@ namespace Devart.Common.Vs
         /// </summary>
         public void AddLicenseFilesOnBuild(vsBuildScope scope, vsBuildAction action)
         {
-            foreach (Project project in GetController().Dte().Solution.Projects)
+            foreach (Project project in GetController().Dte.Solution.Projects)
             {
                 if (project.Globals == null)
                     continue;
@@ -202,6 +202,9 @@ namespace Devart.Common.Vs
         protected override void Initialize()
         {
             base.Initialize();
+            // The add-in and the design-time code reach the IDE through the automation object that
+            // sited this package.
+            DesignEnvironment.Dte = GetDteService();
             // The command IDs are offsets in the GetPackageId() command set and must match the IDs
             // declared in the package's command table. Their actions are: 0x100 help, 0x400
             // wizard, 0x1200 license activation, 0x700 home page, 0x1000 feedback page, 0x1100
@@ -299,7 +302,8 @@ namespace Devart.Common.Vs
             GetController().MarkFirstLoadComplete();
             // The BuildEvents object is kept in a field because an EnvDTE events object that is
             // not referenced can be collected, which silently drops its handlers.
-            buildEvents = GetController().Dte().Events.BuildEvents;
+            buildEvents = GetController().Dte.Events.BuildEvents;
+            buildBeginHandler = new _dispBuildEvents_OnBuildBeginEventHandler(AddLicenseFilesOnBuild);
             buildEvents.OnBuildBegin += buildBeginHandler;
         }
 
@@ -413,7 +417,7 @@ namespace Devart.Common.Vs
 
         protected _DTE GetDteService()
         {
-            return (_DTE) GetGlobalService(typeof(_DTE));
+            return (_DTE) GetService(typeof(DTE));
         }
         #endregion
     }

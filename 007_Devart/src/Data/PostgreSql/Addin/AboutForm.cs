@@ -307,15 +307,15 @@ namespace Devart.Data.PostgreSql.Addin
     /// </summary>
     private void ClickLink(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-      System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+      Devart.Common.ProcessLauncher.OpenUrl(e.Link.LinkData.ToString());
     }
     private void ClickMailLink(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-      System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+      Devart.Common.ProcessLauncher.OpenUrl(e.Link.LinkData.ToString());
     }
     private void ClickLinkRegister(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-      System.Diagnostics.Process.Start(e.Link.LinkData.ToString());
+      Devart.Common.ProcessLauncher.OpenUrl(e.Link.LinkData.ToString());
     }
   }
 
@@ -340,9 +340,10 @@ namespace Devart.Data.PostgreSql.Addin
       Devart.Common.Addin.AddinInfo info = new Devart.Common.Addin.AddinInfo();
       // Used as is when the Compact Framework 2.0 install root is absent. With no directory part,
       // the toolbox loader loads it by partial name.
-      string assemblyList = "Devart.Data.PostgreSQL";
+      string assemblyList = "Devart.Data.PostgreSql";
       info.FeedbackUrl = string.Format("http://provider.example/dotconnect/postgresql/feedback.html?pn=dotConnect+for+PostgreSQL&pv={0}&pe=Mobile&pt=yes&pp=CF2.0&s=2", "7.23.2042.2");
       info.ProductName = "dotConnect Mobile for PostgreSQL";
+      info.VersionTag = "PostgreSql";
       info.RegistryPath = @"Software\Devart\dotConnect Mobile\PostgreSQL";
 
       Microsoft.Win32.RegistryKey root = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\.NETCompactFramework\v2.0.0.0\InstallRoot");
@@ -383,7 +384,7 @@ namespace Devart.Data.PostgreSql.Addin
       System.ComponentModel.Design.IDesignerHost host = null;
       Devart.Common.Design.IIdeProject project = null;
       string projectName = null;
-      Devart.Common.Design.VsIdeProject.GetCurrentProject(Dte, ref host, ref project, ref projectName);
+      Devart.Common.Design.VsIdeProject.GetCurrentProject(Dte, out host, out project, out projectName);
 
       // The license dialog needs a current project. Without one, only a warning is shown.
       if (project == null)

@@ -52,24 +52,27 @@ namespace Devart.Data.PostgreSql.Vs
       base.Initialize();
     }
 
-    protected override string GetProviderNamespace()
+    private AddinProvider _helper;
+
+    protected override Guid GetPackageId() { return GuidVsPackageCmdSet; }
+    protected override string GetProductName() { return ProviderName; }
+    protected override string GetProductDescription() { return ProviderDetails; }
+    protected override string GetProductIdentifier() { return ProviderID; }
+    protected override AddinProvider GetController() { return AddinHelper; }
+    protected override string GetComponentName() { return GetProviderNamespace(); }
+
+    /// <summary>
+    /// Licence files are written for a registered product only; this one is not registered, so there
+    /// is no content and no file is written.
+    /// </summary>
+    protected override string BuildLicenseContent(string assemblyName) { return null; }
+
+    protected string GetProviderNamespace()
     {
       return "Devart.Data.PostgreSql";
     }
 
-    /// <summary>
-    /// Decodes the COM argument string and returns only the assembly name; the class name is
-    /// discarded.
-    /// </summary>
-    protected override string TranslateMessage(string progGuid)
-    {
-      string assemblyName;
-      string className;
-      PgSqlServices.GetInstance().DecodeComArgs(progGuid, null, out assemblyName, out className);
-      return assemblyName;
-    }
-
-    protected override AddinProvider AddinHelper
+    protected AddinProvider AddinHelper
     {
       get
       {
@@ -81,12 +84,12 @@ namespace Devart.Data.PostgreSql.Vs
       }
     }
 
-    protected override string ProviderName
+    protected string ProviderName
     {
       get { return "Devart dotConnect Mobile for PostgreSQL"; }
     }
 
-    protected override string ProviderDetails
+    protected string ProviderDetails
     {
       get
       {
@@ -99,7 +102,7 @@ namespace Devart.Data.PostgreSql.Vs
     /// LastIndexOf returns -1 when there is no dot, and Substring then throws, so the version
     /// string must contain at least one dot.
     /// </summary>
-    protected override string ProviderID
+    protected string ProviderID
     {
       get
       {
@@ -112,7 +115,7 @@ namespace Devart.Data.PostgreSql.Vs
     /// Command set GUID used for this package's menu commands; it comes from PackageIds and is
     /// distinct from the package's own Guid attribute.
     /// </summary>
-    protected override Guid GuidVsPackageCmdSet
+    protected Guid GuidVsPackageCmdSet
     {
       get { return PackageIds.PackageGuid; }
     }
