@@ -204,9 +204,7 @@ SELECT t.proyectoid, t.tareaid, t.fechacreada, t.fechameta, t.titulo, t.estado, 
        control_tareas.hm(greatest(t.tiempoestimado - coalesce(w.trabajado, '0'), '0')) AS tiemporestante,
        t.abiertocerrado, p.titulo AS ptitulo, t.descripcion, t.essubtarea,
        lower(t.tareaid || ' ' || t.titulo || ' ' || p.titulo || ' ' || coalesce(e.nombre, '')) AS concatenacion,
-       t.secuencia, p.proyectovida = 3 AS proyectocerrado, t.fechatrabajo, w.ultimolog,
-       t.codigoempleado_asignado, e.nombre AS asignado, t.codigoempleado_creo, t.codigoempleado_asigno,
-       t.descartada, t.activa
+       t.secuencia, p.proyectovida = 3 AS proyectocerrado, t.fechatrabajo, w.ultimolog
 FROM control_tareas.tareas t
 JOIN control_tareas.proyectos p ON p.proyectoid = t.proyectoid
 LEFT JOIN planilla.empleados e ON e.codigo = t.codigoempleado_asignado
@@ -240,13 +238,13 @@ RETURNS void LANGUAGE sql AS $$
 
 -- p_opcion: 0 every user, 1 the enabled ones, 2 the enabled ones and a row for nobody.
 CREATE FUNCTION control_tareas.ft_usuarios_registrados(p_opcion integer)
-RETURNS TABLE (codigo varchar, nombre varchar, habilitado boolean, nivel integer) LANGUAGE sql AS $$
+RETURNS TABLE (codigo varchar, nombre varchar, habilitado boolean) LANGUAGE sql AS $$
     SELECT * FROM (
-        SELECT p.codigoempleado, e.nombre, p.habilitado, p.nivel_acceso
+        SELECT p.codigoempleado, e.nombre, p.habilitado
         FROM control_tareas.programadores p JOIN planilla.empleados e ON e.codigo = p.codigoempleado
         WHERE p_opcion = 0 OR p.habilitado
         UNION ALL
-        SELECT NULL, 'Sin asignar', true, NULL WHERE p_opcion = 2) u
+        SELECT NULL, 'Sin asignar', true WHERE p_opcion = 2) u
     ORDER BY 2 $$;
 
 CREATE FUNCTION control_tareas.ft_cargar_usuarios_no_registrados()
@@ -431,24 +429,26 @@ RETURNS TABLE (estimado interval, trabajado interval, extra interval) LANGUAGE s
 -- The user's tasks (open first).
 CREATE FUNCTION control_tareas.ft_lista_tarea_usuarios(p_codigoempleado varchar)
 RETURNS SETOF control_tareas.v_tareas LANGUAGE sql AS $$
-    SELECT * FROM control_tareas.v_tareas v WHERE v.codigoempleado_asignado = p_codigoempleado AND NOT v.descartada
+    SELECT l.* FROM control_tareas.v_tareas l JOIN control_tareas.tareas v ON v.tareaid = l.tareaid
+    WHERE v.codigoempleado_asignado = p_codigoempleado AND NOT v.descartada
     ORDER BY v.abiertocerrado DESC, v.secuencia, v.fechameta, v.tareaid $$;
 
 -- The user's open tasks in the order that the user gave them.
 CREATE FUNCTION control_tareas.f_lista_tareas_usuario_secuencia(p_codigoempleado varchar)
 RETURNS SETOF control_tareas.v_tareas LANGUAGE sql AS $$
-    SELECT * FROM control_tareas.v_tareas v
+    SELECT l.* FROM control_tareas.v_tareas l JOIN control_tareas.tareas v ON v.tareaid = l.tareaid
     WHERE v.codigoempleado_asignado = p_codigoempleado AND v.abiertocerrado AND NOT v.descartada
     ORDER BY v.secuencia, v.tareaid $$;
 
 CREATE FUNCTION control_tareas.ft_tareas_proyecto(p_proyectoid integer)
 RETURNS SETOF control_tareas.v_tareas LANGUAGE sql AS $$
-    SELECT * FROM control_tareas.v_tareas v WHERE v.proyectoid = p_proyectoid AND NOT v.descartada ORDER BY v.tareaid $$;
+    SELECT l.* FROM control_tareas.v_tareas l JOIN control_tareas.tareas v ON v.tareaid = l.tareaid
+    WHERE v.proyectoid = p_proyectoid AND NOT v.descartada ORDER BY v.tareaid $$;
 
 -- p_opc 1: the tasks that the employee assigned to others; 2: those that the employee created. Optionally of one project.
 CREATE FUNCTION control_tareas.ft_tareas_asignadas(p_codigoempleado varchar, p_opc integer, p_proyectoid integer)
 RETURNS SETOF control_tareas.v_tareas LANGUAGE sql AS $$
-    SELECT * FROM control_tareas.v_tareas v
+    SELECT l.* FROM control_tareas.v_tareas l JOIN control_tareas.tareas v ON v.tareaid = l.tareaid
     WHERE NOT v.descartada AND (p_proyectoid IS NULL OR v.proyectoid = p_proyectoid)
       AND CASE WHEN p_opc = 1 THEN v.codigoempleado_asigno = p_codigoempleado ELSE v.codigoempleado_creo = p_codigoempleado END
     ORDER BY v.abiertocerrado DESC, v.tareaid $$;
@@ -461,7 +461,7 @@ RETURNS TABLE (abiertas integer, cerradas integer, total integer) LANGUAGE sql A
 
 CREATE FUNCTION control_tareas.f_noasignadas()
 RETURNS SETOF control_tareas.v_tareas LANGUAGE sql AS $$
-    SELECT * FROM control_tareas.v_tareas v
+    SELECT l.* FROM control_tareas.v_tareas l JOIN control_tareas.tareas v ON v.tareaid = l.tareaid
     WHERE v.codigoempleado_asignado IS NULL AND v.abiertocerrado AND NOT v.descartada ORDER BY v.tareaid $$;
 
 -- The user's tasks whose clock is running.
