@@ -156,7 +156,7 @@ namespace ControlTareas
             chkPlanificadas.Checked = chkNoplanificadas.Checked = false;
 
             if (cbUsuarios.Value == null)
-                this.historial.tareasNoFinalizadas(DateTime.Parse(cbSabados.Value.ToString()).ToShortDateString()).Fill(this.setusuarios1.tareas_reasignar);
+                this.historial.tareasNoFinalizadas(DateTime.Parse(cbSabados.Value.ToString()).ToShortDateString(), null, 1).Fill(this.setusuarios1.tareas_reasignar);
             else
                 this.historial.tareasNoFinalizadas(DateTime.Parse(cbSabados.Value.ToString()).ToShortDateString(), cbUsuarios.Value.ToString(), 2).Fill(this.setusuarios1.tareas_reasignar);
 

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Core.Controles;
 using Reportes_ElvaNex.Controles;
 
 namespace ControlTareas

@@ -136,6 +136,7 @@ namespace ControlTareas
                 fcomenn.ShowDialog();
                 if (fcomenn.esinicio)
                 {
+                    esinicio = true;
                     this.Close();
                 }
             }

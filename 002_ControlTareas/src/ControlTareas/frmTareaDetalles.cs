@@ -162,10 +162,9 @@ namespace ControlTareas
             cbProyectos.Value = tarea.proyectoid;
             tmHoras.Text = tarea.tiempoEstimado.ToString();
             dtpFechaMeta.DateTime = tarea.fechaMeta;
-            // A fechaTrabajo equal to DateTime.MinValue, shown as text in this culture's format,
-            // means no work date was stored, so the server's current time is shown instead. The
-            // comparison only matches when the current culture prints that exact text.
-            if (tarea.fechaTrabajo.ToString() == "01/01/0001 12:00:00 a.m.")
+            // A fechaTrabajo equal to DateTime.MinValue means no work date was stored, so the
+            // server's current time is shown instead.
+            if (tarea.fechaTrabajo == DateTime.MinValue)
             {
                 dtpFechaTrabajo.DateTime = Galnelin.Core.Tools.Now(psConnection);
             }
@@ -369,9 +368,7 @@ namespace ControlTareas
                 return false;
             }
 
-            // cbGrupos.Value must not be null here, because ToString is called on it before the
-            // empty check.
-            if (string.IsNullOrEmpty(cbGrupos.Value.ToString()))
+            if (string.IsNullOrEmpty(cbGrupos.Value?.ToString()))
             {
                 errorProvider1.SetError(cbGrupos, "Debe seleccionar un grupo");
                 cbGrupos.Focus();
@@ -557,11 +554,11 @@ namespace ControlTareas
                     {
 
                         // The copy is written to directorioFoto as JPEG, whatever the source
-                        // format, with a prefix from siguienteImagen before the file name.
-                        // urlImgen still records the original file path.
-                        bmOriginal.Save(directorioFoto + classImagenes.siguienteImagen() + "_" + comentarioIMagenes.informacionImagen.Name,
-                            System.Drawing.Imaging.ImageFormat.Jpeg);
-                        classImagenes.urlImgen = comentarioIMagenes.informacionImagen.ToString();
+                        // format, with a prefix from siguienteImagen before the file name, and
+                        // urlImgen records the copy, which the image viewer opens.
+                        string copia = directorioFoto + classImagenes.siguienteImagen() + "_" + comentarioIMagenes.informacionImagen.Name;
+                        bmOriginal.Save(copia, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        classImagenes.urlImgen = copia;
                         classImagenes.nombre = comentarioIMagenes.informacionImagen.Name;
                         classImagenes.tiposImagenes = tipos_imagenes.COMENTARIO;
                         classImagenes.codigoempleado = programador.sCodigo.Trim();
@@ -820,6 +817,13 @@ namespace ControlTareas
         private void cbGrupos_KeyPress(object sender, KeyPressEventArgs e)
         {
             
+        }
+
+        private void cbGrupos_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return) { chkAbierta.Focus(); }
+            if (e.KeyCode == Keys.F2) { btnEditar_Click(sender, e); }
+            if (e.KeyCode == Keys.Escape) { this.Close(); }
         }
         #endregion
     }

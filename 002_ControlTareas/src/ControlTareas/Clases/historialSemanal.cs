@@ -1,4 +1,3 @@
-using Core.Clases.BusinessLogic;
 using Core.Clases.CajaDialogo;
 using Devart.Data.PostgreSql;
 using Infragistics.Win.UltraWinGrid;
