@@ -76,7 +76,7 @@ namespace ControlTareas
             this.panelNavegacion.BackColor = System.Drawing.Color.LightSkyBlue;
             this.panelNavegacion.Location = new System.Drawing.Point(0, 0);
             this.panelNavegacion.Name = "panelNavegacion";
-            this.panelNavegacion.Size = new System.Drawing.Size(800, 50);
+            this.panelNavegacion.Size = new System.Drawing.Size(1000, 50);
             // 
             // btnInicio
             // 
@@ -102,7 +102,7 @@ namespace ControlTareas
             // 
             this.lbUsuario.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.lbUsuario.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.lbUsuario.Location = new System.Drawing.Point(470, 15);
+            this.lbUsuario.Location = new System.Drawing.Point(670, 15);
             this.lbUsuario.Name = "lbUsuario";
             this.lbUsuario.Size = new System.Drawing.Size(320, 20);
             // 

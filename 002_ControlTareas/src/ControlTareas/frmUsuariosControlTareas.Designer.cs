@@ -53,7 +53,7 @@ namespace ControlTareas
             this.panelNavegacion.BackColor = System.Drawing.Color.LightSkyBlue;
             this.panelNavegacion.Location = new System.Drawing.Point(0, 0);
             this.panelNavegacion.Name = "panelNavegacion";
-            this.panelNavegacion.Size = new System.Drawing.Size(800, 50);
+            this.panelNavegacion.Size = new System.Drawing.Size(820, 50);
             // 
             // btnInicio
             // 
@@ -79,7 +79,7 @@ namespace ControlTareas
             // 
             this.lbUsuario.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.lbUsuario.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.lbUsuario.Location = new System.Drawing.Point(470, 15);
+            this.lbUsuario.Location = new System.Drawing.Point(490, 15);
             this.lbUsuario.Name = "lbUsuario";
             this.lbUsuario.Size = new System.Drawing.Size(320, 20);
             // 
