@@ -5,22 +5,16 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Galnelin.Core.Compras_Dashboard.DataSet;
-using Galnelin.Core.Connection;
-using Galnelin.Core.Debug;
 using Galnelin.Core.Users_Login;
-using Galnelin.Core.LogUsos;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
 using System.Diagnostics;
 using Infragistics.Win.Misc;
-using Galnelin.Core.Clases;
 using Galnelin.Core.Compras_Dashboard.Clases;
 using DevExpress.XtraEditors;
 using Galnelin.Core.Compras_Dashboard.Clases.DepuradorExcepciones;
-using Galnelin.Core.Compras_Dashboard.DataSet.dsAnalizadorPedidoTableAdapters;
 using DevExpress.Utils;
-using Galnelin.Core.Compras_Dashboard.DataSet.dsOfertaEquivalenciasTableAdapters;
 
 namespace Galnelin.Core.Compras_Dashboard.Componentes
 {

@@ -78,12 +78,5 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes {
             conRecupera.Dispose();
             conRecupera = null;
         }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -3,11 +3,6 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
     partial class ctlListarProductos
     {
         /// <summary> 
-        /// Variable del diseñador necesaria.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
         /// Limpiar los recursos que se estén usando.
         /// </summary>
         /// <param name="disposing">true si los recursos administrados se deben desechar; false en caso contrario.</param>
@@ -1215,50 +1210,5 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
         }
 
         #endregion
-
-        private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager1;
-        private System.Windows.Forms.Panel panel1;
-        private Infragistics.Win.Misc.UltraLabel lblTitulo;
-        private DevExpress.XtraEditors.PictureEdit cmdIrAtras;
-        private System.Windows.Forms.Panel panel2;
-        private DevExpress.XtraEditors.PictureEdit cmdAnalizadorPedidos;
-        private DevExpress.XtraEditors.PictureEdit cmdGuardar;
-        private DevExpress.XtraEditors.PictureEdit cmdCantidadSugerida;
-        private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.LabelControl labelControl9;
-        private DevExpress.XtraEditors.PictureEdit ToggleFiltroAnalisisPedido;
-        Infragistics.Win.UltraWinGrid.UltraGrid grDetalle;
-        private System.Windows.Forms.Panel panel4;
-        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private Infragistics.Win.Misc.UltraLabel lblRegistrosPendientesTrabajar;
-        private Infragistics.Win.Misc.UltraLabel ultraLabel3;
-        private Infragistics.Win.Misc.UltraLabel lblRegistrosTrabajados;
-        private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private Infragistics.Win.Misc.UltraLabel lblRegistrosTotales;
-        private Infragistics.Win.Misc.UltraLabel lblEstadoAnalisis;
-        private DevExpress.XtraEditors.PictureEdit pictureEdit1;
-        private DevExpress.XtraEditors.PictureEdit cmdAuditarIncorrecto;
-        private DevExpress.XtraEditors.PictureEdit pictureEdit2;
-        private DevExpress.XtraEditors.PictureEdit cmdAuditarCorrecto;
-        private DevExpress.XtraEditors.SimpleButton cmdCantidadSugerid;
-        private DevExpress.XtraEditors.TextEdit txtPorcentajeIncremento;
-        private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.Utils.FlyoutPanel popupAplicarCantSugerida;
-        private DevExpress.Utils.FlyoutPanelControl flyoutPanelControl1;
-        private DevExpress.Utils.DefaultToolTipController tt_ListaProductos;
-        private DevExpress.Utils.FlyoutPanel popupBusqueda;
-        private DevExpress.Utils.FlyoutPanelControl flyoutPanelControl2;
-        private DevExpress.XtraEditors.TextEdit txtOem;
-        private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.LabelControl labelControl8;
-        private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.TextEdit txtBusquedaCodigoProducto;
-        DataSet.dsAnalizadorPedido dsAnalizadorPedido1;
-        Infragistics.Win.UltraWinGrid.UltraGrid grdListadoProductos1;
-        private System.ComponentModel.BackgroundWorker bgEjecutaAnalizadordePedido;
-        Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
-
-        DataSet.dsListarProductos dsListarProductos1;
     }
 }
