@@ -270,7 +270,7 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
           // Filters are cleared first, so the code and OEM searches never combine; only the box
           // last edited filters the grid.
           grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters["codigoproducto"].FilterConditions.Add(
-            FilterComparisionOperator.Contains, "*" + txtBusquedaCodigoProducto.Text.Trim() + "*");
+            FilterComparisionOperator.Contains, txtBusquedaCodigoProducto.Text.Trim());
         }
 
         private void popupBusqueda_Hidden(object sender, DevExpress.Utils.FlyoutPanelEventArgs e)
@@ -572,7 +572,7 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
         {
             grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
             grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters["oem"].FilterConditions.Add(
-              FilterComparisionOperator.Contains, "*" + txtOem.Text.Trim() + "*");
+              FilterComparisionOperator.Contains, txtOem.Text.Trim());
         }
 
         private void panel2_DoubleClick(object sender, EventArgs e)
