@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Devart.Data.PostgreSql;
@@ -20,9 +21,9 @@ static class Program
         Thread.CurrentThread.CurrentCulture = cultura;
         Thread.CurrentThread.CurrentUICulture = cultura;
         Application.EnableVisualStyles();
-        if (args.Length != 1)
+        if (args.Length < 1)
         {
-            Console.Error.WriteLine("Uso: GalnelinExample <nombre de la pantalla>");
+            Console.Error.WriteLine("Uso: GalnelinExample <nombre de la pantalla> [argumentos de la pantalla]");
             return 1;
         }
 
@@ -37,7 +38,7 @@ static class Program
             return 1;
         }
 
-        Form pantalla = Pantalla(args[0], conexion, sucursal, usuario);
+        Form pantalla = Pantalla(args[0], args.Skip(1).ToArray(), conexion, sucursal, usuario);
         if (pantalla == null)
         {
             Console.Error.WriteLine("No hay pantalla " + args[0]);
@@ -49,12 +50,14 @@ static class Program
     }
 
     /// <summary>The screen with this class name, built as the main program builds it.</summary>
-    static Form Pantalla(string nombre, PgSqlConnection conexion, Sucursal sucursal, UsersLogin usuario)
+    static Form Pantalla(string nombre, string[] argumentos, PgSqlConnection conexion, Sucursal sucursal, UsersLogin usuario)
     {
         switch (nombre)
         {
             case "frmMantenimientoPocketPCs":
                 return new Galnelin.Core.HandHeld.Mantenimientos.frmMantenimientoPocketPCs(conexion);
+            case "ctlListarProductos":
+                return ListaCompras.Ventana(argumentos, conexion, sucursal, usuario);
             default:
                 return null;
         }
