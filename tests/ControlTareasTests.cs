@@ -66,6 +66,7 @@ public class ControlTareasTests
                 Assert.InRange(trabajado.TotalMinutes, 30, 31);
                 Assert.Equal(1L, CT.Escalar(c, "SELECT count(*) FROM control_tareas.logs WHERE tareaid = :t AND espera AND horafin IS NULL", "t", t));
 
+                CT.Fila(CT.F<UltraGrid>(inicio, "ugridTareas"), "tareaid", t).Activate();
                 CT.H(inicio, "btnIniciar_Click");
                 Assert.Equal(0L, CT.Escalar(c, "SELECT count(*) FROM control_tareas.logs WHERE tareaid = :t AND horafin IS NULL", "t", t));
                 CT.H(inicio, "btnFinalizar_Click");
@@ -227,6 +228,7 @@ public class ControlTareasTests
                 CT.F<Control>(f, "cbTags").Text = "tag" + t;
                 CT.H(f, "cbTags_KeyDown", new KeyEventArgs(Keys.Enter));
                 CT.H(f, "btnEditar_Click");
+                Assert.Equal(new[] { "Cambios guardados" }, v.Mensajes);
                 Assert.Equal(1L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.tags g ON g.tareaid = t.tareaid
                     WHERE t.tareaid = :t AND t.titulo = 'Titulo cambiado' AND t.grupo = 'Soporte' AND t.tiempoestimado = '03:15' AND g.descripcion = 'tag' || t.tareaid",
                     "t", t));
@@ -245,6 +247,30 @@ public class ControlTareasTests
                 "c", comentario, "n", Path.GetFileName(imagen));
             Assert.StartsWith("/tmp/", copia);
             Assert.True(File.Exists(copia));
+        }
+    }
+
+    [Fact]
+    public void ElRelojDelDetalleSumaLaSesionEnCursoALoRegistradoYCuentaMinutosDeSesentaSegundos()
+    {
+        using (var c = CT.Conexion()) using (var v = new Ventanas())
+        {
+            string u = CT.Usuario(c, 2);
+            int t = CT.Tarea(c, CT.Proyecto(c, u), u, u);
+            CT.Trabajar(c, t, u, 90);
+            CT.Ejecutar(c, "UPDATE control_tareas.tareas SET activa = true, horainiciotrabajo = now() - interval '13 hours' WHERE tareaid = :t", "t", t);
+            using (var f = new frmTareaDetalles(c, new Programador(u, c), new Proyectos(c), t))
+            {
+                CT.F<System.Windows.Forms.Timer>(f, "timer1").Stop();
+                var reloj = CT.F<Control>(f, "label4");
+                string[] partes = reloj.Text.Split(':');
+                Assert.Equal(new[] { "14", "30" }, partes.Take(2));
+                for (int i = 0; i < 60; i++)
+                {
+                    CT.H(f, "timer1_Tick");
+                }
+                Assert.Equal("14:31:" + int.Parse(partes[2]).ToString("00"), reloj.Text);
+            }
         }
     }
 
@@ -299,6 +325,7 @@ public class ControlTareasTests
                 var pendientes = CT.F<UltraGrid>(f, "ugridTareasPendientes");
                 v.AlAbrir = s => CT.H(s, "btnAceptar_Click");
                 CT.H(f, "ugridTareasPendientes_ClickCellButton", new CellEventArgs(CT.Fila(pendientes, "tareaid", planeada).Cells["reasignar"]));
+                Assert.Empty(v.Mensajes);
                 Assert.Empty(pendientes.Rows);
             }
             Assert.Equal(1L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.historial_semanal h ON h.tareaid = t.tareaid
@@ -421,6 +448,7 @@ public class ControlTareasTests
                 var grid = CT.F<UltraGrid>(f, "ugridTareas");
                 CT.Fila(grid, "tareaid", primera).Cells["estado"].Value = 3;
                 CT.Fila(grid, "tareaid", primera).Cells["prioridad"].Value = 1;
+                Assert.Equal("3 1", CT.Escalar(c, "SELECT estado || ' ' || prioridad FROM control_tareas.tareas WHERE tareaid = :t", "t", primera));
                 CT.Fila(grid, "tareaid", segunda).Activate();
                 CT.H(f, "btnSubir_Click");
                 Assert.Equal(new[] { segunda, primera }, grid.Rows.Select(r => (int)r.Cells["tareaid"].Value));
@@ -431,8 +459,8 @@ public class ControlTareasTests
                 Assert.Equal(new[] { segunda }, grid.Rows.Select(r => (int)r.Cells["tareaid"].Value));
                 CT.Fila(grid, "tareaid", segunda).Cells["abiertocerrado"].Value = false;
             }
-            Assert.Equal("3 1 2 " + otro, CT.Escalar(c, "SELECT estado || ' ' || prioridad || ' ' || secuencia || ' ' || codigoempleado_asignado FROM control_tareas.tareas WHERE tareaid = :t", "t", primera));
-            Assert.Equal("1 f", CT.Escalar(c, "SELECT secuencia || ' ' || abiertocerrado FROM control_tareas.tareas WHERE tareaid = :t", "t", segunda));
+            Assert.Equal("5 2 " + otro, CT.Escalar(c, "SELECT estado || ' ' || secuencia || ' ' || codigoempleado_asignado FROM control_tareas.tareas WHERE tareaid = :t", "t", primera));
+            Assert.Equal("1 false", CT.Escalar(c, "SELECT secuencia || ' ' || abiertocerrado FROM control_tareas.tareas WHERE tareaid = :t", "t", segunda));
         }
     }
 
@@ -493,13 +521,13 @@ public class ControlTareasTests
         {
             string admin = CT.Usuario(c, 1);
             int p = CT.Proyecto(c, admin), t = CT.Tarea(c, p, admin, admin);
-            new tareas(c).activarTarea(t.ToString(), true);
+            CT.Ejecutar(c, "UPDATE control_tareas.tareas SET activa = true, horainiciotrabajo = now() WHERE tareaid = :t", "t", t);
             using (var f = new frmproyectoDetalle(c, new Programador(admin, c), p))
             {
                 CT.H(f, "btnCerrarProyecto_Click");
             }
             Assert.Equal(new[] { "No se puede cerrar el proyecto, hay tareas en progreso: #" + t }, v.Mensajes);
-            Assert.Equal("1 t", CT.Escalar(c, @"SELECT p.proyectovida || ' ' || t.abiertocerrado FROM control_tareas.proyectos p
+            Assert.Equal("1 true", CT.Escalar(c, @"SELECT p.proyectovida || ' ' || t.abiertocerrado FROM control_tareas.proyectos p
                 JOIN control_tareas.tareas t ON t.proyectoid = p.proyectoid WHERE p.proyectoid = :p", "p", p));
         }
     }
@@ -523,7 +551,7 @@ public class ControlTareasTests
                 Assert.Equal(false, CT.Fila(registrados, "codigo", empleado).Cells["habilitado"].Value);
             }
             Assert.Equal(new[] { "Usuario actualizado con exito" }, v.Mensajes);
-            Assert.Equal("2 f " + admin, CT.Escalar(c, "SELECT nivel_acceso || ' ' || habilitado || ' ' || codigo_registro FROM control_tareas.programadores WHERE codigoempleado = :e", "e", empleado));
+            Assert.Equal("2 false " + admin, CT.Escalar(c, "SELECT nivel_acceso || ' ' || habilitado || ' ' || codigo_registro FROM control_tareas.programadores WHERE codigoempleado = :e", "e", empleado));
         }
     }
 

@@ -161,7 +161,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public override string Text
         {
-            get { return base.Text; }
+            get { SyncItems(); return base.Text; }
             set
             {
                 SyncItems();

@@ -21,14 +21,14 @@ namespace ControlTareas
             psConnection = pscConnection;
             new Clases.tareas(psConnection).sabadosDelAnio().Fill(setusuarios1.sabados);
             // Preselects next week's Saturday: the usual target of an unfinished task.
-            DateTime sabado = Tools.Now(psConnection).Date.AddDays(1);
+            DateTime sabado = Tools.Now(psConnection).Date;
             while (sabado.DayOfWeek != DayOfWeek.Saturday)
             {
                 sabado = sabado.AddDays(1);
             }
             foreach (UltraGridRow row in cbSabados.Rows)
             {
-                if (DateTime.Parse(row.Cells["date"].Value.ToString()) == sabado)
+                if (DateTime.Parse(row.Cells["date"].Value.ToString()) == sabado.AddDays(7))
                 {
                     cbSabados.SelectedRow = row;
                 }

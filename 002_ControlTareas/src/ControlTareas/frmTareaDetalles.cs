@@ -272,9 +272,8 @@ namespace ControlTareas
                 tareas task = new tareas(psConnection);
                 TimeSpan horasTiempo = task.tiempoTrabajado(tareaid);
                 int dias = horasTiempo.Days;
-                // Hours above 12 are reduced by 12, so a TimeSpan of 0 days 15 h gives 3 before
-                // days are added back as 24 h each.
-                horas = convertirHoras(horasTiempo.Hours);
+                // Days are added back as 24 h each below.
+                horas = horasTiempo.Hours;
                 minutos = horasTiempo.Minutes;
                 segundos = horasTiempo.Seconds;
 
@@ -322,19 +321,18 @@ namespace ControlTareas
                 segundosTemporales = segundosTemporales * 60;
                 segundos += (int)segundosTemporales;
 
-                // Each pass moves one minute and subtracts 59, not 60. Example: 75 seconds becomes
-                // 1 minute and 16 seconds.
+                // Each pass moves one minute. Example: 75 seconds becomes 1 minute and 15 seconds.
                 while (segundos > 59)
                 {
                     minutos++;
-                    int s = (segundos - 59);
+                    int s = (segundos - 60);
                     segundos = s;
                 }
-                // Minutes roll into hours the same way, by subtracting 59 per hour added.
+                // Minutes roll into hours the same way.
                 while (minutos > 59)
                 {
                     horas++;
-                    int m = (minutos - 59);
+                    int m = (minutos - 60);
                     minutos = m;
                 }
 
@@ -718,14 +716,14 @@ namespace ControlTareas
         {
             segundos++;
 
-            // Seconds roll over when they reach 59, so the displayed seconds go from 58 to 00.
-            if (segundos >= 59)
+            // Seconds roll over when they reach 60, so the displayed seconds go from 59 to 00.
+            if (segundos >= 60)
             {
                 segundos = 0;
                 minutos++;
             }
-            // Minutes roll over at 59 in the same way.
-            if (minutos >= 59)
+            // Minutes roll over at 60 in the same way.
+            if (minutos >= 60)
             {
                 horas++;
                 minutos = 0;
