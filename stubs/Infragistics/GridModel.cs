@@ -692,7 +692,19 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsBound { get { return pd != null; } }
         public ColumnHeader Header { get; }
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; }
-        public bool Hidden { get; set; }
+        bool hidden;
+        /// <summary>Shows or hides the column, also once the grid is shown.</summary>
+        public bool Hidden
+        {
+            get { return hidden; }
+            set
+            {
+                if (hidden == value) return;
+                hidden = value;
+                var owner = Band?.Layout?.Owner;
+                if (owner != null) { owner.OnStructureChanged(); owner.ScheduleSync(); }
+            }
+        }
         public int Width { get; set; }
         public int MinWidth { get; set; }
         public int MaxLength { get; set; }
