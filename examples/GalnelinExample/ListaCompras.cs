@@ -51,13 +51,23 @@ static class ListaCompras
             if (fila != null)
                 producto.Text = fila.Cells["codigoproducto"].Text + "  " + fila.Cells["oem"].Text + "  " + fila.Cells["descripcion"].Text;
         };
-        lista.OnIrAtras += (s, e) => ventana.Close();
+        // Going back leaves the list once its handler is done; the window is disposed rather than closed, since
+        // Mono validates every box of a closing window (the list's empty percentage box too).
+        lista.OnIrAtras += (s, e) => ventana.BeginInvoke((Action)ventana.Dispose);
         if (filtro == ctlPrincipal.TIPOS_FILTRO.NIVEL_GAP)
         {
-            // The gap list fills the dashboard's own grid (grDetalle), which the dashboard shows in place of the list.
+            // The gap list fills the dashboard's own grid (grDetalle), which the dashboard shows in place of the list
+            // and whose rows it marks as worked through the list.
             lista.grDetalle.Dock = DockStyle.Fill;
             lista.grDetalle.Visible = true;
             lista.grDetalle.BringToFront();
+            lista.grDetalle.ClickCell += (s, e) =>
+            {
+                if (e.Cell.Column.Key != "seleccionar") return;
+                bool trabajado = !Convert.ToBoolean(e.Cell.Value);
+                e.Cell.Value = trabajado;
+                lista.ActualizarMarcaBolson(trabajado, usuario.CodigoEmpleado, Convert.ToInt32(e.Cell.Row.Cells["detalleid"].Value), e.Cell.Row);
+            };
         }
         ventana.Shown += (s, e) => lista.ConstruirControl(conexion, sucursal.NumSucursal, usuario, filtro, texto("pedido"), texto("proveedor"),
             entero("anterior"), entero("actual"), fecha("fecha"), fecha("desde"), fecha("hasta"), texto("cotizacion"),
