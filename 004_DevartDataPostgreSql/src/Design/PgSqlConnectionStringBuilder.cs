@@ -1246,7 +1246,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("Source")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("Database"), ResCategory("DbConnectionString_Database")]
-    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderDatabaseEditor, Devart.CF.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderDatabaseEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string Database
     {
       get
@@ -1311,7 +1311,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("Initialization")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("Character Set"), ResCategory("DbConnectionString_CharSet")]
-    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderCharSetEditor, Devart.CF.Data.PostgreSql", typeof(UITypeEditor))]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderCharSetEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string Charset
     {
       get
@@ -1360,7 +1360,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("Source")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("Initial Schema"), ResCategory("DbConnectionString_InitialSchema")]
-    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderInitialSchemaEditor, Devart.CF.Data.PostgreSql", typeof(UITypeEditor))]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderInitialSchemaEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string Schema
     {
       get
