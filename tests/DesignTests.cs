@@ -47,7 +47,8 @@ public class DesignTests
         Assert.Equal("Security", properties["UserId"].Category);
         Assert.Equal("SSL", properties["SslMode"].Category);
         Assert.False(properties["Password"].IsReadOnly);
-        Assert.Equal("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderDatabaseEditor, Devart.Data.PostgreSql.Design", ((EditorAttribute)properties["Database"].Attributes[typeof(EditorAttribute)]).EditorTypeName);
+        Assert.IsType<PgSqlConnectionStringBuilderDatabaseEditor>(properties["Database"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
+        Assert.IsType<PgSqlConnectionStringBuilderCharSetEditor>(properties["Charset"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
     }
 
     [Fact]
@@ -94,4 +95,68 @@ public class DesignTests
             Assert.Equal(5, Convert.ToInt32(call.ExecuteScalar()));
         }
     }
+}
+
+// The property grid's side of an editor: the edited component (context), the services, and the editor
+// service that shows its dialogs and drop-downs; the test acts on what it shows.
+class EditorHost : ITypeDescriptorContext, System.Windows.Forms.Design.IWindowsFormsEditorService
+{
+    public object Instance { get; set; }
+    public System.ComponentModel.Design.IDesignerHost DesignerHost;
+    public Action<System.Windows.Forms.Control> OnDropDown;
+
+    public object GetService(Type serviceType) =>
+        serviceType == typeof(System.Windows.Forms.Design.IWindowsFormsEditorService) ? this :
+        serviceType == typeof(System.ComponentModel.Design.IDesignerHost) ? DesignerHost : null;
+
+    public System.Windows.Forms.DialogResult ShowDialog(System.Windows.Forms.Form dialog) => dialog.ShowDialog();
+    public void DropDownControl(System.Windows.Forms.Control control) => OnDropDown(control);
+    public void CloseDropDown() { }
+    public IContainer Container => null;
+    public PropertyDescriptor PropertyDescriptor => null;
+    public bool OnComponentChanging() => true;
+    public void OnComponentChanged() { }
+
+    // Picks the drop-down list's item that `pick` chooses, after recording the items.
+    public static EditorHost Picking(object instance, Func<object[], object> pick, out System.Collections.Generic.List<object> shown)
+    {
+        var items = shown = new System.Collections.Generic.List<object>();
+        return new EditorHost
+        {
+            Instance = instance,
+            OnDropDown = control =>
+            {
+                var list = (System.Windows.Forms.ListBox)control;
+                items.AddRange(list.Items.Cast<object>());
+                list.SelectedItem = pick(items.ToArray());
+            }
+        };
+    }
+
+    // Runs `show`, which opens modal windows; each step acts on the newest window shown, in turn (a step
+    // may open another window: the next step gets that one).
+    public static void Drive(Action show, params Action<System.Windows.Forms.Form>[] steps)
+    {
+        var before = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList();
+        int next = 0;
+        bool busy = false;
+        var timer = new System.Windows.Forms.Timer { Interval = 250 };
+        timer.Tick += delegate
+        {
+            if (busy || next >= steps.Length) return;
+            var top = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
+            if (top == null) return;
+            busy = true;
+            var step = steps[next++];
+            top.BeginInvoke((Action)(() => { busy = false; step(top); }));
+        };
+        timer.Start();
+        try { show(); }
+        finally { timer.Dispose(); }
+        Assert.Equal(steps.Length, next);
+    }
+
+    public static T Field<T>(object owner, string name) =>
+        (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.FlattenHierarchy).GetValue(owner)
+        ?? throw new InvalidOperationException(name);
 }

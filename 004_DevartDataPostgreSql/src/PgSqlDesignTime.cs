@@ -1,8 +1,21 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
+using System.Drawing.Design;
 using System.Linq;
+
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Devart.Data.PostgreSql.Design")]
+
+namespace Devart.Common
+{
+  /// <summary>A script of SQL statements that a provider's script component runs.</summary>
+  public abstract class DbScript : Component
+  {
+    public abstract string ScriptText { get; set; }
+  }
+}
 
 namespace Devart.Data.PostgreSql
 {
@@ -17,30 +30,53 @@ namespace Devart.Data.PostgreSql
 
   public enum TargetSession { SuppressLoadBalancing = 0, Any, PreferStandby, PreferPrimary, Primary, Standby }
 
+  /// <summary>
+  /// The editors that Visual Studio's property grid opens for the connection's and the command's
+  /// properties, and the connection's Database as a property that can be set.
+  /// </summary>
+  [TypeDescriptionProvider(typeof(PgSqlDesignTimeProvider))]
   public partial class PgSqlConnection
   {
-    private static readonly string[] SchemaKeys = { "Initial Schema", "InitialSchema", "Schema" };
+    private SslOptions sslOptions;
 
-    /// <summary>The connection string's Initial Schema; setting it rewrites that key and keeps the password.</summary>
+    /// <summary>A key of the connection string ("" when absent); setting it rewrites that key and keeps the password.</summary>
+    internal string GetKey(params string[] names)
+    {
+      var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
+      string key = names.FirstOrDefault(given.ContainsKey);
+      return key == null ? "" : Convert.ToString(given[key]);
+    }
+
+    internal void SetKey(string value, params string[] names)
+    {
+      var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
+      foreach (string key in names)
+        given.Remove(key);
+      if (!string.IsNullOrEmpty(value))
+        given[names[0]] = value;
+      if (inner != null) Close();
+      connectionString = given.ConnectionString;
+    }
+
+    /// <summary>The connection string's Initial Schema.</summary>
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionSchemaEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string Schema
     {
-      get
-      {
-        var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
-        string key = SchemaKeys.FirstOrDefault(given.ContainsKey);
-        return key == null ? "" : Convert.ToString(given[key]);
-      }
-      set
-      {
-        var given = new DbConnectionStringBuilder { ConnectionString = connectionString };
-        foreach (string key in SchemaKeys)
-          given.Remove(key);
-        if (!string.IsNullOrEmpty(value))
-          given["Initial Schema"] = value;
-        if (inner != null) Close();
-        connectionString = given.ConnectionString;
-      }
+      get => GetKey("Initial Schema", "InitialSchema", "Schema");
+      set => SetKey(value, "Initial Schema", "InitialSchema", "Schema");
     }
+
+    /// <summary>The connection string's Character Set.</summary>
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionCharSetEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string Charset
+    {
+      get => GetKey("Character Set", "Charset");
+      set => SetKey(value, "Character Set", "Charset");
+    }
+
+    /// <summary>The connection string's SSL keys.</summary>
+    [TypeConverter(typeof(ExpandableObjectConverter)), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+    public SslOptions SslOptions => sslOptions ?? (sslOptions = new SslOptions(this));
 
     /// <summary>
     /// "Schemas": name and nsptyp (1 for the server's own schemas, 2 for the others). "Types": schema and
@@ -90,6 +126,8 @@ namespace Devart.Data.PostgreSql
   /// </summary>
   public class PgSqlCommandBuilder : DbCommandBuilder
   {
+    private string updatingFields = "", refreshingFields = "";
+
     public PgSqlCommandBuilder()
     {
       QuotePrefix = "\"";
@@ -101,15 +139,26 @@ namespace Devart.Data.PostgreSql
       DataAdapter = adapter;
     }
 
+    [DefaultValue(null)]
     public new PgSqlDataAdapter DataAdapter
     {
       get => (PgSqlDataAdapter)base.DataAdapter;
       set => base.DataAdapter = value;
     }
 
-    public string UpdatingFields { get; set; } = "";
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlCommandBuilderUpdatingFieldsEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string UpdatingFields
+    {
+      get => updatingFields;
+      set => updatingFields = value ?? "";
+    }
 
-    public string RefreshingFields { get; set; } = "";
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlCommandBuilderRefreshingFieldsEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string RefreshingFields
+    {
+      get => refreshingFields;
+      set => refreshingFields = value ?? "";
+    }
 
     /// <summary>
     /// Fills the command's parameters from its stored function, named by CommandText ("schema.name", and
@@ -200,6 +249,167 @@ namespace Devart.Data.PostgreSql
     protected override string GetParameterPlaceholder(int parameterOrdinal) => ":p" + parameterOrdinal;
 
     protected override void SetRowUpdatingHandler(DbDataAdapter adapter) { }
+  }
+
+  /// <summary>A connection's SSL settings: its connection string's SSL keys.</summary>
+  public class SslOptions
+  {
+    private readonly PgSqlConnection connection;
+
+    internal SslOptions(PgSqlConnection connection)
+    {
+      this.connection = connection;
+    }
+
+    public SslMode SslMode
+    {
+      get => connection.GetKey("SSL Mode", "SSLMode") is string mode && mode.Length > 0 ? (SslMode)Enum.Parse(typeof(SslMode), mode, true) : SslMode.Disable;
+      set => connection.SetKey(value == SslMode.Disable ? "" : value.ToString(), "SSL Mode", "SSLMode");
+    }
+
+    [Editor("Devart.Data.PostgreSql.Design.SslOptionCACertEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string CACert
+    {
+      get => connection.GetKey("SSL CA Cert", "SSLCACert");
+      set => connection.SetKey(value, "SSL CA Cert", "SSLCACert");
+    }
+
+    [Editor("Devart.Data.PostgreSql.Design.SslOptionCertEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string Cert
+    {
+      get => connection.GetKey("SSL Cert", "SSLCert");
+      set => connection.SetKey(value, "SSL Cert", "SSLCert");
+    }
+
+    [Editor("Devart.Data.PostgreSql.Design.SslOptionKeyEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public string Key
+    {
+      get => connection.GetKey("SSL Key", "SSLKey");
+      set => connection.SetKey(value, "SSL Key", "SSLKey");
+    }
+
+    internal string h() => CACert;
+    internal string d() => Cert;
+    internal string e() => Key;
+
+    public override string ToString() => SslMode.ToString();
+  }
+
+  /// <summary>A script of SQL statements, separated by semicolons, run on a connection one by one.</summary>
+  [Designer("Devart.Data.PostgreSql.Design.PgSqlScriptDesigner, Devart.Data.PostgreSql.Design")]
+  public class PgSqlScript : Devart.Common.DbScript
+  {
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlScriptTextEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
+    public override string ScriptText { get; set; } = "";
+
+    public PgSqlConnection Connection { get; set; }
+
+    public void Execute()
+    {
+      bool wasOpen = Connection.State == ConnectionState.Open;
+      Connection.Open();
+      try
+      {
+        foreach (string statement in Statements(ScriptText))
+          new PgSqlCommand(statement, Connection).ExecuteNonQuery();
+      }
+      finally
+      {
+        if (!wasOpen) Connection.Close();
+      }
+    }
+
+    /// <summary>The statements, split at semicolons outside quotes and comments.</summary>
+    internal static IEnumerable<string> Statements(string script)
+    {
+      int start = 0;
+      char quote = '\0';
+      for (int i = 0; i <= script.Length; i++)
+      {
+        char c = i < script.Length ? script[i] : ';';
+        if (quote == '\n' ? c == '\n' : c == quote)
+          quote = '\0';
+        else if (quote != '\0' && i < script.Length)
+          continue;
+        else if (c == '\'' || c == '"')
+          quote = c;
+        else if (c == '-' && i + 1 < script.Length && script[i + 1] == '-')
+          quote = '\n';
+        else if (c == ';')
+        {
+          string statement = script.Substring(start, Math.Min(i, script.Length) - start).Trim();
+          if (statement.Length > 0) yield return statement;
+          start = i + 1;
+        }
+      }
+    }
+  }
+
+  /// <summary>
+  /// Adds the design-time editors to properties that the runtime classes declare without them, and lets
+  /// the connection's Database be set (it rewrites the connection string's Database key).
+  /// </summary>
+  internal class PgSqlDesignTimeProvider : TypeDescriptionProvider
+  {
+    private const string Design = "Devart.Data.PostgreSql.Design.{0}, Devart.Data.PostgreSql.Design";
+    private static readonly Dictionary<string, string> editors = new Dictionary<string, string>
+    {
+      ["PgSqlConnection.ConnectionString"] = "PgSqlConnectionStringEditor",
+      ["PgSqlConnection.Database"] = "PgSqlConnectionDatabaseEditor",
+      ["PgSqlConnection.State"] = "PgSqlConnectionStateEditor",
+      ["PgSqlCommand.CommandText"] = "PgSqlCommandTextEditor",
+      ["PgSqlCommand.Parameters"] = "PgSqlCommandParametersEditor",
+    };
+
+    public PgSqlDesignTimeProvider() : base(TypeDescriptor.GetProvider(typeof(object))) { }
+
+    public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance) =>
+      new Descriptor(base.GetTypeDescriptor(objectType, instance), objectType);
+
+    private class Descriptor : CustomTypeDescriptor
+    {
+      private readonly Type type;
+
+      public Descriptor(ICustomTypeDescriptor parent, Type type) : base(parent)
+      {
+        this.type = type;
+      }
+
+      public override AttributeCollection GetAttributes() =>
+        type == typeof(PgSqlCommand) ? AttributeCollection.FromExisting(base.GetAttributes(), new DesignerAttribute(string.Format(Design, "PgSqlCommandDesigner"))) : base.GetAttributes();
+
+      public override PropertyDescriptorCollection GetProperties() => GetProperties(null);
+
+      public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) =>
+        new PropertyDescriptorCollection(base.GetProperties(attributes).Cast<PropertyDescriptor>().Select(Edited).ToArray());
+
+      private PropertyDescriptor Edited(PropertyDescriptor property)
+      {
+        if (!editors.TryGetValue(type.Name + "." + property.Name, out string editor))
+          return property;
+        var added = new Attribute[] { new EditorAttribute(string.Format(Design, editor), typeof(UITypeEditor)), new BrowsableAttribute(true), new ReadOnlyAttribute(false) };
+        return property.Name == "Database" ? new DatabaseProperty(property, added) : TypeDescriptor.CreateProperty(type, property, added);
+      }
+    }
+
+    private class DatabaseProperty : PropertyDescriptor
+    {
+      public DatabaseProperty(PropertyDescriptor database, Attribute[] attributes) : base(database, attributes) { }
+
+      public override Type ComponentType => typeof(PgSqlConnection);
+      public override bool IsReadOnly => false;
+      public override Type PropertyType => typeof(string);
+      public override bool CanResetValue(object component) => false;
+      public override object GetValue(object component) => ((PgSqlConnection)component).Database;
+      public override void ResetValue(object component) { }
+      public override void SetValue(object component, object value) => ((PgSqlConnection)component).SetKey((string)value, "Database");
+      public override bool ShouldSerializeValue(object component) => false;
+    }
+  }
+
+  [TypeDescriptionProvider(typeof(PgSqlDesignTimeProvider))]
+  public partial class PgSqlCommand
+  {
   }
 
   public partial class PgSqlParameter

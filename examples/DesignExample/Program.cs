@@ -1,11 +1,18 @@
-// Example: plays Visual Studio's part for the provider's design-time parts. It opens a solution (a folder of
-// project files; by default a copy of SampleSolution made for the try) in the stand-in IDE, loads the
-// provider's package as the IDE does (services, Initialize, the IDE's activation) and offers the package's
-// visible menu commands and a solution build in its "Visual Studio" menu. What the IDE is asked to do
-// (commands, builds, help topics, web pages, toolbox items) is listed in its window.
+// Example: plays Visual Studio's part for the provider's design-time parts. Its property grid shows a
+// PgSqlConnection, PgSqlCommand, PgSqlConnectionStringBuilder, PgSqlScript and PgSqlCommandBuilder (over the
+// connection of App.config), so that their editors open as Visual Studio opens them, and its "Designer" menu
+// offers the selected component's designer verbs. It opens a solution (a folder of project files; by default a
+// copy of SampleSolution made for the try) in the stand-in IDE, loads the provider's package as the IDE does
+// (services, Initialize, the IDE's activation) and offers the package's visible menu commands and a solution
+// build in its "Visual Studio" menu. What the IDE is asked to do (commands, builds, help topics, web pages,
+// toolbox items) is listed in its window.
 using System;
+using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Configuration;
 using System.IO;
+using Devart.Data.PostgreSql;
+using Devart.Data.PostgreSql.Design;
 using System.Windows.Forms;
 using VisualStudioStandIn;
 
@@ -53,8 +60,14 @@ class MainForm : Form
   {
     this.dte = dte;
     Text = "Design example: " + folder;
-    ClientSize = new System.Drawing.Size(900, 600);
-    Controls.Add(log);
+    ClientSize = new System.Drawing.Size(1000, 640);
+    SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
+    Load += delegate { split.SplitterDistance = 520; };
+    split.Panel1.Controls.Add(grid);
+    split.Panel1.Controls.Add(components);
+    split.Panel2.Controls.Add(log);
+    Controls.Add(split);
+    MakeComponents();
     Log("Solution " + folder + ": " + dte.Solution.Projects.Count + " project(s)");
     opened = StandInOpener.Install(false);
     Log(opened == null ? "Web pages open with the system's opener" : "No opener for web pages here: the stand-in records them");
@@ -76,8 +89,56 @@ class MainForm : Form
     }
     ide.DropDownItems.Add("Build Solution", null, delegate { dte.Solution.SolutionBuild.Build(true); ShowRecorded(); });
     menu.Items.Add(ide);
+    designer = new ToolStripMenuItem("Designer");
+    designer.DropDownOpening += delegate { ShowVerbs(); };
+    designer.DropDownItems.Add("(none)");
+    menu.Items.Add(designer);
     Controls.Add(menu);
     MainMenuStrip = menu;
+  }
+
+  private readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill };
+  private readonly ComboBox components = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+  private ToolStripMenuItem designer;
+
+  // The components as a form's designer holds them: a connection, a command, a script and a command builder
+  // on it, and a connection-string builder.
+  void MakeComponents()
+  {
+    string connectionString = ConfigurationManager.ConnectionStrings["Galnelin"].ConnectionString;
+    PgSqlConnection connection = new PgSqlConnection(connectionString);
+    PgSqlCommand command = new PgSqlCommand("SELECT * FROM pg_database", connection);
+    PgSqlCommandBuilder commandBuilder = new PgSqlCommandBuilder(new PgSqlDataAdapter(new PgSqlCommand("SELECT datname, datallowconn FROM pg_database", connection)));
+    PgSqlScript script = new PgSqlScript { Connection = connection, ScriptText = "SELECT 1;\r\nSELECT 2;" };
+    foreach (object component in new object[] { connection, command, new PgSqlConnectionStringBuilder(connectionString), script, commandBuilder })
+      components.Items.Add(component);
+    components.Format += (s, e) => e.Value = e.ListItem.GetType().Name;
+    components.SelectedIndexChanged += delegate { grid.SelectedObject = components.SelectedItem; };
+    components.SelectedIndex = 0;
+  }
+
+  // The designer's verbs of the component in the grid, as the IDE's designer shows them.
+  void ShowVerbs()
+  {
+    designer.DropDownItems.Clear();
+    IComponent component = grid.SelectedObject as IComponent;
+    IDesigner componentDesigner = component == null ? null : TypeDescriptor.CreateDesigner(component, typeof(IDesigner));
+    if (componentDesigner == null)
+    {
+      designer.DropDownItems.Add("(none)");
+      return;
+    }
+    componentDesigner.Initialize(component);
+    foreach (DesignerVerb verb in componentDesigner.Verbs)
+    {
+      DesignerVerb run = verb;
+      designer.DropDownItems.Add(verb.Text, null, delegate
+      {
+        try { run.Invoke(); } catch (Exception e) { Log("Verb failed: " + (e.InnerException ?? e).Message); }
+        grid.Refresh();
+        Log(run.Text + " done");
+      });
+    }
   }
 
   // As the IDE does, a command's failure is shown, not thrown.
