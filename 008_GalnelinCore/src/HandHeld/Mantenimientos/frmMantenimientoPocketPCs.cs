@@ -234,7 +234,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
         /// </summary>
         private void cmdGuardarCambios_Click(object sender, EventArgs e)
         {
-            if (grdHandheld.Rows.Count > 0 && MessageBox.Show("¿Desea guardar los cambios hechos en la cuadricula?",
+            if ((tbPrincipal.SelectedTab.Key == "servidores" ? grdServidores : grdHandheld).Rows.Count > 0 && MessageBox.Show("¿Desea guardar los cambios hechos en la cuadricula?",
                 "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 PgSqlTransaction ptrans = psConnection.BeginTransaction();
@@ -384,7 +384,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             pcInsert.Parameters.Add("mac_address", PgSqlType.VarChar).Value = p_MacAddress;
             pcInsert.Parameters.Add("pcdescripcion", PgSqlType.VarChar).Value = p_PCDescripcion;
             pcInsert.Parameters.Add("sucursal", PgSqlType.VarChar).Value = p_SucursalPredeterminada;
-            pcInsert.Parameters.Add("hilo_requisiciones", PgSqlType.VarChar).Value = p_Hilo_Escucha_Requisiciones;
+            pcInsert.Parameters.Add("hilo_requisiciones", PgSqlType.Boolean).Value = p_Hilo_Escucha_Requisiciones;
             pcInsert.ExecuteNonQuery();
         }
 
@@ -403,7 +403,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             pcUpdate.Parameters.Add("mac_address", PgSqlType.VarChar).Value = p_MacAddress;
             pcUpdate.Parameters.Add("pcdescripcion", PgSqlType.VarChar).Value = p_PCDescripcion;
             pcUpdate.Parameters.Add("sucursal", PgSqlType.VarChar).Value = p_SucursalPredeterminada;
-            pcUpdate.Parameters.Add("hilo_requisiciones", PgSqlType.VarChar).Value = p_Hilo_Escucha_Requisiciones;
+            pcUpdate.Parameters.Add("hilo_requisiciones", PgSqlType.Boolean).Value = p_Hilo_Escucha_Requisiciones;
             pcUpdate.Parameters.Add("pcid", PgSqlType.Int).Value = pPC_id;
             pcUpdate.ExecuteNonQuery();
         }
