@@ -287,17 +287,28 @@ public class ControlTareasTests
             {
                 CT.Ejecutar(c, "SELECT control_tareas.ft_guardar_imagen(:url, :c, 3, :n, :u)", "url", imagen, "c", comentario, "n", Path.GetFileName(imagen), "u", u);
             }
-            using (var f = new frmVisorImagenes(c, tipos_imagenes.COMENTARIO, comentario))
+            var vistos = new List<string>();
+            v.AlAbrir = visor =>
             {
-                Assert.Equal("Proyecto: " + titulo, CT.F<Control>(f, "lbProyecto").Text);
-                var cinta = CT.F<Infragistics.Win.Misc.UltraTilePanel>(f, "uPanelCintaImagenes").Tiles.Select(x => (ControlTareas.Controles_controlTareas.cImagenesCinta)x.Control).ToList();
-                Assert.Equal(new[] { primera, segunda }, cinta.Select(x => x.url));
-                CT.H(f, "ClicEnImagen", EventArgs.Empty, cinta[1]);
-                Assert.Equal(Path.GetFileName(segunda), CT.F<Control>(f, "lbNombreImagen").Text);
-                Assert.NotNull(CT.F<Infragistics.Win.UltraWinEditors.UltraPictureBox>(f, "ultraPictureBox1").Image);
-                CT.H(f, "lbLeft_Click");
-                Assert.Equal(Path.GetFileName(primera), CT.F<Control>(f, "lbNombreImagen").Text);
+                vistos.Add(CT.F<Control>(visor, "lbProyecto").Text);
+                var cinta = CT.F<Infragistics.Win.Misc.UltraTilePanel>(visor, "uPanelCintaImagenes").Tiles.Select(x => (ControlTareas.Controles_controlTareas.cImagenesCinta)x.Control).ToList();
+                vistos.AddRange(cinta.Select(x => x.url));
+                CT.H(visor, "ClicEnImagen", EventArgs.Empty, cinta[1]);
+                vistos.Add(CT.F<Control>(visor, "lbNombreImagen").Text);
+                vistos.Add((CT.F<Infragistics.Win.UltraWinEditors.UltraPictureBox>(visor, "ultraPictureBox1").Image != null).ToString());
+                CT.H(visor, "lbLeft_Click");
+                vistos.Add(CT.F<Control>(visor, "lbNombreImagen").Text);
+                visor.Close();
+            };
+            using (var f = new frmTareaDetalles(c, new Programador(u, c), new Proyectos(c), t))
+            {
+                var celda = CT.Fila(CT.F<UltraGrid>(f, "uGridComentarios"), "comentarioid", comentario).Cells["imagenes"];
+                // A click raises ClickCellButton only on a button cell that is not disabled.
+                Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.Button, celda.Column.Style);
+                Assert.NotEqual(Activation.Disabled, celda.Activation);
+                CT.H(f, "uGridComentarios_ClickCellButton", new CellEventArgs(celda));
             }
+            Assert.Equal(new[] { "Proyecto: " + titulo, primera, segunda, Path.GetFileName(segunda), "True", Path.GetFileName(primera) }, vistos);
         }
     }
 

@@ -95,7 +95,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(600, 24);
             this.lbTitulo.Text = "Mensajes";
             // 
             // lbUsuario
@@ -168,6 +168,7 @@ namespace ControlTareas
             ultraGridColumn18.Header.VisiblePosition = 4;
             ultraGridColumn18.Header.Caption = "Fecha";
             ultraGridColumn18.Width = 110;
+            ultraGridColumn18.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridColumn19.Header.VisiblePosition = 5;
             ultraGridColumn19.Header.Caption = "Comentario";
             ultraGridColumn19.Width = 190;
@@ -175,6 +176,7 @@ namespace ControlTareas
             ultraGridColumn20.Hidden = true;
             ultraGridBand2.Columns.AddRange(new object[] { ultraGridColumn14, ultraGridColumn15, ultraGridColumn16, ultraGridColumn17, ultraGridColumn18, ultraGridColumn19, ultraGridColumn20 });
             this.ugridComentarios.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
+            this.ugridComentarios.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridComentarios.DataSource = this.setusuarios1;
             this.ugridComentarios.DataMember = "comentarios";
             this.ugridComentarios.Location = new System.Drawing.Point(20, 90);
@@ -229,12 +231,14 @@ namespace ControlTareas
             ultraGridColumn29.Header.VisiblePosition = 8;
             ultraGridColumn29.Header.Caption = "Fecha";
             ultraGridColumn29.Width = 90;
+            ultraGridColumn29.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridColumn30.Header.VisiblePosition = 9;
             ultraGridColumn30.Header.Caption = "Vista";
             ultraGridColumn30.Width = 40;
             ultraGridColumn30.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ultraGridBand3.Columns.AddRange(new object[] { ultraGridColumn21, ultraGridColumn22, ultraGridColumn23, ultraGridColumn24, ultraGridColumn25, ultraGridColumn26, ultraGridColumn27, ultraGridColumn28, ultraGridColumn29, ultraGridColumn30 });
             this.ugridMenciones.DisplayLayout.BandsSerializer.Add(ultraGridBand3);
+            this.ugridMenciones.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridMenciones.DataSource = this.setusuarios1;
             this.ugridMenciones.DataMember = "menciones";
             this.ugridMenciones.Location = new System.Drawing.Point(510, 90);

@@ -115,7 +115,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(180, 24);
             this.lbTitulo.Text = "Nueva tarea";
             // 
             // lbUsuario
@@ -365,6 +365,7 @@ namespace ControlTareas
             ultraGridColumn23.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ultraGridBand6.Columns.AddRange(new object[] { ultraGridColumn22, ultraGridColumn23 });
             this.ugridTags.DisplayLayout.BandsSerializer.Add(ultraGridBand6);
+            this.ugridTags.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridTags.DataSource = this.setusuarios1;
             this.ugridTags.DataMember = "tagsgrid";
             this.ugridTags.Location = new System.Drawing.Point(140, 393);

@@ -116,7 +116,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(700, 24);
             this.lbTitulo.Text = "Control de tareas";
             // 
             // lbUsuario
@@ -236,6 +236,7 @@ namespace ControlTareas
             ultraGridColumn6.Header.VisiblePosition = 3;
             ultraGridColumn6.Header.Caption = "Fecha meta";
             ultraGridColumn6.Width = 80;
+            ultraGridColumn6.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridColumn7.Header.VisiblePosition = 4;
             ultraGridColumn7.Header.Caption = "Titulo";
             ultraGridColumn7.Width = 180;
@@ -274,6 +275,7 @@ namespace ControlTareas
             ultraGridColumn21.Hidden = true;
             ultraGridBand2.Columns.AddRange(new object[] { ultraGridColumn3, ultraGridColumn4, ultraGridColumn5, ultraGridColumn6, ultraGridColumn7, ultraGridColumn8, ultraGridColumn9, ultraGridColumn10, ultraGridColumn11, ultraGridColumn12, ultraGridColumn13, ultraGridColumn14, ultraGridColumn15, ultraGridColumn16, ultraGridColumn17, ultraGridColumn18, ultraGridColumn19, ultraGridColumn20, ultraGridColumn21 });
             this.ugridTareas.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
+            this.ugridTareas.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridTareas.DataSource = this.setusuarios1;
             this.ugridTareas.DataMember = "todas_tareas";
             this.ugridTareas.Location = new System.Drawing.Point(200, 85);
@@ -392,8 +394,10 @@ namespace ControlTareas
             ultraGridColumn32.Header.VisiblePosition = 8;
             ultraGridColumn32.Header.Caption = "Fecha";
             ultraGridColumn32.Width = 90;
+            ultraGridColumn32.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridBand4.Columns.AddRange(new object[] { ultraGridColumn24, ultraGridColumn25, ultraGridColumn26, ultraGridColumn27, ultraGridColumn28, ultraGridColumn29, ultraGridColumn30, ultraGridColumn31, ultraGridColumn32 });
             this.ugridMenciones.DisplayLayout.BandsSerializer.Add(ultraGridBand4);
+            this.ugridMenciones.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridMenciones.DataSource = this.setusuarios1;
             this.ugridMenciones.DataMember = "menciones";
             this.ugridMenciones.Location = new System.Drawing.Point(770, 305);

@@ -1725,7 +1725,7 @@ namespace ControlTareas
             ultraGridColumn176.RowLayoutColumnInfo.PreferredLabelSize = new System.Drawing.Size(0, 48);
             ultraGridColumn176.RowLayoutColumnInfo.SpanX = 2;
             ultraGridColumn176.RowLayoutColumnInfo.SpanY = 4;
-            ultraGridColumn176.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.ImageAndText;
+            ultraGridColumn176.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ultraGridBand34.Columns.AddRange(new object[] {
             ultraGridColumn170,
             ultraGridColumn171,

@@ -114,7 +114,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(500, 24);
             this.lbTitulo.Text = "Lista de tareas";
             // 
             // lbUsuario
@@ -252,6 +252,7 @@ namespace ControlTareas
             ultraGridColumn21.Header.VisiblePosition = 3;
             ultraGridColumn21.Header.Caption = "Fecha meta";
             ultraGridColumn21.Width = 80;
+            ultraGridColumn21.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridColumn22.Header.VisiblePosition = 4;
             ultraGridColumn22.Header.Caption = "Titulo";
             ultraGridColumn22.Width = 200;

@@ -72,7 +72,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(420, 24);
             this.lbTitulo.Text = "Registro de usuarios";
             // 
             // lbUsuario
@@ -100,6 +100,7 @@ namespace ControlTareas
             ultraGridColumn2.Width = 270;
             ultraGridBand1.Columns.AddRange(new object[] { ultraGridColumn1, ultraGridColumn2 });
             this.ugridNoRegistrados.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+            this.ugridNoRegistrados.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridNoRegistrados.DataSource = this.setusuarios1;
             this.ugridNoRegistrados.DataMember = "empleados_no_registrados";
             this.ugridNoRegistrados.Location = new System.Drawing.Point(20, 85);
@@ -135,6 +136,7 @@ namespace ControlTareas
             ultraGridColumn5.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             ultraGridBand2.Columns.AddRange(new object[] { ultraGridColumn3, ultraGridColumn4, ultraGridColumn5 });
             this.ugridRegistrados.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
+            this.ugridRegistrados.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridRegistrados.DataSource = this.setusuarios1;
             this.ugridRegistrados.DataMember = "empleados_registrados_habilitados";
             this.ugridRegistrados.Location = new System.Drawing.Point(420, 85);

@@ -101,7 +101,7 @@ namespace ControlTareas
             this.lbTitulo.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.lbTitulo.Location = new System.Drawing.Point(60, 13);
             this.lbTitulo.Name = "lbTitulo";
-            this.lbTitulo.Size = new System.Drawing.Size(400, 24);
+            this.lbTitulo.Size = new System.Drawing.Size(500, 24);
             this.lbTitulo.Text = "Detalle del proyecto";
             // 
             // lbUsuario
@@ -192,6 +192,7 @@ namespace ControlTareas
             ultraGridColumn6.Header.VisiblePosition = 3;
             ultraGridColumn6.Header.Caption = "Fecha meta";
             ultraGridColumn6.Width = 80;
+            ultraGridColumn6.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
             ultraGridColumn7.Header.VisiblePosition = 4;
             ultraGridColumn7.Header.Caption = "Titulo";
             ultraGridColumn7.Width = 200;
@@ -231,6 +232,7 @@ namespace ControlTareas
             ultraGridColumn21.Hidden = true;
             ultraGridBand2.Columns.AddRange(new object[] { ultraGridColumn3, ultraGridColumn4, ultraGridColumn5, ultraGridColumn6, ultraGridColumn7, ultraGridColumn8, ultraGridColumn9, ultraGridColumn10, ultraGridColumn11, ultraGridColumn12, ultraGridColumn13, ultraGridColumn14, ultraGridColumn15, ultraGridColumn16, ultraGridColumn17, ultraGridColumn18, ultraGridColumn19, ultraGridColumn20, ultraGridColumn21 });
             this.ugridTareas.DisplayLayout.BandsSerializer.Add(ultraGridBand2);
+            this.ugridTareas.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridTareas.DataSource = this.setusuarios1;
             this.ugridTareas.DataMember = "todas_tareas";
             this.ugridTareas.Location = new System.Drawing.Point(20, 200);
@@ -263,6 +265,7 @@ namespace ControlTareas
             ultraGridColumn26.Width = 60;
             ultraGridBand3.Columns.AddRange(new object[] { ultraGridColumn22, ultraGridColumn23, ultraGridColumn24, ultraGridColumn25, ultraGridColumn26 });
             this.ugridPersonas.DisplayLayout.BandsSerializer.Add(ultraGridBand3);
+            this.ugridPersonas.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridPersonas.DataSource = this.setusuarios1;
             this.ugridPersonas.DataMember = "empleados_proyecto";
             this.ugridPersonas.Location = new System.Drawing.Point(620, 222);
@@ -283,6 +286,7 @@ namespace ControlTareas
             ultraGridColumn27.Width = 220;
             ultraGridBand4.Columns.AddRange(new object[] { ultraGridColumn27 });
             this.ugridTags.DisplayLayout.BandsSerializer.Add(ultraGridBand4);
+            this.ugridTags.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
             this.ugridTags.DataSource = this.setusuarios1;
             this.ugridTags.DataMember = "tagsgrid";
             this.ugridTags.Location = new System.Drawing.Point(620, 432);
