@@ -318,15 +318,16 @@ public class ControlTareasTests
         using (var c = CT.Conexion()) using (var v = new Ventanas())
         {
             string admin = CT.Usuario(c, 1), u = CT.Usuario(c, 2);
-            int p = CT.Proyecto(c, admin), planeada = CT.Tarea(c, p, admin, u), extra = CT.Tarea(c, p, admin, u);
+            int p = CT.Proyecto(c, admin), planeada = CT.Tarea(c, p, admin, u), otra = CT.Tarea(c, p, admin, u), extra = CT.Tarea(c, p, admin, u);
             CT.Planear(c, planeada, "control_tareas.sabado(current_date)");
+            CT.Planear(c, otra, "control_tareas.sabado(current_date)");
             CT.Trabajar(c, extra, u, 60);
             using (var f = new frmAdministracionSemanal(c, new Programador(admin, c)))
             {
                 CT.F<UltraCombo>(f, "cbUsuarios").Value = u;
                 CT.H(f, "btnHistorial_Click");
-                Assert.Equal(new[] { planeada }, CT.F<UltraGrid>(f, "ugridTareas").Rows.Select(r => (int)r.Cells["h_tareaid"].Value));
-                Assert.Equal(new[] { "1", "0", "1", "1" }, new[] { "lbVTotal", "lbVTerminados", "lbVSinTerminar", "lbVTareasExtras" }.Select(l => CT.F<Control>(f, l).Text));
+                Assert.Equal(new[] { planeada, otra }, CT.F<UltraGrid>(f, "ugridTareas").Rows.Select(r => (int)r.Cells["h_tareaid"].Value));
+                Assert.Equal(new[] { "2", "0", "2", "1" }, new[] { "lbVTotal", "lbVTerminados", "lbVSinTerminar", "lbVTareasExtras" }.Select(l => CT.F<Control>(f, l).Text));
                 var trabajadas = CT.F<UltraGrid>(f, "uGridTrabajadas");
                 Assert.Equal("01:00:00", CT.Fila(trabajadas, "a_tareaid", extra).Cells["a_trabajado"].Value);
                 CT.F<CheckBox>(f, "chkPlanificadas").Checked = true;
@@ -336,11 +337,15 @@ public class ControlTareasTests
                 var pendientes = CT.F<UltraGrid>(f, "ugridTareasPendientes");
                 v.AlAbrir = s => CT.H(s, "btnAceptar_Click");
                 CT.H(f, "ugridTareasPendientes_ClickCellButton", new CellEventArgs(CT.Fila(pendientes, "tareaid", planeada).Cells["reasignar"]));
-                Assert.Empty(v.Mensajes);
+                Assert.Equal(new[] { otra }, pendientes.Rows.Select(r => (int)r.Cells["tareaid"].Value));
+                // The ticked ones move together.
+                pendientes.Rows[0].Cells["agregar"].Value = true;
+                CT.H(f, "btnSiguineteSemana_Click");
                 Assert.Empty(pendientes.Rows);
             }
-            Assert.Equal(1L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.historial_semanal h ON h.tareaid = t.tareaid
-                WHERE t.tareaid = :t AND t.fechameta = control_tareas.sabado(current_date) + 7 AND h.historialid = t.fechameta", "t", planeada));
+            Assert.Empty(v.Mensajes);
+            Assert.Equal(2L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.historial_semanal h ON h.tareaid = t.tareaid
+                WHERE t.tareaid IN (:t, :o) AND t.fechameta = control_tareas.sabado(current_date) + 7 AND h.historialid = t.fechameta", "t", planeada, "o", otra));
         }
     }
 
