@@ -287,17 +287,28 @@ public class ControlTareasTests
             {
                 CT.Ejecutar(c, "SELECT control_tareas.ft_guardar_imagen(:url, :c, 3, :n, :u)", "url", imagen, "c", comentario, "n", Path.GetFileName(imagen), "u", u);
             }
-            using (var f = new frmVisorImagenes(c, tipos_imagenes.COMENTARIO, comentario))
+            var vistos = new List<string>();
+            v.AlAbrir = visor =>
             {
-                Assert.Equal("Proyecto: " + titulo, CT.F<Control>(f, "lbProyecto").Text);
-                var cinta = CT.F<Infragistics.Win.Misc.UltraTilePanel>(f, "uPanelCintaImagenes").Tiles.Select(x => (ControlTareas.Controles_controlTareas.cImagenesCinta)x.Control).ToList();
-                Assert.Equal(new[] { primera, segunda }, cinta.Select(x => x.url));
-                CT.H(f, "ClicEnImagen", EventArgs.Empty, cinta[1]);
-                Assert.Equal(Path.GetFileName(segunda), CT.F<Control>(f, "lbNombreImagen").Text);
-                Assert.NotNull(CT.F<Infragistics.Win.UltraWinEditors.UltraPictureBox>(f, "ultraPictureBox1").Image);
-                CT.H(f, "lbLeft_Click");
-                Assert.Equal(Path.GetFileName(primera), CT.F<Control>(f, "lbNombreImagen").Text);
+                vistos.Add(CT.F<Control>(visor, "lbProyecto").Text);
+                var cinta = CT.F<Infragistics.Win.Misc.UltraTilePanel>(visor, "uPanelCintaImagenes").Tiles.Select(x => (ControlTareas.Controles_controlTareas.cImagenesCinta)x.Control).ToList();
+                vistos.AddRange(cinta.Select(x => x.url));
+                CT.H(visor, "ClicEnImagen", EventArgs.Empty, cinta[1]);
+                vistos.Add(CT.F<Control>(visor, "lbNombreImagen").Text);
+                vistos.Add((CT.F<Infragistics.Win.UltraWinEditors.UltraPictureBox>(visor, "ultraPictureBox1").Image != null).ToString());
+                CT.H(visor, "lbLeft_Click");
+                vistos.Add(CT.F<Control>(visor, "lbNombreImagen").Text);
+                visor.Close();
+            };
+            using (var f = new frmTareaDetalles(c, new Programador(u, c), new Proyectos(c), t))
+            {
+                var celda = CT.Fila(CT.F<UltraGrid>(f, "uGridComentarios"), "comentarioid", comentario).Cells["imagenes"];
+                // A click raises ClickCellButton only on a button cell that is not disabled.
+                Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.Button, celda.Column.Style);
+                Assert.NotEqual(Activation.Disabled, celda.Activation);
+                CT.H(f, "uGridComentarios_ClickCellButton", new CellEventArgs(celda));
             }
+            Assert.Equal(new[] { "Proyecto: " + titulo, primera, segunda, Path.GetFileName(segunda), "True", Path.GetFileName(primera) }, vistos);
         }
     }
 
@@ -307,15 +318,16 @@ public class ControlTareasTests
         using (var c = CT.Conexion()) using (var v = new Ventanas())
         {
             string admin = CT.Usuario(c, 1), u = CT.Usuario(c, 2);
-            int p = CT.Proyecto(c, admin), planeada = CT.Tarea(c, p, admin, u), extra = CT.Tarea(c, p, admin, u);
+            int p = CT.Proyecto(c, admin), planeada = CT.Tarea(c, p, admin, u), otra = CT.Tarea(c, p, admin, u), extra = CT.Tarea(c, p, admin, u);
             CT.Planear(c, planeada, "control_tareas.sabado(current_date)");
+            CT.Planear(c, otra, "control_tareas.sabado(current_date)");
             CT.Trabajar(c, extra, u, 60);
             using (var f = new frmAdministracionSemanal(c, new Programador(admin, c)))
             {
                 CT.F<UltraCombo>(f, "cbUsuarios").Value = u;
                 CT.H(f, "btnHistorial_Click");
-                Assert.Equal(new[] { planeada }, CT.F<UltraGrid>(f, "ugridTareas").Rows.Select(r => (int)r.Cells["h_tareaid"].Value));
-                Assert.Equal(new[] { "1", "0", "1", "1" }, new[] { "lbVTotal", "lbVTerminados", "lbVSinTerminar", "lbVTareasExtras" }.Select(l => CT.F<Control>(f, l).Text));
+                Assert.Equal(new[] { planeada, otra }, CT.F<UltraGrid>(f, "ugridTareas").Rows.Select(r => (int)r.Cells["h_tareaid"].Value));
+                Assert.Equal(new[] { "2", "0", "2", "1" }, new[] { "lbVTotal", "lbVTerminados", "lbVSinTerminar", "lbVTareasExtras" }.Select(l => CT.F<Control>(f, l).Text));
                 var trabajadas = CT.F<UltraGrid>(f, "uGridTrabajadas");
                 Assert.Equal("01:00:00", CT.Fila(trabajadas, "a_tareaid", extra).Cells["a_trabajado"].Value);
                 CT.F<CheckBox>(f, "chkPlanificadas").Checked = true;
@@ -325,11 +337,15 @@ public class ControlTareasTests
                 var pendientes = CT.F<UltraGrid>(f, "ugridTareasPendientes");
                 v.AlAbrir = s => CT.H(s, "btnAceptar_Click");
                 CT.H(f, "ugridTareasPendientes_ClickCellButton", new CellEventArgs(CT.Fila(pendientes, "tareaid", planeada).Cells["reasignar"]));
-                Assert.Empty(v.Mensajes);
+                Assert.Equal(new[] { otra }, pendientes.Rows.Select(r => (int)r.Cells["tareaid"].Value));
+                // The ticked ones move together.
+                pendientes.Rows[0].Cells["agregar"].Value = true;
+                CT.H(f, "btnSiguineteSemana_Click");
                 Assert.Empty(pendientes.Rows);
             }
-            Assert.Equal(1L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.historial_semanal h ON h.tareaid = t.tareaid
-                WHERE t.tareaid = :t AND t.fechameta = control_tareas.sabado(current_date) + 7 AND h.historialid = t.fechameta", "t", planeada));
+            Assert.Empty(v.Mensajes);
+            Assert.Equal(2L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.historial_semanal h ON h.tareaid = t.tareaid
+                WHERE t.tareaid IN (:t, :o) AND t.fechameta = control_tareas.sabado(current_date) + 7 AND h.historialid = t.fechameta", "t", planeada, "o", otra));
         }
     }
 
