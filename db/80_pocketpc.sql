@@ -6,7 +6,7 @@ CREATE TABLE pocketpc.clientes_moviles (
     mac_address varchar NOT NULL,
     pc_descripcion varchar NOT NULL,
     sucursal_predeterminada varchar NOT NULL,
-    hilo_escucha_requisiciones boolean NOT NULL DEFAULT true
+    hilo_escucha_requisiciones varchar NOT NULL DEFAULT 'True' -- the screen sends the flag as text
 );
 
 CREATE TABLE pocketpc.servidor (
@@ -30,7 +30,7 @@ CREATE FUNCTION pocketpc.sp_devuelve_detalle_handhelds()
 RETURNS TABLE (pc_id int, mac_address varchar, pc_descripcion varchar, sucursal_predeterminada varchar,
                hilo_escucha_requisiciones boolean)
 LANGUAGE sql AS $$
-    SELECT c.pc_id, c.mac_address, c.pc_descripcion, c.sucursal_predeterminada, c.hilo_escucha_requisiciones
+    SELECT c.pc_id, c.mac_address, c.pc_descripcion, c.sucursal_predeterminada, c.hilo_escucha_requisiciones::boolean
     FROM pocketpc.clientes_moviles c ORDER BY c.pc_id;
 $$;
 

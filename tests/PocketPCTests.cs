@@ -93,7 +93,7 @@ public class PocketPCTests : IDisposable
         Escribir(g, -1, "mac_address", mac, "pc_descripcion", "HH BODEGA", "sucursal_predeterminada", suc);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
-        Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH BODEGA' and sucursal_predeterminada = :b and hilo_escucha_requisiciones", mac, suc));
+        Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH BODEGA' and sucursal_predeterminada = :b and hilo_escucha_requisiciones::boolean", mac, suc));
         Assert.True(Convert.ToInt32(Fila(g, "mac_address", mac).Cells["pc_id"].Value) > 0);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
@@ -114,7 +114,7 @@ public class PocketPCTests : IDisposable
         Assert.Equal(suc, fila.Cells["sucursal_predeterminada"].Value);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
-        Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH CAJA' and not hilo_escucha_requisiciones", mac));
+        Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH CAJA' and not hilo_escucha_requisiciones::boolean", mac));
     }
 
     // Delete asks first: No keeps the handheld, Yes removes it from the database and the grid.

@@ -384,7 +384,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             pcInsert.Parameters.Add("mac_address", PgSqlType.VarChar).Value = p_MacAddress;
             pcInsert.Parameters.Add("pcdescripcion", PgSqlType.VarChar).Value = p_PCDescripcion;
             pcInsert.Parameters.Add("sucursal", PgSqlType.VarChar).Value = p_SucursalPredeterminada;
-            pcInsert.Parameters.Add("hilo_requisiciones", PgSqlType.Boolean).Value = p_Hilo_Escucha_Requisiciones;
+            pcInsert.Parameters.Add("hilo_requisiciones", PgSqlType.VarChar).Value = p_Hilo_Escucha_Requisiciones;
             pcInsert.ExecuteNonQuery();
         }
 
@@ -403,7 +403,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             pcUpdate.Parameters.Add("mac_address", PgSqlType.VarChar).Value = p_MacAddress;
             pcUpdate.Parameters.Add("pcdescripcion", PgSqlType.VarChar).Value = p_PCDescripcion;
             pcUpdate.Parameters.Add("sucursal", PgSqlType.VarChar).Value = p_SucursalPredeterminada;
-            pcUpdate.Parameters.Add("hilo_requisiciones", PgSqlType.Boolean).Value = p_Hilo_Escucha_Requisiciones;
+            pcUpdate.Parameters.Add("hilo_requisiciones", PgSqlType.VarChar).Value = p_Hilo_Escucha_Requisiciones;
             pcUpdate.Parameters.Add("pcid", PgSqlType.Int).Value = pPC_id;
             pcUpdate.ExecuteNonQuery();
         }
