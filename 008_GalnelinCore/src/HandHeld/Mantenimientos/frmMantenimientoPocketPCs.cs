@@ -234,7 +234,7 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
         /// </summary>
         private void cmdGuardarCambios_Click(object sender, EventArgs e)
         {
-            if (grdHandheld.Rows.Count > 0 && MessageBox.Show("¿Desea guardar los cambios hechos en la cuadricula?",
+            if ((tbPrincipal.SelectedTab.Key == "servidores" ? grdServidores : grdHandheld).Rows.Count > 0 && MessageBox.Show("¿Desea guardar los cambios hechos en la cuadricula?",
                 "GALNELIN", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 PgSqlTransaction ptrans = psConnection.BeginTransaction();
