@@ -116,3 +116,7 @@ LANGUAGE sql AS $$
     LEFT JOIN LATERAL (SELECT * FROM accounts.desenrolamientos x WHERE x.id_contacto = c.id_contacto ORDER BY x.id DESC LIMIT 1) d ON true
     WHERE c.id_contacto = p_contactoid;
 $$;
+
+-- The account that the unenrolment e-mail is sent from (public.correo_configuracion, of 005); the starts deliver it on this machine.
+INSERT INTO public.correo_configuracion (email, password, smtp_server, smtp_port, enable_ssl)
+VALUES ('administracion@empresa.example', '', '127.0.0.1', 25, false) ON CONFLICT (email) DO NOTHING;

@@ -58,6 +58,12 @@ static class Program
                 return new Galnelin.Core.HandHeld.Mantenimientos.frmMantenimientoPocketPCs(conexion);
             case "ctlListarProductos":
                 return ListaCompras.Ventana(argumentos, conexion, sucursal, usuario);
+            case "frmIngresoCaja":
+                return ComoHijoMdi(new Galnelin.CuentasxCobrar.frmIngresoCaja(conexion, sucursal.NumSucursal, usuario));
+            case "frmRevisionDepositoBotonPago":
+                return Caja.Revision(argumentos, conexion, usuario);
+            case "ctlDepositoFactura":
+                return Caja.Depositos(argumentos, conexion);
             default:
                 return null;
         }
