@@ -148,14 +148,14 @@ class Caja : IDisposable
 }
 
 /// <summary>Answers the modal dialogs as they open, one step each, in order; an unexpected one is cancelled and noted.</summary>
-sealed class Dialogos : IDisposable
+sealed class DialogosCaja : IDisposable
 {
     readonly Queue<Action<Form>> pasos;
     readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 };
     readonly HashSet<Form> atendidos = new HashSet<Form>();
     public readonly List<string> Vistos = new List<string>();
 
-    public Dialogos(params Action<Form>[] respuestas)
+    public DialogosCaja(params Action<Form>[] respuestas)
     {
         pasos = new Queue<Action<Form>>(respuestas);
         timer.Tick += (s, e) =>
@@ -206,9 +206,9 @@ public class CajaTests : IDisposable
     public void Dispose() => c.Dispose();
 
     /// <summary>Pays the active row's document: the amounts typed into the payment methods, then Aceptar and its confirmation.</summary>
-    Dialogos Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues)
+    DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues)
     {
-        var d = new Dialogos(new[] { Caja.Con<frmSeleccioneFormaPago>(p =>
+        var d = new DialogosCaja(new[] { Caja.Con<frmSeleccioneFormaPago>(p =>
         {
             foreach (var m in montos) Caja.Forma(p, m.Key).Cells["DetallePago"].Value = m.Value;
             Caja.Clic(p, "cmdAceptar_Click");
@@ -263,7 +263,7 @@ public class CajaTests : IDisposable
         var form = c.Pantalla();
         Caja.Activar(form, 1, factura).Selected = true;
         Caja.Documentos(form, 3).Single().Selected = true;
-        using (var d = new Dialogos(Caja.Con<frmSeleccioneFormaPago>(p =>
+        using (var d = new DialogosCaja(Caja.Con<frmSeleccioneFormaPago>(p =>
         {
             Assert.Equal(145m, Convert.ToDecimal(Caja.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(p, "txtValorInicial").Value));
             Caja.Forma(p, 0).Cells["DetallePago"].Value = 145m;
@@ -296,7 +296,7 @@ public class CajaTests : IDisposable
         string tarjeta = c.Factura(100, formaPago: 3), efectivo = c.Factura(100);
         var form = c.Pantalla();
         Caja.Activar(form, 1, efectivo);
-        var d = new Dialogos(Caja.Con<frmSeleccioneFormaPago>(p =>
+        var d = new DialogosCaja(Caja.Con<frmSeleccioneFormaPago>(p =>
         {
             Assert.Equal(Activation.NoEdit, Caja.Forma(p, 1).Cells["DetallePago"].Activation);
             p.DialogResult = DialogResult.Cancel;
@@ -336,7 +336,7 @@ public class CajaTests : IDisposable
         var form = c.Pantalla();
         int cartas = Caja.Impresos("impresora_inyeccion_caja", "").Length;
         Assert.NotNull(Caja.Campo<Control>(form, "cmdTaller").Tag);
-        using (var d = new Dialogos())
+        using (var d = new DialogosCaja())
         {
             Caja.Clic(form, "cmdTaller_Click");
             Caja.Clic(form, "cmdNotasCredito_Click");
@@ -357,7 +357,7 @@ public class CajaTests : IDisposable
                 values (:p0, 5, 'REPUESTOS SA', 'MECANICO', 'JEFE', 'GERENTE', 100, 15)", c.Suc);
         var form = c.Pantalla();
         int antes = Caja.Impresos("impresora_termica_caja", "rptValeParaCompra").Length;
-        using (var d = new Dialogos())
+        using (var d = new DialogosCaja())
         {
             Caja.Clic(form, "cmdValesTaller_Click");
             Assert.True(d.Vistos.Count == 0, d.Todos);
@@ -373,13 +373,13 @@ public class CajaTests : IDisposable
         c.Sql("insert into public.comisiones_pagadas (numerodocumento) values (:p0)", pagada);
         var form = c.Pantalla();
         Caja.Activar(form, 2, pagada);
-        using (var d = new Dialogos(Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Ok))
         {
             Caja.Clic(form, "btnAnularFactura_Click");
             Assert.Contains("Comisión Pagada", d.Todos);
         }
         Caja.Activar(form, 2, credito);
-        using (var d = new Dialogos(Caja.Con<frmMotivosAnulacion>(m =>
+        using (var d = new DialogosCaja(Caja.Con<frmMotivosAnulacion>(m =>
         {
             Caja.Campo<TextBox>(m, "txtObservacion").Text = "PRUEBA " + c.Id;
             Caja.Clic(m, "cmdAnular_Click");
@@ -416,14 +416,14 @@ public class CajaTests : IDisposable
         Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
         Assert.False((bool)c.Valor("select cdpendiente from public.cambiosdevoluciones where numerodocumento = :p0", "D" + c.Id));
         Caja.Activar(form, 5, "N" + c.Id);
-        using (var d = new Dialogos(Caja.Si, Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Si, Caja.Ok))
         {
             Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
             Assert.True((-25L).Equals(c.Valor("select sum(puntos) from lealtad.movimientos_puntos where cliente_id = :p0", cliente)), d.Todos);
         }
         Assert.Equal(c.CajaId, c.Valor("select cajaid from public.notascredito where numeronota = :p0", "N" + c.Id));
         Caja.Activar(form, 2, credito);
-        using (var d = new Dialogos(Caja.Con<frmFirmaFacturaCredito>(f =>
+        using (var d = new DialogosCaja(Caja.Con<frmFirmaFacturaCredito>(f =>
         {
             Caja.Campo<CheckBox>(f, "chkFirmado").Checked = true;
             Caja.Clic(f, "cmdFirmar_Click");
@@ -440,14 +440,14 @@ public class CajaTests : IDisposable
         c.Sql("insert into public.liquidaciones (fecha, sucursal, cajaid) values (current_date, :p0, :p1)", c.Suc, c.CajaId);
         var form = c.Pantalla();
         Caja.Activar(form, 1, numero);
-        using (var d = new Dialogos(Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Ok))
         {
             Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
             Assert.Contains("liquidación Cerrada", d.Todos);
         }
         c.Sql("delete from public.liquidaciones where sucursal = :p0", c.Suc);
         Caja.Activar(form, 1, preanulada);
-        using (var d = new Dialogos(Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Ok))
         {
             Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
             Assert.Contains("preanulada", d.Todos);
@@ -463,7 +463,7 @@ public class CajaTests : IDisposable
         string numero = c.Factura(100, formaPago: 3);
         var form = c.Pantalla();
         Caja.Activar(form, 1, numero);
-        var d = new Dialogos(Caja.Con<frmSeleccioneFormaPago>(p =>
+        var d = new DialogosCaja(Caja.Con<frmSeleccioneFormaPago>(p =>
         {
             Caja.Clic(p, "cmdDescuentoBanpais_Click");
             p.DialogResult = DialogResult.Cancel;
@@ -489,7 +489,7 @@ public class CajaTests : IDisposable
         var form = c.Pantalla();
         Caja.Activar(form, 1, numero);
         Caja.Llamar(form, "grFacturasPendientes_AfterRowActivate", form, EventArgs.Empty);
-        using (var d = new Dialogos(Caja.Con<frmEnrolarCliente>(f => Caja.Clic(f, "cmdCapturar_Click")), Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Con<frmEnrolarCliente>(f => Caja.Clic(f, "cmdCapturar_Click")), Caja.Ok))
         {
             Caja.Clic(form, "btnEnrolar_Click");
             Assert.True(1L.Equals(c.Valor("select count(*) from accounts.huellas_clientes where id_contacto = :p0 and activa", contacto)), d.Todos);

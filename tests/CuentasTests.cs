@@ -76,7 +76,7 @@ public class CuentasTests : IDisposable
         Caja.Activar(caja, 1, numero);
         Caja.Llamar(caja, "grFacturasPendientes_AfterRowActivate", caja, EventArgs.Empty);
         string ruta = ConfigurationManager.AppSettings["AlmacenamientoUrl"] + "desenrolamiento/id" + c.Id + ".jpg";
-        using (var d = new Dialogos(Caja.Si, Caja.Con<frmInformacionContacto>(f =>
+        using (var d = new DialogosCaja(Caja.Si, Caja.Con<frmInformacionContacto>(f =>
         {
             f.fotoIdentidad = new Bitmap(40, 30);
             f.rutaFoto = ruta;
@@ -112,7 +112,7 @@ public class CuentasTests : IDisposable
         Assert.Equal("REF" + c.Id, Caja.Campo<TextEdit>(form, "txtReferencia").Text);
         Assert.NotNull(Caja.Campo<PictureEdit>(form, "picImagenDeposito").Image);
         Caja.Campo<TextEdit>(form, "txtMonto").Text = "450.00";
-        using (var d = new Dialogos(Caja.Ok))
+        using (var d = new DialogosCaja(Caja.Ok))
         {
             Caja.Clic(form, "cmdAutorizar_Click");
             Assert.True(2.Equals(c.Valor("select id_estado from api_facturacion.depositos where id_deposito = :p0", validar)), d.Todos);
@@ -122,7 +122,7 @@ public class CuentasTests : IDisposable
         form.ConstruirControl(c.Conexion, c.Empleado, rechazar);
         form.Show();
         Caja.Campo<MemoEdit>(form, "txtObervaciones").Text = "NO COINCIDE " + c.Id;
-        using (new Dialogos(Caja.Ok))
+        using (new DialogosCaja(Caja.Ok))
             Caja.Clic(form, "cmdRechazar_Click");
         Assert.Equal(3, c.Valor("select id_estado from api_facturacion.depositos where id_deposito = :p0", rechazar));
     }
@@ -139,7 +139,7 @@ public class CuentasTests : IDisposable
         var form = new frmRevisionDepositoBotonPago();
         form.ConstruirControl(c.Conexion, c.Empleado, id);
         form.Show();
-        using (var d = new Dialogos(f =>
+        using (var d = new DialogosCaja(f =>
         {
             Todos(f).OfType<ComboBox>().First(x => x.GetType() == typeof(ComboBox) && x.Text == "").Text = pdf;
             Todos(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
