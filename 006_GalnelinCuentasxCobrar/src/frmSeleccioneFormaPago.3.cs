@@ -238,9 +238,9 @@ namespace Galnelin.CuentasxCobrar
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This loop blinks the label every 300 ms until the form starts disposing. It changes
+            // This loop blinks the label every 300 ms until the form is disposed. It changes
             // control colours from the worker thread.
-            while (!this.Disposing)
+            while (!this.Disposing && !this.IsDisposed)
             {
                 if (PintaColor)
                 {
@@ -281,7 +281,7 @@ namespace Galnelin.CuentasxCobrar
 
         private void backgroundWorkerNotaCreditoAsociada_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (!this.Disposing)
+            while (!this.Disposing && !this.IsDisposed)
             {
                 if (PintaColorNotaCredito)
                 {
