@@ -125,17 +125,25 @@ class Caja : IDisposable
 
     static bool servidores;
 
-    /// <summary>The stand-ins of this machine's servers, once per run: the file server, the cloud matching service and the capture service.</summary>
+    /// <summary>The stand-ins of this machine's servers, once per run, each in its own process: the file server, the cloud matching service and the capture service.</summary>
     public static void Servidores()
     {
         if (servidores) return;
         servidores = true;
         Directory.CreateDirectory(ConfigurationManager.AppSettings["AlmacenamientoCarpeta"]);
-        FileServer.Program.Servir(8089, ConfigurationManager.AppSettings["AlmacenamientoCarpeta"]);
-        new Thread(() => CloudAbisService.Program.Main(new[] { "8090", "galnelin-app", "galnelin-secreto" })) { IsBackground = true }.Start();
-        new Thread(() => ScanrService.Program.Main(new[] { ConfigurationManager.AppSettings["ScanrUrl"] })) { IsBackground = true }.Start();
-        Thread.Sleep(500);
+        var procesos = new List<System.Diagnostics.Process>
+        {
+            Servicio("FileServer.exe", "8089 " + ConfigurationManager.AppSettings["AlmacenamientoCarpeta"]),
+            Servicio("CloudAbisService.exe", "8090 galnelin-app galnelin-secreto"),
+            Servicio("ScanrService.exe", ConfigurationManager.AppSettings["ScanrUrl"])
+        };
+        AppDomain.CurrentDomain.DomainUnload += (s, e) => procesos.ForEach(p => { if (!p.HasExited) p.Kill(); });
+        Thread.Sleep(1500);
     }
+
+    static System.Diagnostics.Process Servicio(string programa, string argumentos) =>
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa) + "\" " + argumentos)
+        { UseShellExecute = false, RedirectStandardOutput = true });
 
     public static Action<Form> Responder(DialogResult respuesta) => f => f.DialogResult = respuesta;
     public static Action<Form> Si => Responder(DialogResult.Yes);
