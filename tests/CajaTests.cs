@@ -143,7 +143,7 @@ class Caja : IDisposable
 
     static System.Diagnostics.Process Servicio(string programa, string argumentos) =>
         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa) + "\" " + argumentos)
-        { UseShellExecute = false, RedirectStandardOutput = true });
+        { UseShellExecute = false });
 
     public static Action<Form> Responder(DialogResult respuesta) => f => f.DialogResult = respuesta;
     public static Action<Form> Si => Responder(DialogResult.Yes);
