@@ -95,6 +95,9 @@ namespace Galnelin.CuentasxCobrar
                     }
                 }
                 dsDocumentosPendientes.AcceptChanges();
+                foreach (string oculta in new[] { "tipo", "id_forma_entrega", "marcada_anular", "concatenacion" })
+                    grFacturasPendientes.DisplayLayout.Bands[1].Columns[oculta].Hidden = true;
+                grFacturasPendientes.DisplayLayout.Bands[0].Columns["tipo"].Hidden = true;
             }
             catch (Exception ex)
             {
