@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Galnelin.Core.Bodega.Base;
 using System.Collections;
-using Galnelin.Core.Tools;
 using Bodega.Reportes;
 using Galnelin.Core.Users_Login;
 using Galnelin.Bodega.AdminProductos;
@@ -647,7 +646,7 @@ namespace Bodega
                     mail.Body = "Se necesita la siguiente requisicion con origen de  " + rRequisicion.SucursalOrigen +  " con destino a " + rRequisicion.SucursalDestino;
                     mail.IsBodyHtml = false;
 
-                    SmtpClient smtp = new SmtpClient("mail.empresa.example");
+                    SmtpClient smtp = new SmtpClient();
                     smtp.Send(mail);
 
                      
@@ -692,9 +691,7 @@ namespace Bodega
                 PgSqlDataAdapter oDataAdapter = new PgSqlDataAdapter(new PgSqlCommand(@"select * from aportaciones.v2_ft_carga_detalle_aportaciones ();", psConnection2));
                 oDataAdapter.Fill(dsConsultaProductoCAAP1.productos);
 
-                // The guard counts grdDetalle, while the loop runs over grdDetalleVP; when the
-                // first grid is empty, rows are not colored.
-                if (grdDetalle.Rows.Count>0)
+                if (grdDetalleVP.Rows.Count>0)
                 foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in grdDetalleVP.Rows)
                 {
                     // Processed requests turn light blue and the rest white. Both colors are set

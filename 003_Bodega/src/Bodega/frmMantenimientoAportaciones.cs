@@ -125,7 +125,7 @@ namespace Bodega
             // DoWork updates the grid, labels and buttons from the worker thread. This turns off
             // the check that would otherwise throw when a control is touched from a thread other
             // than the one that created it.
-            Control.CheckForIllegalCrossThreadCalls = false;
+            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
             //Conexión para escribir 
             psConnection = new PgSqlConnection(pConnection.ConnectionString);
