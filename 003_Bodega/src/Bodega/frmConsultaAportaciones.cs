@@ -593,7 +593,7 @@ namespace Bodega
             this.grLaserCat.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.grLaserCat.DataMember = null;
+            this.grLaserCat.DataMember = "apLaserCat";
             this.grLaserCat.DataSource = this.dsConsultaAportaciones1;
             ultraGridColumn5.Header.Caption = "Suc";
             ultraGridColumn5.Header.VisiblePosition = 0;
