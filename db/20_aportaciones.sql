@@ -62,7 +62,8 @@ CREATE TABLE aportaciones.aportaciones (
     fecha timestamp NOT NULL DEFAULT now()
 );
 
--- trabajada: reviewed in the maintenance; trabajada_compras: worked by purchasing.
+-- A contribution arrives pending (state 1, detail 1). trabajada: reviewed in the maintenance; trabajada_compras:
+-- worked by purchasing.
 CREATE TABLE aportaciones.aportaciones_detalle (
     aportacion_detalle_id serial PRIMARY KEY,
     archivoid int NOT NULL REFERENCES aportaciones.aportaciones,
@@ -75,8 +76,8 @@ CREATE TABLE aportaciones.aportaciones_detalle (
     modelo varchar NOT NULL DEFAULT '',
     motor varchar NOT NULL DEFAULT '',
     codigoproducto varchar,
-    estadoid int REFERENCES aportaciones.estados_aportacion,
-    estado_aportacion_detalle int REFERENCES aportaciones.estados_aportacion_detalle,
+    estadoid int NOT NULL DEFAULT 1 REFERENCES aportaciones.estados_aportacion,
+    estado_aportacion_detalle int NOT NULL DEFAULT 1 REFERENCES aportaciones.estados_aportacion_detalle,
     trabajada boolean NOT NULL DEFAULT false,
     trabajada_compras boolean NOT NULL DEFAULT false,
     fecha_hora_posteo timestamp NOT NULL DEFAULT now(),
