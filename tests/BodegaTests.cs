@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -9,7 +12,7 @@ using Galnelin.Core.Users_Login;
 
 // What the 003 Bodega tests share: their own data through the database, the screens' private members, and the
 // modal windows (message boxes, dialogs, file dialogs) that a handler opens while it runs.
-static class Bodega
+static class Apoyo
 {
     /// <summary>A code of 8 letters and digits that no other test uses.</summary>
     public static string Unico() => Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
@@ -119,7 +122,7 @@ static class Bodega
                     f.DialogResult = respuesta;
                 }
                 else if (ventana != null)
-                    ventana(f);
+                    f.BeginInvoke(ventana, f);  // posted, so that the boxes it opens are answered by the next ticks
                 else
                     f.Close();
             }
@@ -136,4 +139,47 @@ static class Bodega
         Campo<Control>(dialogo, "fileNameComboBox").Text = archivo;
         Campo<Button>(dialogo, "openSaveButton").PerformClick();
     }
+}
+
+/// <summary>A local SMTP sink: it accepts every message sent to 127.0.0.1 on its port and keeps each one's text.</summary>
+class BuzonSmtp : IDisposable
+{
+    readonly TcpListener escucha;
+    public readonly List<string> Mensajes = new List<string>();
+
+    public BuzonSmtp(int puerto)
+    {
+        escucha = new TcpListener(IPAddress.Loopback, puerto);
+        escucha.Start();
+        new Thread(Atender) { IsBackground = true }.Start();
+    }
+
+    void Atender()
+    {
+        try
+        {
+            while (true)
+                using (TcpClient cliente = escucha.AcceptTcpClient())
+                using (var lector = new StreamReader(cliente.GetStream()))
+                using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    escritor.WriteLine("220 buzon");
+                    string linea;
+                    while ((linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT", StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (!linea.StartsWith("DATA", StringComparison.OrdinalIgnoreCase)) { escritor.WriteLine("250 ok"); continue; }
+                        escritor.WriteLine("354 datos");
+                        var mensaje = new System.Text.StringBuilder();
+                        while ((linea = lector.ReadLine()) != null && linea != ".") mensaje.AppendLine(linea);
+                        lock (Mensajes) Mensajes.Add(mensaje.ToString());
+                        escritor.WriteLine("250 ok");
+                    }
+                    escritor.WriteLine("221 adios");
+                }
+        }
+        catch (SocketException) { }
+        catch (ObjectDisposedException) { }
+    }
+
+    public void Dispose() => escucha.Stop();
 }

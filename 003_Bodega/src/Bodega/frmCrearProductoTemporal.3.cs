@@ -11,6 +11,7 @@ using System.Data;
 using Infragistics.Win.Misc;
 using Core.Clases.CajaDialogo;
 using DataTable = System.Data.DataTable;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 using Bodega.Clases;
 using Galnelin.Class.Datos;
 

@@ -77,7 +77,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
         {
             UltraGridColumn borrar = grdTransito.DisplayLayout.Bands[0].Columns["borrar"];
             borrar.Hidden = !bColumnaBorrar;
-            borrar.Style = ColumnStyle.Button;
+            borrar.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             grdTransito.DisplayLayout.Bands[0].Columns["detallepedidoid"].Hidden = true;
         }
 
