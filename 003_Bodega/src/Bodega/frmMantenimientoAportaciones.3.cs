@@ -61,8 +61,8 @@ namespace Bodega
         }
 
         /// <summary>
-        /// The lost-sales row's product and its equivalents become the tabs of the tiles; selecting the first one loads
-        /// the tiles.
+        /// The lost-sales row's product and its equivalents become the tabs of the tiles, and the tiles load for the
+        /// first one.
         /// </summary>
         private void ultraGrid1_AfterRowActivate(object sender, EventArgs e)
         {
@@ -82,7 +82,8 @@ namespace Bodega
                 utTabPrincipalTab2.Tabs.Add(dr.GetString(0), dr.GetString(0));
             dr.Close();
             utTabPrincipalTab2.EventManager.AllEventsEnabled = true;
-            utTabPrincipalTab2.PerformAction(UltraTabControlAction.SelectFirstTab);
+            utTabPrincipalTab2.SelectedTab = utTabPrincipalTab2.Tabs[0];
+            utTabPrincipalTab2_SelectedTabChanged(utTabPrincipalTab2, null);
         }
 
         /// <summary>Loads every tile for the selected tab's product.</summary>
