@@ -162,10 +162,9 @@ namespace ControlTareas
             cbProyectos.Value = tarea.proyectoid;
             tmHoras.Text = tarea.tiempoEstimado.ToString();
             dtpFechaMeta.DateTime = tarea.fechaMeta;
-            // A fechaTrabajo equal to DateTime.MinValue, shown as text in this culture's format,
-            // means no work date was stored, so the server's current time is shown instead. The
-            // comparison only matches when the current culture prints that exact text.
-            if (tarea.fechaTrabajo.ToString() == "01/01/0001 12:00:00 a.m.")
+            // A fechaTrabajo equal to DateTime.MinValue means no work date was stored, so the
+            // server's current time is shown instead.
+            if (tarea.fechaTrabajo == DateTime.MinValue)
             {
                 dtpFechaTrabajo.DateTime = Galnelin.Core.Tools.Now(psConnection);
             }
@@ -273,9 +272,8 @@ namespace ControlTareas
                 tareas task = new tareas(psConnection);
                 TimeSpan horasTiempo = task.tiempoTrabajado(tareaid);
                 int dias = horasTiempo.Days;
-                // Hours above 12 are reduced by 12, so a TimeSpan of 0 days 15 h gives 3 before
-                // days are added back as 24 h each.
-                horas = convertirHoras(horasTiempo.Hours);
+                // Days are added back as 24 h each below.
+                horas = horasTiempo.Hours;
                 minutos = horasTiempo.Minutes;
                 segundos = horasTiempo.Seconds;
 
@@ -323,19 +321,18 @@ namespace ControlTareas
                 segundosTemporales = segundosTemporales * 60;
                 segundos += (int)segundosTemporales;
 
-                // Each pass moves one minute and subtracts 59, not 60. Example: 75 seconds becomes
-                // 1 minute and 16 seconds.
+                // Each pass moves one minute. Example: 75 seconds becomes 1 minute and 15 seconds.
                 while (segundos > 59)
                 {
                     minutos++;
-                    int s = (segundos - 59);
+                    int s = (segundos - 60);
                     segundos = s;
                 }
-                // Minutes roll into hours the same way, by subtracting 59 per hour added.
+                // Minutes roll into hours the same way.
                 while (minutos > 59)
                 {
                     horas++;
-                    int m = (minutos - 59);
+                    int m = (minutos - 60);
                     minutos = m;
                 }
 
@@ -369,9 +366,7 @@ namespace ControlTareas
                 return false;
             }
 
-            // cbGrupos.Value must not be null here, because ToString is called on it before the
-            // empty check.
-            if (string.IsNullOrEmpty(cbGrupos.Value.ToString()))
+            if (string.IsNullOrEmpty(cbGrupos.Value?.ToString()))
             {
                 errorProvider1.SetError(cbGrupos, "Debe seleccionar un grupo");
                 cbGrupos.Focus();
@@ -557,11 +552,11 @@ namespace ControlTareas
                     {
 
                         // The copy is written to directorioFoto as JPEG, whatever the source
-                        // format, with a prefix from siguienteImagen before the file name.
-                        // urlImgen still records the original file path.
-                        bmOriginal.Save(directorioFoto + classImagenes.siguienteImagen() + "_" + comentarioIMagenes.informacionImagen.Name,
-                            System.Drawing.Imaging.ImageFormat.Jpeg);
-                        classImagenes.urlImgen = comentarioIMagenes.informacionImagen.ToString();
+                        // format, with a prefix from siguienteImagen before the file name, and
+                        // urlImgen records the copy, which the image viewer opens.
+                        string copia = directorioFoto + classImagenes.siguienteImagen() + "_" + comentarioIMagenes.informacionImagen.Name;
+                        bmOriginal.Save(copia, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        classImagenes.urlImgen = copia;
                         classImagenes.nombre = comentarioIMagenes.informacionImagen.Name;
                         classImagenes.tiposImagenes = tipos_imagenes.COMENTARIO;
                         classImagenes.codigoempleado = programador.sCodigo.Trim();
@@ -721,14 +716,14 @@ namespace ControlTareas
         {
             segundos++;
 
-            // Seconds roll over when they reach 59, so the displayed seconds go from 58 to 00.
-            if (segundos >= 59)
+            // Seconds roll over when they reach 60, so the displayed seconds go from 59 to 00.
+            if (segundos >= 60)
             {
                 segundos = 0;
                 minutos++;
             }
-            // Minutes roll over at 59 in the same way.
-            if (minutos >= 59)
+            // Minutes roll over at 60 in the same way.
+            if (minutos >= 60)
             {
                 horas++;
                 minutos = 0;
@@ -820,6 +815,13 @@ namespace ControlTareas
         private void cbGrupos_KeyPress(object sender, KeyPressEventArgs e)
         {
             
+        }
+
+        private void cbGrupos_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return) { chkAbierta.Focus(); }
+            if (e.KeyCode == Keys.F2) { btnEditar_Click(sender, e); }
+            if (e.KeyCode == Keys.Escape) { this.Close(); }
         }
         #endregion
     }

@@ -5,22 +5,16 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Galnelin.Core.Compras_Dashboard.DataSet;
-using Galnelin.Core.Connection;
-using Galnelin.Core.Debug;
 using Galnelin.Core.Users_Login;
-using Galnelin.Core.LogUsos;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Devart.Data.PostgreSql;
 using System.Diagnostics;
 using Infragistics.Win.Misc;
-using Galnelin.Core.Clases;
 using Galnelin.Core.Compras_Dashboard.Clases;
 using DevExpress.XtraEditors;
 using Galnelin.Core.Compras_Dashboard.Clases.DepuradorExcepciones;
-using Galnelin.Core.Compras_Dashboard.DataSet.dsAnalizadorPedidoTableAdapters;
 using DevExpress.Utils;
-using Galnelin.Core.Compras_Dashboard.DataSet.dsOfertaEquivalenciasTableAdapters;
 
 namespace Galnelin.Core.Compras_Dashboard.Componentes
 {
@@ -276,7 +270,7 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
           // Filters are cleared first, so the code and OEM searches never combine; only the box
           // last edited filters the grid.
           grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters["codigoproducto"].FilterConditions.Add(
-            FilterComparisionOperator.Contains, "*" + txtBusquedaCodigoProducto.Text.Trim() + "*");
+            FilterComparisionOperator.Contains, txtBusquedaCodigoProducto.Text.Trim());
         }
 
         private void popupBusqueda_Hidden(object sender, DevExpress.Utils.FlyoutPanelEventArgs e)
@@ -578,7 +572,7 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
         {
             grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
             grdListadoProductos1.DisplayLayout.Bands[0].ColumnFilters["oem"].FilterConditions.Add(
-              FilterComparisionOperator.Contains, "*" + txtOem.Text.Trim() + "*");
+              FilterComparisionOperator.Contains, txtOem.Text.Trim());
         }
 
         private void panel2_DoubleClick(object sender, EventArgs e)
