@@ -186,18 +186,18 @@ public class BodegaMantenimientoTests
             Apoyo.Esperar();
 
             UltraGrid oems = Apoyo.Campo<UltraGrid>(crear, "grdOemSecundarios");
-            UltraGridRow nuevo = oems.Rows.TemplateAddRow;
-            oems.ActiveRow = nuevo;
-            nuevo.Cells["oem"].Value = "SEC" + oem;
+            oems.ActiveRow = oems.Rows.TemplateAddRow;
+            oems.ActiveRow.Cells["oem"].Value = "SEC" + oem;
+            UltraGridRow nuevo = oems.Rows.Single(r => r.IsAddRow);
             nuevo.Cells["marca"].Value = marca;
             Apoyo.Dialogos(() => nuevo.Update());
 
             UltraGrid equivalencias = Apoyo.Campo<UltraGrid>(crear, "grdEquivalencias");
-            UltraGridRow equivalencia = equivalencias.Rows.TemplateAddRow;
-            equivalencias.ActiveRow = equivalencia;
+            equivalencias.ActiveRow = equivalencias.Rows.TemplateAddRow;
             Apoyo.Dialogos(() =>
             {
-                equivalencia.Cells["codigoproducto_r"].Value = equivalente;
+                equivalencias.ActiveRow.Cells["codigoproducto_r"].Value = equivalente;
+                UltraGridRow equivalencia = equivalencias.Rows.Single(r => r.IsAddRow);
                 equivalencia.Cells["tipo"].Value = "E";
                 equivalencia.Cells["cantidad"].Value = 1;
                 equivalencia.Update();
@@ -213,7 +213,7 @@ public class BodegaMantenimientoTests
                 var subclases = (Galnelin.Bodega.V2.Busqueda.frmConsultaSubClase)ventana;
                 UltraGrid lista = (UltraGrid)subclases.Controls.OfType<UltraGrid>().First();
                 lista.ActiveRow = lista.Rows[0];
-                subclases.DialogResult = DialogResult.OK;
+                subclases.Controls.OfType<Infragistics.Win.Misc.UltraButton>().Single().PerformClick();
             });
             var mensajes = Apoyo.Dialogos(() => Apoyo.Invocar(crear, "cmdGuardar_Click", crear, EventArgs.Empty));
             crear.Dispose();
@@ -402,7 +402,7 @@ public class BodegaMantenimientoTests
     [Fact]
     public void VentasPerdidas_GenerarRequisicionesPorOrigenYDestinoYEnviarlasPorCorreo()
     {
-        using (var correo = new BuzonSmtp(2526))
+        using (var correo = new SmtpSink.SmtpSink(2526))
         using (var p = new Pantalla())
         {
             string origen = Apoyo.Sucursal();

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -139,47 +136,4 @@ static class Apoyo
         Campo<Control>(dialogo, "fileNameComboBox").Text = archivo;
         Campo<Button>(dialogo, "openSaveButton").PerformClick();
     }
-}
-
-/// <summary>A local SMTP sink: it accepts every message sent to 127.0.0.1 on its port and keeps each one's text.</summary>
-class BuzonSmtp : IDisposable
-{
-    readonly TcpListener escucha;
-    public readonly List<string> Mensajes = new List<string>();
-
-    public BuzonSmtp(int puerto)
-    {
-        escucha = new TcpListener(IPAddress.Loopback, puerto);
-        escucha.Start();
-        new Thread(Atender) { IsBackground = true }.Start();
-    }
-
-    void Atender()
-    {
-        try
-        {
-            while (true)
-                using (TcpClient cliente = escucha.AcceptTcpClient())
-                using (var lector = new StreamReader(cliente.GetStream()))
-                using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    escritor.WriteLine("220 buzon");
-                    string linea;
-                    while ((linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT", StringComparison.OrdinalIgnoreCase))
-                    {
-                        if (!linea.StartsWith("DATA", StringComparison.OrdinalIgnoreCase)) { escritor.WriteLine("250 ok"); continue; }
-                        escritor.WriteLine("354 datos");
-                        var mensaje = new System.Text.StringBuilder();
-                        while ((linea = lector.ReadLine()) != null && linea != ".") mensaje.AppendLine(linea);
-                        lock (Mensajes) Mensajes.Add(mensaje.ToString());
-                        escritor.WriteLine("250 ok");
-                    }
-                    escritor.WriteLine("221 adios");
-                }
-        }
-        catch (SocketException) { }
-        catch (ObjectDisposedException) { }
-    }
-
-    public void Dispose() => escucha.Stop();
 }

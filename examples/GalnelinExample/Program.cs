@@ -58,6 +58,12 @@ static class Program
                 return new Galnelin.Core.HandHeld.Mantenimientos.frmMantenimientoPocketPCs(conexion);
             case "ctlListarProductos":
                 return ListaCompras.Ventana(argumentos, conexion, sucursal, usuario);
+            case "frmMantenimientoAportaciones":
+                return ComoHijoMdi(new Bodega.frmMantenimientoAportaciones(conexion, sucursal.NumSucursal, usuario));
+            case "frmPedidoBasadoEnAportaciones":
+                return new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario);
+            case "frmConsultaAportaciones":
+                return ComoHijoMdi(new Bodega.frmConsultaAportaciones(conexion, sucursal.NumSucursal));
             default:
                 return null;
         }

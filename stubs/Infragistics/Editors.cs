@@ -51,7 +51,8 @@ namespace Infragistics.Win.UltraWinEditors
         public DefaultableBoolean UseOsThemes { get; set; }
 
         /// <summary>The text, as the editor's value.</summary>
-        public object Value { get { return Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
+        /// <summary>The text; null while the editor is empty.</summary>
+        public object Value { get { return Text == "" ? null : Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
         public event EventHandler ValueChanged;
         protected override void OnTextChanged(EventArgs e)
         {
@@ -271,10 +272,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraColorPicker : TextBox
+    public class UltraColorPicker : TextBox, ISupportInitialize
     {
         Color color;
         public Color Color { get { return color; } set { color = value; BackColor = value.IsEmpty ? SystemColors.Window : value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -113,7 +113,8 @@ namespace Infragistics.Win.UltraWinTabControl
         public void Add(Control control) { owner.SharedControlsPage.Controls.Add(control); }
     }
 
-    /// <summary>Tabs with keys; the first tab added is selected, and SelectedTabChanged tells of each change.</summary>
+    /// <summary>Tabs with keys; the first tab added is selected, and SelectedTabChanged tells of each change to another
+    /// tab (none when the last tab goes).</summary>
     public class UltraTabControl : TabControl, ISupportInitialize
     {
         bool adding;
@@ -208,7 +209,7 @@ namespace Infragistics.Win.UltraWinTabControl
             var before = lastSelected;
             lastSelected = now;
             PlaceShared();
-            if (!EventManager.AllEventsEnabled) return;
+            if (!EventManager.AllEventsEnabled || now == null) return;
             ActiveTabChanged?.Invoke(this, new ActiveTabChangedEventArgs(before, now));
             SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(before, now));
         }
