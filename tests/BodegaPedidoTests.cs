@@ -151,6 +151,8 @@ public class BodegaPedidoTests
             p.Grid.ActiveRow = p.Fila(oem);
             Apoyo.Dialogos(() => Apoyo.Esperar());
 
+            var pestanas = Apoyo.Campo<UltraTabControl>(p.Forma, "uTabPrincipal");
+            pestanas.SelectedTab = pestanas.Tabs[producto];
             var pedido = Apoyo.Campo<cConsulta_Pedido>(p.Forma, "cConsulta_Pedido1");
             Apoyo.Campo<UltraCombo>(pedido, "cmbProveedor").Value = proveedor;
             Apoyo.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pedido, "txtCantidad").Value = 6;
@@ -167,7 +169,7 @@ public class BodegaPedidoTests
             Apoyo.Dialogos(() => Apoyo.Invocar(control, "cmdAnular_Click", control, EventArgs.Empty));
 
             Assert.Equal(0L, Apoyo.Sql("select count(*) from public.pedidos_detalle where codigoproducto = :p0", producto));
-            Assert.Equal(new[] { producto }, Apoyo.Campo<UltraTabControl>(p.Forma, "uTabPrincipal").Tabs.Cast<UltraTab>().Select(t => t.Key).ToArray());
+            Assert.Equal(new[] { producto }, pestanas.Tabs.Cast<UltraTab>().Select(t => t.Key).ToArray());
         }
     }
 

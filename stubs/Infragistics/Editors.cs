@@ -121,7 +121,13 @@ namespace Infragistics.Win.UltraWinEditors
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public new object Value
         {
-            get { return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value; }
+            get
+            {
+                decimal typed;  // what the user typed counts before the editor loses the focus
+                if (decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed) && typed != base.Value)
+                    base.Value = Math.Max(Minimum, Math.Min(Maximum, typed));
+                return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value;
+            }
             set
             {
                 decimal d;
