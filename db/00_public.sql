@@ -29,6 +29,9 @@ INSERT INTO public.empleados (codigo_empleado, nombre_empleado, alias, codigo_ca
 
 -- 003 Bodega: products and their brands, equivalences and secondary OEM numbers, sellers, stock per branch,
 -- suppliers, purchase orders (in transit until received), requisitions between branches and product photos.
+-- The example's branch sends its requisitions from this address.
+UPDATE public.localidades SET email = 'sucursal01@galnelin.local' WHERE sucursal = '01' AND email IS NULL;
+
 CREATE TABLE public.producto_marcas (
     marca varchar PRIMARY KEY
 );

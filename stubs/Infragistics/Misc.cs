@@ -75,6 +75,14 @@ namespace Infragistics.Win.Misc
         }
         UIElementBorderStyle borderStyle;
         public event PaintEventHandler PaintClient;
+
+        /// <summary>The client area takes the panel's size at once, before the designer resumes its layout, so that the
+        /// controls anchored in it keep their distances to its edges.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            ClientArea.Size = ClientSize;
+        }
     }
 
     public class TileSettings
