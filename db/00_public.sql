@@ -172,3 +172,93 @@ $$ LANGUAGE sql;
 CREATE FUNCTION public.sp_delete_oem_secundario(p_oemsecundarioid int) RETURNS int AS $$
     DELETE FROM public.oemsecundario WHERE oemsecundarioid = p_oemsecundarioid RETURNING oemsecundarioid;
 $$ LANGUAGE sql;
+
+-- 008 purchasing list: the row that every list of the product list returns; what the purchasing list keeps of
+-- each order line (worked mark, the order analysis' figures) and what the buyer verified of it; the lists of a
+-- supplier and of a supplier's order (their products' figures come from punto_reorden).
+CREATE TYPE public.fila_listado_productos AS (
+    detalleid int, codigoproducto varchar, oem varchar, marca varchar, descripcion varchar, variabilidad numeric,
+    cantidad_pedido int, cantidad_inventario int, cantidad_transito int, cantidad_sugerida int, ventas_x_3 numeric,
+    es_reemplazo boolean, seleccionar boolean, analizado boolean, numero_aportacion varchar,
+    descripcion_aportacion varchar, ultima_fecha_ingreso_stock_seguridad date, color varchar,
+    base_denominador numeric, cant_sistema int, id_certificacion int, nivel_certificacion int,
+    accion_realizada varchar, id_reporte int);
+
+-- cant_sistema: the quantity that the analysis suggests; base_denominador: the multiple that the line is ordered in.
+ALTER TABLE public.pedidos_detalle
+    ADD COLUMN seleccionar boolean NOT NULL DEFAULT false,
+    ADD COLUMN codigoempleado_selecciono varchar,
+    ADD COLUMN analizado boolean NOT NULL DEFAULT false,
+    ADD COLUMN cant_sistema int,
+    ADD COLUMN base_denominador numeric;
+
+CREATE TABLE public.pedidos_detalle_verificacion (
+    detallepedidoid int PRIMARY KEY REFERENCES public.pedidos_detalle,
+    codigoproducto varchar NOT NULL,
+    oem varchar NOT NULL,
+    descripcion varchar NOT NULL,
+    cantidad int NOT NULL,
+    fecha timestamp NOT NULL DEFAULT now()
+);
+
+-- The lines of the supplier's order; an analysed line is LightGreen, the others White.
+CREATE FUNCTION public.ft_proc_analizador_pedidos_dashboard_compras_v2(p_codigo_proveedor varchar, p_numero_pedido varchar)
+        RETURNS SETOF public.fila_listado_productos AS $$
+BEGIN
+    RETURN QUERY
+    SELECT d.detallepedidoid, d.codigoproducto, v.oem, v.marca, v.descripcion, v.variabilidad, d.cantidad, v.inventario,
+           v.transito, v.cantidad_sugerida, v.ventas_x_3, v.es_reemplazo, d.seleccionar, d.analizado, NULL::varchar,
+           NULL::varchar, NULL::date, (CASE WHEN d.analizado THEN 'LightGreen' ELSE 'White' END)::varchar,
+           d.base_denominador, d.cant_sistema, NULL::int, NULL::int, NULL::varchar, NULL::int
+    FROM public.pedidos pe
+    JOIN public.pedidos_detalle d ON d.numero_pedido = pe.numero_pedido
+    LEFT JOIN punto_reorden.v_producto_compras v ON v.codigoproducto = d.codigoproducto
+    WHERE pe.codigoproveedor = p_codigo_proveedor AND pe.numero_pedido::varchar = p_numero_pedido
+    ORDER BY d.detallepedidoid;
+END
+$$ LANGUAGE plpgsql;
+
+-- The products that the supplier sells, each with its last line still pending in the supplier's orders (0 when none).
+CREATE FUNCTION public.ft_proc_analizador_proveedores_dashboard_compras(p_codigo_proveedor varchar)
+        RETURNS SETOF public.fila_listado_productos AS $$
+BEGIN
+    RETURN QUERY
+    SELECT coalesce(d.detallepedidoid, 0), v.codigoproducto, v.oem, v.marca, v.descripcion, v.variabilidad, d.cantidad,
+           v.inventario, v.transito, v.cantidad_sugerida, v.ventas_x_3, v.es_reemplazo, coalesce(d.seleccionar, false),
+           coalesce(d.analizado, false), NULL::varchar, NULL::varchar, NULL::date,
+           (CASE WHEN d.analizado THEN 'LightGreen' ELSE 'White' END)::varchar, d.base_denominador, d.cant_sistema,
+           NULL::int, NULL::int, NULL::varchar, NULL::int
+    FROM public.producto_proveedor pp
+    JOIN punto_reorden.v_producto_compras v ON v.codigoproducto = pp.codigoproducto
+    LEFT JOIN LATERAL (SELECT l.* FROM public.pedidos_detalle l JOIN public.pedidos pe ON pe.numero_pedido = l.numero_pedido
+                       WHERE pe.codigoproveedor = pp.codigoproveedor AND l.codigoproducto = pp.codigoproducto
+                         AND l.cantidad > l.cantidad_recibida
+                       ORDER BY l.detallepedidoid DESC LIMIT 1) d ON true
+    WHERE pp.codigoproveedor = p_codigo_proveedor
+    ORDER BY v.codigoproducto;
+END
+$$ LANGUAGE plpgsql;
+
+-- Saves what the buyer verified of an order line: its quantity, and its product code unless that is blank (NULL).
+CREATE FUNCTION public.ft_guarda_detalle_verificacion_pedido(p_codigoproducto varchar, p_oem varchar, p_descripcion varchar,
+        p_cantidadpedido int, p_detalleid int) RETURNS int AS $$
+    WITH linea AS (
+        UPDATE public.pedidos_detalle SET codigoproducto = coalesce(p_codigoproducto, codigoproducto), cantidad = p_cantidadpedido
+        WHERE detallepedidoid = p_detalleid
+        RETURNING detallepedidoid, codigoproducto)
+    INSERT INTO public.pedidos_detalle_verificacion AS v (detallepedidoid, codigoproducto, oem, descripcion, cantidad)
+    SELECT detallepedidoid, codigoproducto, p_oem, p_descripcion, p_cantidadpedido FROM linea
+    ON CONFLICT (detallepedidoid) DO UPDATE SET codigoproducto = excluded.codigoproducto, oem = excluded.oem,
+        descripcion = excluded.descripcion, cantidad = excluded.cantidad, fecha = now()
+    RETURNING v.detallepedidoid;
+$$ LANGUAGE sql;
+
+-- Orders the line the system's quantity raised by the percentage, in whole multiples of the denominator (a line
+-- that the analysis has not seen has neither, and the update fails).
+CREATE FUNCTION public.ft_asigna_cantidad_sugerida_sistema_v2(p_detalle_id int, p_base_denominador numeric,
+        p_porcentaje_incremento numeric, p_sugerido_sistema int) RETURNS int AS $$
+    UPDATE public.pedidos_detalle
+    SET cantidad = (ceil(p_sugerido_sistema * (1 + p_porcentaje_incremento / 100) / p_base_denominador) * p_base_denominador)::int
+    WHERE detallepedidoid = p_detalle_id
+    RETURNING cantidad;
+$$ LANGUAGE sql;

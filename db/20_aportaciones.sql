@@ -408,3 +408,8 @@ $$ LANGUAGE sql;
 CREATE FUNCTION aportaciones.sp_carga_vendedores(p_sucursal varchar) RETURNS TABLE (codigo varchar, nombre varchar) AS $$
     SELECT codigovendedor, nombre FROM public.vendedores WHERE sucursal = p_sucursal ORDER BY nombre;
 $$ LANGUAGE sql;
+
+-- 008 purchasing list: purchasing's mark on the lost sales that it has worked.
+ALTER TABLE aportaciones.ventas_perdidas
+    ADD COLUMN trabajada_compras boolean NOT NULL DEFAULT false,
+    ADD COLUMN codigoempleado_compras varchar;
