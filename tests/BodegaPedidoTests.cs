@@ -38,6 +38,16 @@ public class BodegaPedidoTests
 
         public UltraGridRow Fila(string numeroParte) => Grid.Rows.First(r => Equals(r.Cells["numero_parte"].Value, numeroParte));
 
+        /// <summary>Makes the part's row the active one, as a click on it does, and runs the screen's row activation.</summary>
+        public void Activar(string numeroParte) =>
+            Apoyo.Dialogos(() =>
+            {
+                Grid.ActiveRow = Fila(numeroParte);
+                Apoyo.Esperar();
+                if (Apoyo.Campo<UltraTabControl>(Forma, "uTabPrincipal").Tabs.Count == 0)
+                    Apoyo.Invocar(Forma, "grdDetalle_AfterRowActivate_1", Grid, EventArgs.Empty);
+            });
+
         public void Dispose()
         {
             Forma.Dispose();
@@ -120,8 +130,7 @@ public class BodegaPedidoTests
             Trabajada(p.Sucursal, oem, producto);
             p.Cargar();
 
-            p.Grid.ActiveRow = p.Fila(oem);
-            Apoyo.Dialogos(() => Apoyo.Esperar());
+            p.Activar(oem);
 
             var pestanas = Apoyo.Campo<UltraTabControl>(p.Forma, "uTabPrincipal").Tabs.Cast<UltraTab>().ToList();
             Assert.Equal(new[] { producto, combo, inhabilitado }, pestanas.Select(t => t.Key).ToArray());
@@ -148,8 +157,7 @@ public class BodegaPedidoTests
             Apoyo.Sql("insert into public.proveedores values (:p0, 'PROVEEDOR ' || :p0)", proveedor);
             Trabajada(p.Sucursal, oem, producto);
             p.Cargar();
-            p.Grid.ActiveRow = p.Fila(oem);
-            Apoyo.Dialogos(() => Apoyo.Esperar());
+            p.Activar(oem);
 
             var pestanas = Apoyo.Campo<UltraTabControl>(p.Forma, "uTabPrincipal");
             pestanas.SelectedTab = pestanas.Tabs[producto];

@@ -9,7 +9,7 @@ using Galnelin.Core;
 
 namespace Bodega
 {
-    /// <summary>The handlers that the designer wires for the worker and the lost-sales tab.</summary>
+    /// <summary>The handlers that the designer wires for the worker and the lost-sales tab, and the screen's Dispose.</summary>
     public partial class frmMantenimientoAportaciones : Form
     {
         private void bkgTrabajador_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -105,6 +105,17 @@ namespace Bodega
             cListaPrecios.users = UsuarioLogueado;
             cListaPrecios.CargarDatos(codigo, producto.Oem, producto.Marca);
             cConsulta_Pedido1.CodigoProducto = codigo;
+        }
+
+        /// <summary>The two connections that the constructor opened close with the screen.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                psConnection.Close();
+                psConnection2.Close();
+            }
+            base.Dispose(disposing);
         }
 
         private void grdDetalleVP_InitializeLayout(object sender, InitializeLayoutEventArgs e)
