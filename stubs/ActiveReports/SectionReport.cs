@@ -180,7 +180,8 @@ namespace GrapeCity.ActiveReports
                 if (section == null) return;
                 foreach (ARControl control in section.Controls)
                 {
-                    control.Bind(rows[current]);
+                    // A report over no rows still prints its headers and footers, with nothing bound.
+                    control.Bind(current < rows.Count ? rows[current] : null);
                     if (control is TextBox box && box.SummaryType != SummaryType.None) box.Value = Summary(box, level);
                 }
                 section.OnFormat();
@@ -220,7 +221,7 @@ namespace GrapeCity.ActiveReports
                 }
                 if (string.IsNullOrEmpty(box.DataField)) return box.Value;
                 decimal sum = 0;
-                for (int r = from; r <= to; r++)
+                for (int r = from; r <= to && r < rows.Count; r++)
                 {
                     object v = ARControl.Field(rows[r], box.DataField);
                     if (v != null) sum += Convert.ToDecimal(v);
