@@ -1598,7 +1598,6 @@ namespace ControlTareas
             this.btnSiguineteSemana.Size = new System.Drawing.Size(43, 43);
             this.btnSiguineteSemana.TabIndex = 92;
             this.toolTip1.SetToolTip(this.btnSiguineteSemana, "Reasignar todas las tareas");
-            this.btnSiguineteSemana.Visible = false;
             this.btnSiguineteSemana.Click += new System.EventHandler(this.btnSiguineteSemana_Click);
             // 
             // btnTareasExtras
@@ -1613,7 +1612,6 @@ namespace ControlTareas
             this.btnTareasExtras.Size = new System.Drawing.Size(43, 43);
             this.btnTareasExtras.TabIndex = 90;
             this.toolTip1.SetToolTip(this.btnTareasExtras, "Ver tareas adicionales");
-            this.btnTareasExtras.Visible = false;
             this.btnTareasExtras.Click += new System.EventHandler(this.btnTareasExtras_Click);
             // 
             // frmAdministracionSemanal
