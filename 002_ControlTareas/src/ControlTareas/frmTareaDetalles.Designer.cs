@@ -657,6 +657,7 @@ namespace ControlTareas
             ultraGridColumn106.Header.Caption = "";
             ultraGridColumn106.Header.VisiblePosition = 1;
             ultraGridColumn106.Width = 29;
+            ultraGridColumn106.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
             ultraGridBand18.Columns.AddRange(new object[] {
             ultraGridColumn105,
             ultraGridColumn106});

@@ -583,6 +583,9 @@ namespace ControlTareas
             // The id of the new comment is taken as the next id minus one. This assumes no other
             // comment was published in between.
             int respuesta = comentario.siguienteComentario() - 1;
+            //AQUI SE ENCARGA DE GUARDAR LAS IMAGENES 
+            // Saved before the comments are reloaded, so the new comment's images can be opened at once.
+            movimiento_y_guardado_imagenes();
             // The comments table is cleared before it is refilled, so rows are not added twice.
             setusuarios1.comentarios.Clear();
             comentario.comentarios_tarea_proyecto(tareaid, tipoComentario.TAREAS).Fill(setusuarios1.comentarios);
@@ -616,8 +619,6 @@ namespace ControlTareas
                     rowGigante.Cells["imagenes"].Activation = Activation.Disabled;
                 }
             }
-            //AQUI SE ENCARGA DE GUARDAR LAS IMAGENES 
-            movimiento_y_guardado_imagenes();
         }
 
         private void cbUsuariosAsig_KeyDown(object sender, KeyEventArgs e)
