@@ -232,7 +232,7 @@ namespace ControlTareas
             ultraGridColumn29.Header.Caption = "Fecha";
             ultraGridColumn29.Width = 90;
             ultraGridColumn29.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Date;
-            ultraGridColumn30.Header.VisiblePosition = 9;
+            ultraGridColumn30.Header.VisiblePosition = 0;
             ultraGridColumn30.Header.Caption = "Vista";
             ultraGridColumn30.Width = 40;
             ultraGridColumn30.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Button;
