@@ -780,7 +780,7 @@ RETURNS TABLE (dia text, titulo varchar, ptitulo varchar, horainicio text, horaf
 LANGUAGE sql AS $$
     SELECT to_char(l.horainicio, 'DD/MM/YYYY'), t.titulo, p.titulo, to_char(l.horainicio, 'HH24:MI'),
            coalesce(to_char(l.horafin, 'HH24:MI'), ''), coalesce(m.descripcion, ''),
-           round((extract(epoch FROM l.intervalo) / 3600)::numeric, 2)
+           (extract(epoch FROM l.intervalo) / 3600)::numeric
     FROM control_tareas.logs l
     JOIN control_tareas.tareas t ON t.tareaid = l.tareaid
     JOIN control_tareas.proyectos p ON p.proyectoid = t.proyectoid

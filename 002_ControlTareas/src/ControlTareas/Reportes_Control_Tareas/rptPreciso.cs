@@ -308,6 +308,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             // txthoras
             // 
             this.txthoras.DataField = "horas";
+            this.txthoras.OutputFormat = "0.00";
             this.txthoras.Height = 0.2F;
             this.txthoras.Left = 6.8F;
             this.txthoras.Top = 0F;
@@ -335,6 +336,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             // txtTotalDia
             // 
             this.txtTotalDia.DataField = "horas";
+            this.txtTotalDia.OutputFormat = "0.00";
             this.txtTotalDia.Height = 0.2F;
             this.txtTotalDia.Left = 6.8F;
             this.txtTotalDia.Style = "font-weight: bold";
@@ -366,6 +368,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             // txtTotalSemana
             // 
             this.txtTotalSemana.DataField = "horas";
+            this.txtTotalSemana.OutputFormat = "0.00";
             this.txtTotalSemana.Height = 0.2F;
             this.txtTotalSemana.Left = 6.8F;
             this.txtTotalSemana.Style = "font-size: 12pt; font-weight: bold";
