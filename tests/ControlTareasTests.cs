@@ -232,13 +232,19 @@ public class ControlTareasTests
                 Assert.Equal(1L, CT.Escalar(c, @"SELECT count(*) FROM control_tareas.tareas t JOIN control_tareas.tags g ON g.tareaid = t.tareaid
                     WHERE t.tareaid = :t AND t.titulo = 'Titulo cambiado' AND t.grupo = 'Soporte' AND t.tiempoestimado = '03:15' AND g.descripcion = 'tag' || t.tareaid",
                     "t", t));
+                // A click raises ClickCellButton only on a button cell.
+                var quitar = CT.Fila(CT.F<UltraGrid>(f, "ugridTags"), "tags", "tag" + t).Cells["quiet"];
+                Assert.Equal(Infragistics.Win.UltraWinGrid.ColumnStyle.Button, quitar.Column.Style);
+                CT.H(f, "ugridTags_ClickCellButton", new CellEventArgs(quitar));
+                Assert.Equal(0L, CT.Escalar(c, "SELECT count(*) FROM control_tareas.tags WHERE tareaid = :t", "t", t));
 
                 CT.F<Control>(f, "txtComentario").Text = "Mira esto";
                 CT.Fila(CT.F<UltraGrid>(f, "ugridMenciones"), "codigo", u).Cells["mencionado"].Value = true;
                 v.Archivo = imagen;
                 CT.H(f, "btnAdjuntar_Click");
                 CT.H(f, "btnComentar_Click_1");
-                Assert.Contains(CT.F<UltraGrid>(f, "uGridComentarios").Rows, r => r.Cells["comentario"].Text == "Mira esto");
+                // Its images open at once.
+                Assert.Contains(CT.F<UltraGrid>(f, "uGridComentarios").Rows, r => r.Cells["comentario"].Text == "Mira esto" && r.Cells["imagenes"].Activation != Activation.Disabled);
             }
             Assert.Equal(new[] { "Cambios guardados" }, v.Mensajes);
             int comentario = (int)CT.Escalar(c, "SELECT comentarioid FROM control_tareas.comentarios WHERE tareaid = :t AND comentario = 'Mira esto'", "t", t);
@@ -333,14 +339,16 @@ public class ControlTareasTests
                 CT.F<CheckBox>(f, "chkPlanificadas").Checked = true;
                 Assert.True(CT.Fila(trabajadas, "a_tareaid", extra).Hidden);
 
-                CT.H(f, "btnTareasExtras_Click");
+                // The buttons as the user reaches them.
+                f.Show();
+                CT.F<Button>(f, "btnTareasExtras").PerformClick();
                 var pendientes = CT.F<UltraGrid>(f, "ugridTareasPendientes");
                 v.AlAbrir = s => CT.H(s, "btnAceptar_Click");
                 CT.H(f, "ugridTareasPendientes_ClickCellButton", new CellEventArgs(CT.Fila(pendientes, "tareaid", planeada).Cells["reasignar"]));
                 Assert.Equal(new[] { otra }, pendientes.Rows.Select(r => (int)r.Cells["tareaid"].Value));
                 // The ticked ones move together.
                 pendientes.Rows[0].Cells["agregar"].Value = true;
-                CT.H(f, "btnSiguineteSemana_Click");
+                CT.F<Button>(f, "btnSiguineteSemana").PerformClick();
                 Assert.Empty(pendientes.Rows);
             }
             Assert.Empty(v.Mensajes);
@@ -463,7 +471,12 @@ public class ControlTareasTests
             {
                 var grid = CT.F<UltraGrid>(f, "ugridTareas");
                 CT.Fila(grid, "tareaid", primera).Cells["estado"].Value = 3;
-                CT.Fila(grid, "tareaid", primera).Cells["prioridad"].Value = 1;
+                // The user picks the priority in the cell's drop-down.
+                f.Show();
+                CT.Fila(grid, "tareaid", primera).Cells["prioridad"].Activate();
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedItem = "Alta";
+                grid.EndEdit();
                 Assert.Equal("3 1", CT.Escalar(c, "SELECT estado || ' ' || prioridad FROM control_tareas.tareas WHERE tareaid = :t", "t", primera));
                 CT.Fila(grid, "tareaid", segunda).Activate();
                 CT.H(f, "btnSubir_Click");
@@ -578,14 +591,21 @@ public class ControlTareasTests
         {
             string admin = CT.Usuario(c, 1), u = CT.Usuario(c, 2);
             int t = CT.Tarea(c, CT.Proyecto(c, admin), admin, u);
-            CT.Trabajar(c, t, u, 90);
+            for (int i = 0; i < 3; i++)
+            {
+                CT.Trabajar(c, t, u, 20);
+            }
             using (var f = new frmAdministracionSemanal(c, new Programador(admin, c)))
             {
                 CT.F<UltraCombo>(f, "cbUsuarios").Value = u;
                 string texto = CT.Reporte(() => CT.H(f, "ultraButton1_Click"));
                 Assert.Contains((string)CT.Escalar(c, "SELECT titulo FROM control_tareas.tareas WHERE tareaid = :t", "t", t), texto);
                 Assert.Contains("Total de la semana:", texto);
-                Assert.Contains("1.5", texto);
+                // Three sessions of 20 minutes make one hour.
+                Assert.Contains("1.00", texto);
+                // A user without work in the week gets the report without rows.
+                CT.F<UltraCombo>(f, "cbUsuarios").Value = admin;
+                Assert.Contains("Usuario: Empleado " + admin, CT.Reporte(() => CT.H(f, "ultraButton1_Click")));
             }
         }
     }
