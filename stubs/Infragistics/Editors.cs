@@ -51,7 +51,8 @@ namespace Infragistics.Win.UltraWinEditors
         public DefaultableBoolean UseOsThemes { get; set; }
 
         /// <summary>The text, as the editor's value.</summary>
-        public object Value { get { return Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
+        /// <summary>The text; null while the editor is empty.</summary>
+        public object Value { get { return Text == "" ? null : Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
         public event EventHandler ValueChanged;
         protected override void OnTextChanged(EventArgs e)
         {
@@ -120,7 +121,13 @@ namespace Infragistics.Win.UltraWinEditors
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
         public new object Value
         {
-            get { return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value; }
+            get
+            {
+                decimal typed;  // what the user typed counts before the editor loses the focus
+                if (decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed) && typed != base.Value)
+                    base.Value = Math.Max(Minimum, Math.Min(Maximum, typed));
+                return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value;
+            }
             set
             {
                 decimal d;
@@ -271,10 +278,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraColorPicker : TextBox
+    public class UltraColorPicker : TextBox, ISupportInitialize
     {
         Color color;
         public Color Color { get { return color; } set { color = value; BackColor = value.IsEmpty ? SystemColors.Window : value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 
