@@ -117,6 +117,6 @@ LANGUAGE sql AS $$
     WHERE c.id_contacto = p_contactoid;
 $$;
 
--- The account that the unenrolment e-mail is sent from (public.correo_configuracion, of 005); the starts deliver it on this machine.
+-- The account that the unenrolment e-mail is sent from (public.correo_configuracion, of 005): the mail stand-in on this machine.
 INSERT INTO public.correo_configuracion (email, password, smtp_server, smtp_port, enable_ssl)
-VALUES ('administracion@empresa.example', '', '127.0.0.1', 25, false) ON CONFLICT (email) DO NOTHING;
+VALUES ('administracion@empresa.example', '', '127.0.0.1', 2525, false) ON CONFLICT (email) DO NOTHING;

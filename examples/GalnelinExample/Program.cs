@@ -64,6 +64,12 @@ static class Program
                 return Caja.Revision(argumentos, conexion, usuario);
             case "ctlDepositoFactura":
                 return Caja.Depositos(argumentos, conexion);
+            case "frmMantenimientoAportaciones":
+                return ComoHijoMdi(new Bodega.frmMantenimientoAportaciones(conexion, sucursal.NumSucursal, usuario));
+            case "frmPedidoBasadoEnAportaciones":
+                return new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario);
+            case "frmConsultaAportaciones":
+                return ComoHijoMdi(new Bodega.frmConsultaAportaciones(conexion, sucursal.NumSucursal));
             default:
                 return null;
         }
