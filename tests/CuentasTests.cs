@@ -9,7 +9,6 @@ using cloudabis.sdk;
 using DevExpress.XtraEditors;
 using Galnelin.CuentasxCobrar;
 using Galnelin.CuentasxCobrar.FormaPagoDepositoBotonPago;
-using netDumbster.smtp;
 using Xunit;
 
 // 006 customer contact and unenrolment (frmInformacionContacto), and the review of payment-button deposits
@@ -68,7 +67,7 @@ public class CuentasTests : IDisposable
         int huella = Convert.ToInt32(c.Valor("select accounts.ft_mant_enrolar_cliente(:p0, :p1, 'PLANTILLA', :p2, :p3)", contacto, cliente, c.Empleado, c.Suc));
         var api = new CloudABISAPI("galnelin-app", "galnelin-secreto", "http://127.0.0.1:8090/");
         Assert.Equal("SUCCESS", api.Register(new CloudABISBiometricRequest { CustomerKey = "GALNELIN", EngineName = "FingerPrint", RegistrationID = huella.ToString(), Token = api.GetToken().AccessToken }).OperationResult);
-        var smtp = SimpleSmtpServer.Start(2527);
+        var smtp = new SmtpSink.SmtpSink(2527);
         c.Sql(@"insert into public.correo_configuracion (email, password, smtp_server, smtp_port, enable_ssl) values ('administracion@empresa.example', '', '127.0.0.1', 2527, false)
                 on conflict (email) do update set smtp_server = '127.0.0.1', smtp_port = 2527, enable_ssl = false");
         string numero = c.Factura(100, experto: cliente);
@@ -89,8 +88,8 @@ public class CuentasTests : IDisposable
         Assert.Equal(0L, c.Valor("select count(*) from accounts.huellas_clientes where id_contacto = :p0 and activa", contacto));
         Assert.Equal("ID_NOT_EXIST", api.RemoveID(new CloudABISBiometricRequest { CustomerKey = "GALNELIN", EngineName = "FingerPrint", RegistrationID = huella.ToString(), Token = api.GetToken().AccessToken }).OperationResult);
         Assert.True(File.Exists(Almacen("desenrolamiento/id" + c.Id + ".jpg")));
-        Assert.Equal("DETALLES NUEVO DESENROLAMIENTO", smtp.ReceivedEmail.Single().Headers["Subject"]);
-        smtp.Stop();
+        Assert.Contains("Subject: DETALLES NUEVO DESENROLAMIENTO", smtp.Mensajes.Single());
+        smtp.Dispose();
     }
 
     /// <summary>A deposit waiting for review, its receipt in the storage; returns its id.</summary>
