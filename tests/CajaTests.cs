@@ -117,7 +117,9 @@ class Caja : IDisposable
     public static UltraGridRow Forma(Form pago, int tipoemisor) =>
         Campo<UltraGrid>(pago, "grFormaPago").Rows.First(r => Convert.ToInt32(r.Cells["tipoemisor"].Value) == tipoemisor);
 
-    public static string Carpeta(string clave) => Path.Combine(ConfigurationManager.AppSettings["PrinterFolder"], ConfigurationManager.AppSettings[clave] ?? clave);
+    /// <summary>The folder of the printer that a setting names (the printer stand-ins' default folder when none).</summary>
+    public static string Carpeta(string clave) => Path.Combine(ConfigurationManager.AppSettings["PrinterFolder"] ?? Path.Combine(Path.GetTempPath(), "printer"),
+        ConfigurationManager.AppSettings[clave] ?? "default");
 
     /// <summary>The files printed into a printer's folder whose names start so.</summary>
     public static string[] Impresos(string clave, string inicio) =>
