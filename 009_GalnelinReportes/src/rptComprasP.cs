@@ -778,6 +778,8 @@ namespace Galnelin.Reportes
             this.cantidad1.Name = "cantidad1";
             this.cantidad1.OutputFormat = resources.GetString("cantidad1.OutputFormat");
             this.cantidad1.Style = "font-family: Courier New; font-size: 11.25pt; text-align: right";
+            this.cantidad1.SummaryRunning = GrapeCity.ActiveReports.SectionReportModel.SummaryRunning.All;
+            this.cantidad1.SummaryType = GrapeCity.ActiveReports.SectionReportModel.SummaryType.GrandTotal;
             this.cantidad1.Text = "9,999";
             this.cantidad1.Top = 0.02569444F;
             this.cantidad1.Width = 0.9375F;
