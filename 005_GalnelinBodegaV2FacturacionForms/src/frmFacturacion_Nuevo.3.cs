@@ -131,7 +131,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
 
             // A quote tied to a non-CCP credit account bills to that account's RTN. This overrides
             // any identification a loyalty card set above.
-            if (coCotizacion.CuentaCredito.CuentaCredito != null && !coCotizacion.CuentaCredito.Es_CCP)
+            if (coCotizacion.CuentaCredito != null && coCotizacion.CuentaCredito.CuentaCredito != null && !coCotizacion.CuentaCredito.Es_CCP)
 			{
 				cOpcionesFactura1.rtnCliente.Text = coCotizacion.CuentaCredito.Rtn;
 				cOpcionesFactura1.cmbIdentificacion.Value = 2;
@@ -371,7 +371,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                 }
 
                                 // The label state is set before the timer starts.
-                                LabelRefacturacionEstado = EstadoLabelRefacturacion.Refacturacion;
+                                LabelRefacturacionEstado = EstadoLabelRefacturacion.Parpadeando;
                                 Timer_lblTitulo.Start();
 
 

@@ -118,14 +118,61 @@ namespace Infragistics.Win.UltraWinEditors
         public string MaskInput { get; set; }
         public string FormatString { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        /// <summary>With Nullable, an empty editor's Value is null (and setting null or DBNull empties it).</summary>
+        public bool Nullable { get; set; }
         public new object Value
         {
-            get { return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value; }
+            get
+            {
+                if (Nullable && Text.Trim() == "") return null;
+                return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value;
+            }
             set
             {
                 decimal d;
+                if (Nullable && Loose.IsNull(value)) { Text = ""; return; }
                 if (!Loose.TryDecimal(value, out d)) d = 0;
                 base.Value = Math.Max(Minimum, Math.Min(Maximum, d));
+                if (Nullable) UpdateEditText();
+            }
+        }
+    }
+
+    /// <summary>A set of option buttons, one per item; Value is the checked item's DataValue.</summary>
+    public class UltraOptionSet : FlowLayoutPanel
+    {
+        object value;
+        public UltraOptionSet()
+        {
+            Items = new ValueListItemsCollection();
+            Items.Changed += (s, e) => Reload();
+            Height = 24;
+        }
+        public ValueListItemsCollection Items { get; }
+        public event EventHandler ValueChanged;
+
+        public object Value
+        {
+            get { return value; }
+            set
+            {
+                var item = Items.FindByValue(value);
+                var old = this.value;
+                this.value = item?.DataValue;
+                foreach (RadioButton b in Controls) b.Checked = b.Tag == item;
+                if (!Loose.AreEqual(old, this.value)) ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        void Reload()
+        {
+            Controls.Clear();
+            foreach (var i in Items)
+            {
+                var item = i;
+                var b = new RadioButton { Text = i.DisplayText, Tag = i, AutoSize = true, Checked = Loose.AreEqual(i.DataValue, value) && value != null };
+                b.CheckedChanged += (s, e) => { if (b.Checked) Value = item.DataValue; };
+                Controls.Add(b);
             }
         }
     }
