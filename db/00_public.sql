@@ -1,1 +1,507 @@
 -- Schema public: the tables and functions that the Galnelin screens share.
+
+-- 005 invoicing (quotes and invoices) and 009 reports: customers and credit accounts, mechanics, guarantors of
+-- short-term credit (CCP), prices, quotes, invoices and their commissions, call-centre tickets and notes,
+-- authorization keys and tokens, outgoing mail accounts, exchange rates, home deliveries and purchases.
+CREATE TABLE public.clientes (
+    codigocliente varchar PRIMARY KEY,
+    nombre varchar NOT NULL,
+    telefono varchar NOT NULL DEFAULT '',
+    telefono2 varchar NOT NULL DEFAULT '',
+    fax varchar NOT NULL DEFAULT '',
+    celular varchar NOT NULL DEFAULT '',
+    correo varchar NOT NULL DEFAULT '',
+    rtn varchar NOT NULL DEFAULT ''
+);
+
+-- The customer a branch bills when the sale needs no loyalty card for its discounts.
+CREATE TABLE public.clientes_tienda_sucursal (
+    sucursal varchar PRIMARY KEY,
+    codigocliente varchar NOT NULL REFERENCES public.clientes
+);
+
+CREATE TABLE public.cuentascredito (
+    cuentacredito varchar PRIMARY KEY,
+    codigocliente varchar REFERENCES public.clientes,
+    nombre varchar NOT NULL,
+    rtn varchar NOT NULL DEFAULT '',
+    diasplazo int NOT NULL DEFAULT 0,
+    limitecredito numeric(14,2) NOT NULL DEFAULT 0,
+    es_incobrable boolean NOT NULL DEFAULT false,
+    es_ccp boolean NOT NULL DEFAULT false,
+    destino_fiscal varchar NOT NULL DEFAULT '',
+    acumula_puntos boolean NOT NULL DEFAULT false,
+    factor_multiplicador_puntos numeric(6,2) NOT NULL DEFAULT 1,
+    cliente_lealtad_id int
+);
+
+-- comision: percent of the net sale.
+CREATE TABLE public.mecanicos (
+    codigomecanico varchar PRIMARY KEY,
+    nombre varchar NOT NULL,
+    comision numeric(6,2) NOT NULL DEFAULT 0
+);
+
+-- Rates that reduce commissions: isc (tax on commissions) always, ctc (credit-card charge) on card sales.
+CREATE TABLE public.comisiones_parametros (
+    isc numeric(6,2) NOT NULL,
+    ctc numeric(6,2) NOT NULL
+);
+INSERT INTO public.comisiones_parametros VALUES (0, 0);
+
+-- Seller commission percent by branch, invoice billing type (Factura.Tipo_Facturacion_'s name) and invoice type (1 cash, 2 credit).
+CREATE TABLE public.comisiones_porcentaje (
+    sucursal varchar,
+    tipofacturacion varchar,
+    tipofactura int,
+    porcentaje numeric(6,2) NOT NULL,
+    PRIMARY KEY (sucursal, tipofacturacion, tipofactura)
+);
+
+-- Branches that bill short-term credit (CCP), and the sellers who guarantee it with their credit amount.
+CREATE TABLE public.ccp_sucursales (
+    sucursal varchar PRIMARY KEY
+);
+
+CREATE TABLE public.ccp_avales (
+    codigovendedor varchar PRIMARY KEY,
+    monto_credito numeric(14,2) NOT NULL DEFAULT 0,
+    aplica_ccp boolean NOT NULL DEFAULT true
+);
+
+-- Price of a product per price type (0: the usual price).
+CREATE TABLE public.producto_precio (
+    codigoproducto varchar,
+    tipoprecio int NOT NULL DEFAULT 0,
+    precio numeric(14,2) NOT NULL,
+    PRIMARY KEY (codigoproducto, tipoprecio)
+);
+
+-- Banks that finance a sale in monthly payments (extra financing).
+CREATE TABLE public.extrafinanciamiento_emisores (
+    codigoemisor int PRIMARY KEY,
+    nombre varchar NOT NULL,
+    tasa_interes numeric(6,2) NOT NULL DEFAULT 0
+);
+
+-- The key an employee gives to authorize (md5 of it).
+CREATE TABLE public.empleados_claves (
+    codigo_empleado varchar PRIMARY KEY,
+    clave varchar NOT NULL
+);
+
+-- An authorization granted during a sale, ended when the sale is saved or dropped.
+CREATE TABLE public.autorizacion_tokens (
+    token varchar PRIMARY KEY,
+    codigo_empleado varchar,
+    fecha_creacion timestamp NOT NULL DEFAULT now(),
+    fecha_finalizado timestamp
+);
+
+CREATE TABLE public.televentas_ticket (
+    ticket_id serial PRIMARY KEY,
+    cliente_id_experto int NOT NULL DEFAULT 0,
+    codigovendedor varchar,
+    fecha timestamp NOT NULL DEFAULT now()
+);
+
+CREATE SEQUENCE public.cotizaciones_numero_seq;
+
+CREATE TABLE public.cotizaciones (
+    numerocotizacion varchar PRIMARY KEY,
+    sucursal varchar NOT NULL,
+    codigocliente varchar,
+    cuentacredito varchar,
+    nombrecliente varchar NOT NULL DEFAULT '',
+    tipopago int NOT NULL DEFAULT 1,
+    carnetexoneracion varchar NOT NULL DEFAULT '',
+    fecha timestamp NOT NULL,
+    fechavence timestamp NOT NULL,
+    subtotal numeric(14,2) NOT NULL DEFAULT 0,
+    descuento numeric(14,2) NOT NULL DEFAULT 0,
+    impuesto numeric(14,2) NOT NULL DEFAULT 0,
+    total numeric(14,2) NOT NULL DEFAULT 0,
+    observaciones text NOT NULL DEFAULT '',
+    atencion varchar NOT NULL DEFAULT '',
+    codigovendedor varchar NOT NULL DEFAULT '',
+    facturada boolean NOT NULL DEFAULT false,
+    formapago int NOT NULL DEFAULT 1,
+    telefono varchar NOT NULL DEFAULT '',
+    telefono2 varchar NOT NULL DEFAULT '',
+    fax varchar NOT NULL DEFAULT '',
+    celular varchar NOT NULL DEFAULT '',
+    correo varchar NOT NULL DEFAULT '',
+    cliente_experto_id int,
+    cliente_exclusivo_id int,
+    tipofacturacion varchar NOT NULL DEFAULT '',
+    ticket_id int
+);
+
+CREATE TABLE public.cotizacionesdetalle (
+    numerotransaccion serial PRIMARY KEY,
+    numerocotizacion varchar NOT NULL REFERENCES public.cotizaciones,
+    sucursal varchar NOT NULL,
+    codigoproducto varchar NOT NULL,
+    cantidad numeric(14,2) NOT NULL,
+    descuento numeric(14,2) NOT NULL DEFAULT 0,
+    precioventa numeric(14,2) NOT NULL,
+    subtotal numeric(14,2) NOT NULL,
+    descripcion varchar NOT NULL DEFAULT '',
+    inventario numeric(14,2) NOT NULL DEFAULT 0,
+    tipo varchar NOT NULL DEFAULT '',
+    tipoprecioacordado int NOT NULL DEFAULT 0,
+    permitir_cambio_precio boolean NOT NULL DEFAULT false,
+    permitir_cambio_descuento boolean NOT NULL DEFAULT false,
+    unidadventa int NOT NULL DEFAULT 1,
+    porcentaje_descuento_obligatorio numeric(6,2) NOT NULL DEFAULT 0,
+    objeto_promocion text,
+    celda_padre int,
+    fila_padre_detalle int,
+    es_producto_promocional boolean,
+    objeto_detalle_promo text,
+    costo_producto_especial numeric(14,2)
+);
+
+-- The note a call-centre operator leaves on a quote.
+CREATE TABLE public.cotizaciones_nota_adicional (
+    numerocotizacion varchar PRIMARY KEY REFERENCES public.cotizaciones,
+    nota text NOT NULL
+);
+
+CREATE SEQUENCE public.facturas_numero_seq;
+
+-- An invoice. Cash invoices wait (pendiente) until the cashier settles them; id_forma_entrega: 1 at the branch,
+-- 3 home delivery.
+CREATE TABLE public.facturas (
+    numerofactura varchar PRIMARY KEY,
+    sucursal varchar NOT NULL,
+    fechaemision timestamp NOT NULL,
+    fechavence timestamp NOT NULL,
+    tipofactura int NOT NULL,
+    tipofacturacion int NOT NULL DEFAULT 0, -- Factura.Tipo_Facturacion_: 0 POS, 1 Mayorista, 2 Flota …
+    formapago int NOT NULL DEFAULT 1,
+    origen_facturacion int NOT NULL DEFAULT 0,
+    codigocliente varchar,
+    cuentacredito varchar,
+    nombrecliente varchar NOT NULL DEFAULT '',
+    rtn_cliente varchar NOT NULL DEFAULT '',
+    cf_nombre_apellido varchar NOT NULL DEFAULT '',
+    cf_numero_identificacion varchar NOT NULL DEFAULT '',
+    cf_tipo_documento int NOT NULL DEFAULT 0,
+    destino_fiscal varchar NOT NULL DEFAULT '',
+    carnetexoneracion varchar NOT NULL DEFAULT '',
+    ordencompra varchar NOT NULL DEFAULT '',
+    observaciones text NOT NULL DEFAULT '',
+    subtotal numeric(14,2) NOT NULL,
+    descuento numeric(14,2) NOT NULL,
+    impuesto numeric(14,2) NOT NULL,
+    total numeric(14,2) NOT NULL,
+    saldo numeric(14,2) NOT NULL,
+    tasa_cambio numeric(14,4) NOT NULL DEFAULT 1,
+    codigovendedor varchar NOT NULL DEFAULT '',
+    cliente_exclusivo_id int NOT NULL DEFAULT 0,
+    cliente_experto_id int NOT NULL DEFAULT 0,
+    factor_multiplicador_puntos numeric(6,2) NOT NULL DEFAULT 0,
+    ticket_id int,
+    es_ccp boolean NOT NULL DEFAULT false,
+    codigovendedor_aval varchar,
+    ccp_codigojefecomercial varchar,
+    codigo_emisor_extraf int NOT NULL DEFAULT 0,
+    tasa_interes_extraf numeric(6,2) NOT NULL DEFAULT 0,
+    num_meses_extraf int NOT NULL DEFAULT 0,
+    es_refactura boolean NOT NULL DEFAULT false,
+    numero_factura_referencia varchar,
+    refactura_devolucion_completada boolean NOT NULL DEFAULT false,
+    preanulada boolean NOT NULL DEFAULT false,
+    anulada boolean NOT NULL DEFAULT false,
+    pendiente boolean NOT NULL DEFAULT true,
+    id_forma_entrega int NOT NULL DEFAULT 1,
+    cajaid varchar,
+    cajeroid varchar,
+    numero_nota_credito_asociada varchar,
+    cantidad_impresiones int NOT NULL DEFAULT 0,
+    numeroordentrabajo int
+);
+
+CREATE TABLE public.facturasdetalle (
+    id serial PRIMARY KEY,
+    numerofactura varchar NOT NULL REFERENCES public.facturas,
+    sucursal varchar NOT NULL,
+    codigoproducto varchar NOT NULL,
+    descripcion varchar NOT NULL DEFAULT '',
+    cantidad numeric(14,2) NOT NULL,
+    precioventa numeric(14,2) NOT NULL,
+    descuento numeric(14,2) NOT NULL DEFAULT 0,
+    subtotal numeric(14,2) NOT NULL,
+    tipoprecioacordado int NOT NULL DEFAULT 0,
+    es_producto_promocional boolean NOT NULL DEFAULT false,
+    costo_producto_especial numeric(14,2) NOT NULL DEFAULT 0
+);
+
+-- The promotions (combos) applied to an invoice.
+CREATE TABLE public.factura_promocion_tipo (
+    id serial PRIMARY KEY,
+    numerofactura varchar NOT NULL REFERENCES public.facturas,
+    promocion_id int NOT NULL,
+    tipo varchar NOT NULL DEFAULT ''
+);
+
+-- Commissions; cero marks those of credit sales, dated 1000 years ahead until the invoice is collected.
+CREATE TABLE public.comisiones_vendedor (
+    id serial PRIMARY KEY,
+    numerofactura varchar NOT NULL,
+    codigovendedor varchar NOT NULL,
+    comision numeric(14,2) NOT NULL,
+    fecha timestamp NOT NULL,
+    cero boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE public.comisiones_mecanico (
+    id serial PRIMARY KEY,
+    numerofactura varchar NOT NULL,
+    codigomecanico varchar NOT NULL,
+    fecha timestamp NOT NULL,
+    comision numeric(14,2) NOT NULL,
+    cero boolean NOT NULL DEFAULT false,
+    sucursal varchar NOT NULL
+);
+
+-- Outgoing mail accounts, the account of each branch, and the mail body per document type.
+CREATE TABLE public.correo_configuracion (
+    email varchar PRIMARY KEY,
+    password varchar NOT NULL DEFAULT '',
+    smtp_server varchar NOT NULL,
+    smtp_port int NOT NULL DEFAULT 25,
+    enable_ssl boolean NOT NULL DEFAULT false
+);
+
+CREATE TABLE public.correo_salida_sucursal (
+    sucursal varchar PRIMARY KEY,
+    email varchar NOT NULL REFERENCES public.correo_configuracion
+);
+
+-- {cliente}, {vendedor}, {sucursal} and {correo} in cuerpo are replaced when a mail is written.
+CREATE TABLE public.correo_plantilla (
+    tipo_documento varchar PRIMARY KEY,
+    cuerpo text NOT NULL
+);
+INSERT INTO public.correo_plantilla VALUES
+    ('COTIZACION', '<p>Estimado(a) {cliente}:</p><p>Adjunto encontrará la cotización solicitada en GALNELIN {sucursal}.</p><p>Le atendió: {vendedor}. Para cualquier consulta escríbanos a {correo}.</p>'),
+    ('FACTURA', '<p>Estimado(a) {cliente}:</p><p>Adjunto encontrará su factura de GALNELIN {sucursal}.</p><p>Le atendió: {vendedor}. Para cualquier consulta escríbanos a {correo}.</p>');
+
+-- Exchange rate of a branch's base currency to the local one, by date.
+CREATE TABLE public.moneda_cambio (
+    sucursal varchar,
+    fecha date,
+    tasa_base_local numeric(14,4) NOT NULL,
+    PRIMARY KEY (sucursal, fecha)
+);
+
+CREATE TABLE public.servicio_domicilio (
+    id serial PRIMARY KEY,
+    numerofactura varchar NOT NULL REFERENCES public.facturas,
+    sucursal varchar NOT NULL,
+    direccion text NOT NULL,
+    telefono varchar NOT NULL DEFAULT '',
+    codigoempleado varchar NOT NULL,
+    fecha timestamp NOT NULL DEFAULT now()
+);
+
+-- Purchases (009): moneda LPS is local, any other is converted with the rate given to the report.
+CREATE TABLE public.compras (
+    numerodocumento varchar,
+    codigoproveedor varchar,
+    sucursal varchar,
+    fecha date NOT NULL,
+    tipocompra int NOT NULL DEFAULT 1,
+    diasplazo int NOT NULL DEFAULT 0,
+    moneda varchar NOT NULL DEFAULT 'LPS',
+    PRIMARY KEY (numerodocumento, codigoproveedor, sucursal)
+);
+
+-- costo: unit cost in the purchase's currency; costo_anterior: the product's local cost before this purchase.
+CREATE TABLE public.compras_detalle (
+    id serial PRIMARY KEY,
+    numerodocumento varchar NOT NULL,
+    codigoproveedor varchar NOT NULL,
+    sucursal varchar NOT NULL,
+    codigoproducto varchar NOT NULL,
+    cantidad numeric(14,2) NOT NULL,
+    costo numeric(14,4) NOT NULL,
+    costo_anterior numeric(14,4) NOT NULL DEFAULT 0,
+    FOREIGN KEY (numerodocumento, codigoproveedor, sucursal) REFERENCES public.compras
+);
+
+-- Today's open quotes of a loyalty customer (tipo 1), or of a customer code (any other tipo).
+CREATE FUNCTION public.ft_retorna_cotizaciones_cliente_resiente_call_center(p_tipo_cliente int, p_codigo_cliente varchar)
+RETURNS TABLE (numerocotizacion varchar, fecha timestamp, nombrecliente varchar, total numeric) LANGUAGE sql AS $$
+    SELECT c.numerocotizacion, c.fecha, c.nombrecliente, c.total FROM public.cotizaciones c
+    WHERE NOT c.facturada AND c.fecha::date = current_date
+      AND CASE WHEN p_tipo_cliente = 1
+               THEN p_codigo_cliente IN (c.cliente_exclusivo_id::varchar, c.cliente_experto_id::varchar)
+               ELSE c.codigocliente = p_codigo_cliente END
+    ORDER BY c.fecha DESC;
+$$;
+
+CREATE FUNCTION public.ft_retorna_total_cotizaciones_cliente_resiente_call_center(p_tipo_cliente int, p_codigo_cliente varchar)
+RETURNS int LANGUAGE sql AS $$
+    SELECT count(*)::int FROM public.ft_retorna_cotizaciones_cliente_resiente_call_center(p_tipo_cliente, p_codigo_cliente);
+$$;
+
+-- The invoices of a credit account that are past due and not yet paid.
+CREATE FUNCTION public.ft_saldos_vencidos_cuenta_credito(p_cuentacredito varchar)
+RETURNS TABLE (numerofactura varchar, fechavence timestamp, saldo numeric) LANGUAGE sql AS $$
+    SELECT f.numerofactura, f.fechavence, f.saldo FROM public.facturas f
+    WHERE f.cuentacredito = p_cuentacredito AND f.tipofactura = 2 AND NOT f.anulada AND f.saldo > 0
+      AND f.fechavence < now()
+    ORDER BY f.fechavence;
+$$;
+
+-- The unpaid balance of a credit account.
+CREATE FUNCTION public.ft_saldo_cuenta_credito(p_cuentacredito varchar) RETURNS numeric LANGUAGE sql AS $$
+    SELECT coalesce(sum(f.saldo), 0) FROM public.facturas f
+    WHERE f.cuentacredito = p_cuentacredito AND f.tipofactura = 2 AND NOT f.anulada;
+$$;
+
+-- What a guarantor may still lend: the credit amount less the unpaid CCP invoices they guaranteed.
+CREATE FUNCTION public.ft_monto_disponible_aval_ccp(p_codigovendedor varchar) RETURNS numeric LANGUAGE sql AS $$
+    SELECT coalesce((SELECT a.monto_credito FROM public.ccp_avales a WHERE a.codigovendedor = p_codigovendedor), 0)
+         - coalesce((SELECT sum(f.saldo) FROM public.facturas f
+                     WHERE f.es_ccp AND NOT f.anulada AND f.codigovendedor_aval = p_codigovendedor), 0);
+$$;
+
+-- The CCP account of an expert customer ('CCP' and the customer id), made on its first CCP sale: 15 days for
+-- payment form 5, 30 for 6.
+CREATE FUNCTION public.ft_crear_cuenta_ccp_experto(p_cliente_experto_id int, p_forma_pago int) RETURNS varchar
+LANGUAGE plpgsql AS $$
+DECLARE
+    v_cuenta varchar := 'CCP' || p_cliente_experto_id;
+BEGIN
+    INSERT INTO public.cuentascredito (cuentacredito, nombre, rtn, diasplazo, es_ccp, cliente_lealtad_id)
+    SELECT v_cuenta, c.nombre, coalesce(nullif(c.rtn, ''), c.cedula), CASE WHEN p_forma_pago = 5 THEN 15 ELSE 30 END,
+           true, c.cliente_id
+    FROM lealtad.clientes c WHERE c.cliente_id = p_cliente_experto_id
+    ON CONFLICT (cuentacredito) DO NOTHING;
+    RETURN v_cuenta;
+END;
+$$;
+
+-- The percent of a seller's commission for a branch, billing type and invoice type (0 when none is set).
+CREATE FUNCTION public.ft_porcentaje_comision_vendedor(p_sucursal varchar, p_tipofacturacion varchar, p_tipofactura int)
+RETURNS numeric LANGUAGE sql AS $$
+    SELECT coalesce((SELECT porcentaje FROM public.comisiones_porcentaje
+                     WHERE sucursal = p_sucursal AND tipofacturacion = p_tipofacturacion AND tipofactura = p_tipofactura), 0);
+$$;
+
+-- Links a credit invoice to the points of its account: factor of the account when it accumulates points,
+-- p_factor otherwise. Returns the factor set.
+CREATE FUNCTION public.ft_revisar_actualiza_puntos_lealtad_factura_credito(p_numerofactura varchar, p_factor int)
+RETURNS numeric LANGUAGE sql AS $$
+    UPDATE public.facturas f
+    SET factor_multiplicador_puntos = CASE WHEN c.acumula_puntos THEN c.factor_multiplicador_puntos ELSE p_factor END,
+        cliente_exclusivo_id = CASE WHEN c.acumula_puntos AND f.cliente_exclusivo_id = 0
+                                    THEN coalesce(c.cliente_lealtad_id, 0) ELSE f.cliente_exclusivo_id END
+    FROM public.cuentascredito c
+    WHERE f.numerofactura = p_numerofactura AND f.tipofactura = 2 AND c.cuentacredito = f.cuentacredito
+    RETURNING f.factor_multiplicador_puntos;
+$$;
+
+-- Whether an invoice was saved whole: its lines add up to its subtotal.
+CREATE FUNCTION public.ft_valida_factura_grabacion(p_numerofactura varchar) RETURNS boolean LANGUAGE sql AS $$
+    SELECT EXISTS (SELECT 1 FROM public.facturas f
+                   WHERE f.numerofactura = p_numerofactura
+                     AND f.subtotal = (SELECT coalesce(sum(d.subtotal), 0) FROM public.facturasdetalle d
+                                       WHERE d.numerofactura = f.numerofactura));
+$$;
+
+CREATE SCHEMA IF NOT EXISTS funciones;
+
+-- The mechanic's commission on an invoice, recorded once; returns its amount.
+CREATE FUNCTION funciones.generar_comision_mecanico(numerofactura varchar, sucursal char, codigomecanico varchar)
+RETURNS numeric LANGUAGE plpgsql AS $$
+DECLARE
+    v_comision numeric;
+    v_fecha timestamp;
+BEGIN
+    SELECT round((f.subtotal - f.descuento) * m.comision / 100 * (1 - p.isc / 100)
+                 * CASE WHEN f.formapago = 3 THEN 1 - p.ctc / 100 ELSE 1 END, 2), f.fechaemision
+      INTO v_comision, v_fecha
+    FROM public.facturas f, public.mecanicos m, public.comisiones_parametros p
+    WHERE f.numerofactura = generar_comision_mecanico.numerofactura AND m.codigomecanico = generar_comision_mecanico.codigomecanico;
+    IF v_comision IS NULL THEN
+        RETURN 0;
+    END IF;
+    DELETE FROM public.comisiones_mecanico c WHERE c.numerofactura = generar_comision_mecanico.numerofactura;
+    INSERT INTO public.comisiones_mecanico (numerofactura, codigomecanico, fecha, comision, cero, sucursal)
+    VALUES (generar_comision_mecanico.numerofactura, generar_comision_mecanico.codigomecanico, v_fecha, v_comision, false,
+            trim(generar_comision_mecanico.sucursal));
+    RETURN v_comision;
+END;
+$$;
+
+-- The sellers' commissions of a range of a branch's invoices, worked out again from the saved invoices;
+-- returns their sum.
+CREATE FUNCTION funciones.generar_comisiones(factura_desde char, factura_hasta char, sucursal char)
+RETURNS numeric LANGUAGE plpgsql AS $$
+DECLARE
+    v_total numeric;
+BEGIN
+    UPDATE public.comisiones_vendedor c
+    SET comision = round((f.subtotal - f.descuento)
+                         * public.ft_porcentaje_comision_vendedor(f.sucursal,
+                               (ARRAY['POS','Mayorista','Flota','Orden','Ticket','HojaRepuesto','Forzada'])[f.tipofacturacion + 1],
+                               f.tipofactura) / 100
+                         * (1 - p.isc / 100) * CASE WHEN f.formapago = 3 THEN 1 - p.ctc / 100 ELSE 1 END, 2)
+    FROM public.facturas f, public.comisiones_parametros p
+    WHERE c.numerofactura = f.numerofactura AND f.sucursal = trim(generar_comisiones.sucursal)
+      AND f.numerofactura BETWEEN trim(factura_desde) AND trim(factura_hasta);
+    SELECT coalesce(sum(c.comision), 0) INTO v_total FROM public.comisiones_vendedor c
+    WHERE c.numerofactura BETWEEN trim(factura_desde) AND trim(factura_hasta);
+    RETURN v_total;
+END;
+$$;
+
+-- Whether the product has a photo.
+CREATE FUNCTION public.sp_devuelve_si_producto_tiene_foto(codigoproducto varchar) RETURNS boolean LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN EXISTS (SELECT 1 FROM public.producto_foto f WHERE f.codigoproducto = trim(sp_devuelve_si_producto_tiene_foto.codigoproducto));
+END;
+$$;
+
+-- The lines of a purchase with their costs in local currency (p_cambio converts a foreign one): cumulative
+-- quantity, share of the total, new list cost against the old cost.
+CREATE FUNCTION public.rpt_compras_p_v2(p_numerodocumento varchar, p_codigoproveedor char, p_sucursal char, p_cambio numeric)
+RETURNS TABLE (numerodocumento varchar, codigoproveedor varchar, nombreproveedor varchar, fecha date, tipocompra_d varchar,
+               diasplazo int, moneda varchar, oem varchar, codigoproducto varchar, descripcion varchar, cantidad numeric,
+               cantidad_acumulada numeric, porcentaje_total numeric, preciounitario numeric, total numeric,
+               costocompra numeric, costo_lista numeric, costoviejo numeric, diferencia numeric, porcentaje numeric,
+               unidad_venta int)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY
+    WITH l AS (
+        SELECT c.numerodocumento, c.codigoproveedor, pr.nombre AS nombreproveedor, c.fecha,
+               (CASE WHEN c.tipocompra = 2 THEN 'CREDITO' ELSE 'CONTADO' END)::varchar AS tipocompra_d, c.diasplazo, c.moneda,
+               p.oem, d.codigoproducto, p.descripcion, d.cantidad, d.id, d.costo AS preciounitario,
+               d.cantidad * d.costo AS total,
+               round(d.costo * CASE WHEN c.moneda = 'LPS' THEN 1 ELSE p_cambio END, 4) AS costocompra,
+               d.costo_anterior AS costoviejo, p.unidad_venta, pp.costo AS costo_proveedor
+        FROM public.compras c
+        JOIN public.compras_detalle d ON d.numerodocumento = c.numerodocumento AND d.codigoproveedor = c.codigoproveedor
+                                     AND d.sucursal = c.sucursal
+        JOIN public.proveedores pr ON pr.codigoproveedor = c.codigoproveedor
+        LEFT JOIN public.producto p ON p.codigoproducto = d.codigoproducto
+        LEFT JOIN public.producto_proveedor pp ON pp.codigoproducto = d.codigoproducto AND pp.codigoproveedor = c.codigoproveedor
+        WHERE c.numerodocumento = trim(p_numerodocumento) AND c.codigoproveedor = trim(p_codigoproveedor)
+          AND c.sucursal = trim(p_sucursal))
+    SELECT l.numerodocumento, l.codigoproveedor, l.nombreproveedor, l.fecha, l.tipocompra_d, l.diasplazo, l.moneda,
+           l.oem, l.codigoproducto, l.descripcion, l.cantidad,
+           sum(l.cantidad) OVER (ORDER BY l.id),
+           round(l.total * 100 / nullif(sum(l.total) OVER (), 0), 2),
+           l.preciounitario, l.total, l.costocompra, coalesce(l.costo_proveedor, l.costocompra), l.costoviejo,
+           coalesce(l.costo_proveedor, l.costocompra) - l.costoviejo,
+           round((coalesce(l.costo_proveedor, l.costocompra) - l.costoviejo) * 100 / nullif(l.costoviejo, 0), 1),
+           l.unidad_venta
+    FROM l ORDER BY l.id;
+END;
+$$;
