@@ -5,12 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Devart.Data.PostgreSql;
 using Galnelin.Bodega.V2.Facturacion;
 using Galnelin.Bodega.V2.Facturacion.Forms;
 using Galnelin.Core;
 using Galnelin.Core.Users_Login;
-using netDumbster.smtp;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using Xunit;
 
 // 005 invoicing: frmFacturacion_Nuevo driven under Xvfb as a user would, its dialogs answered as they open.
@@ -139,17 +142,22 @@ public class FacturacionTests : IDisposable
                     continue;
                 var mensaje = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Vistos.Add(f.GetType().Name + ": " + (mensaje != null ? mensaje.GetValue(f) : f.Text));
-                try
+                Action<Form> paso = pasos.Count > 0 ? pasos.Dequeue() : null;
+                // Run outside the tick, so that a dialog the step opens is answered by the next tick.
+                f.BeginInvoke((Action)(() =>
                 {
-                    if (pasos.Count == 0)
-                        throw new InvalidOperationException("no se esperaba");
-                    pasos.Dequeue()(f);
-                }
-                catch (Exception ex)
-                {
-                    Vistos.Add("ERROR " + ex.Message);
-                    f.DialogResult = DialogResult.Cancel;
-                }
+                    try
+                    {
+                        if (paso == null)
+                            throw new InvalidOperationException("no se esperaba");
+                        paso(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        Vistos.Add("ERROR " + ex.Message);
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             }
         }
 
@@ -160,6 +168,50 @@ public class FacturacionTests : IDisposable
         }
 
         public string Todos => string.Join(" | ", Vistos);
+    }
+
+    /// <summary>A mail server on this machine that keeps what it is sent (netDumbster drops multipart mail under Mono).</summary>
+    sealed class BuzonSmtp : IDisposable
+    {
+        readonly TcpListener escucha = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<string> Correos = new List<string>();
+        public int Puerto => ((IPEndPoint)escucha.LocalEndpoint).Port;
+
+        public BuzonSmtp()
+        {
+            escucha.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (var cliente = escucha.AcceptTcpClient())
+                        using (var lector = new StreamReader(cliente.GetStream()))
+                        using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                        {
+                            escritor.WriteLine("220 buzon");
+                            string linea, datos = null;
+                            while ((linea = lector.ReadLine()) != null)
+                            {
+                                if (datos != null)
+                                {
+                                    if (linea != ".") { datos += linea + "\n"; continue; }
+                                    lock (Correos) Correos.Add(datos);
+                                    datos = null;
+                                    escritor.WriteLine("250 ok");
+                                }
+                                else if (linea.StartsWith("DATA")) { datos = ""; escritor.WriteLine("354 datos"); }
+                                else if (linea.StartsWith("QUIT")) { escritor.WriteLine("221 adios"); break; }
+                                else escritor.WriteLine("250 ok");
+                            }
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose() => escucha.Stop();
     }
 
     static Action<Form> Responder(DialogResult respuesta) => f => f.DialogResult = respuesta;
@@ -218,9 +270,9 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void CotizarSavesTheQuoteWithItsLinesPrintsAndMailsIt()
     {
-        int puerto = new Random().Next(20000, 40000);
+        var smtp = new BuzonSmtp();
         string correo = "ventas" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, puerto);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, smtp.Puerto);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var form = Formulario();
         Encabezado(form, "JUAN PEREZ", vendedor, "juan@cliente.test");
@@ -228,13 +280,13 @@ public class FacturacionTests : IDisposable
         Linea(form, productoB, 2);
         string carpeta = Path.Combine(Path.GetTempPath(), "printer", "default");
         int impresas = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta).Length : 0;
-        using (var smtp = SimpleSmtpServer.Start(puerto))
+        using (smtp)
         using (var d = new Dialogos(Telefono("99887766"), Si, Responder(DialogResult.OK), Si))
         {
             Clic(form, "cmdCotizar_Click");
             string numero = (string)Valor("select numerocotizacion from public.cotizaciones where sucursal = :p0", suc);
             Assert.True(numero != null, d.Todos);
-            Assert.Equal(4, d.Vistos.Count);
+            Assert.True(d.Vistos.Count == 4, d.Todos);
             DataTable cotizacion = new DataTable();
             new PgSqlDataAdapter(new PgSqlCommand("select * from public.cotizaciones where numerocotizacion = '" + numero.Replace("'", "") + "'", conexion)).Fill(cotizacion);
             DataRow c = cotizacion.Rows[0];
@@ -248,11 +300,9 @@ public class FacturacionTests : IDisposable
             Assert.Equal(2L, Valor("select count(*) from public.cotizacionesdetalle where numerocotizacion = :p0", numero));
             Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), numero + " JUAN PEREZ.pdf")));
             Assert.True(Directory.GetFiles(carpeta).Length > impresas);
-            Assert.Equal(1, smtp.ReceivedEmailCount);
-            var mensaje = smtp.ReceivedEmail[0];
-            Assert.Equal("juan@cliente.test", mensaje.ToAddresses[0].Address);
-            Assert.Contains(numero, mensaje.Headers["Subject"]);
-            Assert.Contains(".pdf", mensaje.MessageParts.Select(p => p.HeaderData).Aggregate("", (a, b) => a + b));
+            Assert.Single(smtp.Correos);
+            Assert.Contains("To: juan@cliente.test", smtp.Correos[0]);
+            Assert.Contains("name=" + numero + ".pdf", smtp.Correos[0]);
         }
         Assert.Equal(0m, Total(form));
     }
@@ -290,7 +340,8 @@ public class FacturacionTests : IDisposable
         Encabezado(form, "MARIA LOPEZ", vendedor);
         Linea(form, productoA, 3);
         string numero = Facturar(form);
-        var factura = new Factura(ref Campo<PgSqlConnection>(form, "pscConnection"));
+        var conn = conexion;
+        var factura = new Factura(ref conn);
         Assert.True(factura.RecuperarRegistro(numero, suc));
         Assert.Equal(345m, factura.Total);
         Assert.Equal(Factura.Tipo_Factura_.Factura, factura.Tipo_Factura);
@@ -498,9 +549,9 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void EnviarCotizacionPrintsOrMailsASavedQuote()
     {
-        int puerto = new Random().Next(40001, 60000);
+        var smtp = new BuzonSmtp();
         string correo = "envios" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, puerto);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, smtp.Puerto);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var conn = conexion;
         var producto = new Producto(conexion);
@@ -525,13 +576,14 @@ public class FacturacionTests : IDisposable
             Boton(f, "Enviar correo");
             f.DialogResult = DialogResult.OK;
         });
-        using (var smtp = SimpleSmtpServer.Start(puerto))
+        using (smtp)
         using (var d = new Dialogos(enviar, Responder(DialogResult.OK), Responder(DialogResult.OK)))
         {
             Explorador(form, "enviarcorreo");
-            Assert.Equal(3, d.Vistos.Count);
-            Assert.Equal(1, smtp.ReceivedEmailCount);
-            Assert.Equal("ana@cliente.test", smtp.ReceivedEmail[0].ToAddresses[0].Address);
+            Assert.True(d.Vistos.Count == 3, d.Todos);
+            Assert.Single(smtp.Correos);
+            Assert.Contains("To: ana@cliente.test", smtp.Correos[0]);
+            Assert.Contains("name=" + cotizacion.NumeroCotizacion + ".pdf", smtp.Correos[0]);
         }
         Assert.True(Directory.GetFiles(carpeta).Length > impresas);
     }

@@ -170,7 +170,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             clientes.Items.Add("asignar_cliente_exclusivo", "Tarjeta cliente exclusivo");
             clientes.Items.Add("asignar_cliente_experto", "Tarjeta cliente experto");
             UltraExplorerBarGroup factura = uExplorer.Groups.Add("factura", "Factura");
-            factura.Items.Add("recuperar_factura", "Refacturar factura pre-anulada");
+            factura.Items.Add("recuperar_factura", "Refacturar factura");
             uExplorer.ItemClick += uExplorer_ItemClick;
 
             cEncabezadoFactura2.Dock = DockStyle.Top;

@@ -564,7 +564,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                             // the quote number, so a later quote with the same
                                             // number overwrites it. The attachment path below must
                                             // match this one exactly.
-                                            pdfEx.Export(reporte1.Document, System.Windows.Forms.Application.StartupPath + "\\" + cCotizacion.NumeroCotizacion + ".pdf");
+                                            pdfEx.Export(reporte1.Document, Path.Combine(System.Windows.Forms.Application.StartupPath, cCotizacion.NumeroCotizacion + ".pdf"));
                                             Vendedor vendedor = new Vendedor(ref pscConnection);
                                             vendedor.RecuperarRegistro(cCotizacion.CodigoVendedor.Trim());
                                             MailUserConfiguration mTestConfig = new MailUserConfiguration(ref pscConnection);
@@ -575,7 +575,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                             CorreoElectronico correoelec = new CorreoElectronico(mTestConfig.Email, correo, "",
                                                     "Cotización GALNELIN - " + soSucursal.Descripcion.ToUpper().Trim() + " No." + cCotizacion.NumeroCotizacion,
                                                     mensajecorreo, mTestConfig);
-                                            correoelec.Adjuntararchivo(System.Windows.Forms.Application.StartupPath + "\\" + cCotizacion.NumeroCotizacion + ".pdf");
+                                            correoelec.Adjuntararchivo(Path.Combine(System.Windows.Forms.Application.StartupPath, cCotizacion.NumeroCotizacion + ".pdf"));
 
                                             correoelec.EnviarMensaje();
                                             this.Cursor = Cursors.Arrow;

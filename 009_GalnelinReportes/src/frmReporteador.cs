@@ -8,8 +8,8 @@ using GrapeCity.ActiveReports.Viewer.Win;
 namespace Galnelin.Reportes
 {
     /// <summary>
-    /// Shows a report that has run, with buttons to print it (on its document's printer, or the one given) and to
-    /// save it as PDF.
+    /// Shows a report that has run, with buttons to print it (on its document's printer, or the one given), to
+    /// save it as PDF and to close (Escape closes too).
     /// </summary>
     public class frmReporteador : Form
     {
@@ -25,6 +25,9 @@ namespace Galnelin.Reportes
             Height = 700;
             barra.Items.Add("Imprimir", null, (s, e) => reporte.Document.Print(false, false));
             barra.Items.Add("Exportar a PDF", null, cmdExportarPdf_Click);
+            barra.Items.Add("Cerrar", null, (s, e) => Close());
+            KeyPreview = true;
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
             Controls.Add(viewer1);
             Controls.Add(barra);
             viewer1.Document = pReporte.Document;

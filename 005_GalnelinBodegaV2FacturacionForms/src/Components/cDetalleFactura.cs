@@ -86,7 +86,10 @@ namespace Galnelin.Bodega.V2.Facturacion.Components
                     int i = Array.IndexOf(Columnas, columna.Key);
                     columna.Hidden = i < 0;
                     if (i >= 0)
+                    {
                         columna.Header.Caption = Titulos[i];
+                        columna.Header.VisiblePosition = i;
+                    }
                     if (columna.Key != "codigoproducto" && columna.Key != "cantidad")
                         columna.CellActivation = Activation.NoEdit;
                 }

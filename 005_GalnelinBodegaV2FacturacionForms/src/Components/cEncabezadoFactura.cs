@@ -202,10 +202,10 @@ namespace Galnelin.Bodega.V2.Facturacion.Components
             Agregar("Tipo pago", cmbTipoPago, 0, 1, 120);
             Agregar("Forma pago", cmbFormaPago, 230, 1, 200);
             Agregar("Orden compra", txtOrdenCompra, 540, 1, 100);
-            Agregar("Atención", txtAtencion, 720, 1, 150);
+            Agregar("Atención", txtAtencion, 750, 1, 150);
             Agregar("Teléfono", txtTelefono, 0, 2, 120);
             Agregar("Celular", txtCelular, 230, 2, 120);
-            Agregar("Correo", txtCorreo, 440, 2, 250);
+            Agregar("Correo", txtCorreo, 460, 2, 250);
             txtNombreCliente.KeyDown -= Campo_KeyDown;
             txtNombreCliente.KeyDown += txtNombreCliente_KeyDown;
             txtNombreCliente.Validating += txtNombreCliente_Validating;

@@ -36,8 +36,8 @@ namespace Galnelin.Core.Facturacion.Formas
             dsCotizacion1.cotizacionesdetalle.Merge(pDetalle);
             DataGridView lineas = new DataGridView
             {
-                Location = new Point(12, 12), Size = new Size(676, 260), ReadOnly = true, AllowUserToAddRows = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, DataSource = dsCotizacion1.cotizacionesdetalle
+                Location = new Point(12, 12), Size = new Size(676, 260), ReadOnly = true, AllowUserToAddRows = false, TabStop = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, DataSource = dsCotizacion1.cotizacionesdetalle
             };
             lineas.DataBindingComplete += (s, e) =>
             {
@@ -68,17 +68,19 @@ namespace Galnelin.Core.Facturacion.Formas
             Controls.Add(new Label { Text = "Meses", Location = new Point(550, 333), AutoSize = true });
             Controls.Add(cmbBanco);
             Controls.Add(cmbPlazo);
+            Button cmdAceptar = new Button { Text = "Confirmar", Location = new Point(498, 366), Width = 90 };
             Load += (s, e) =>
             {
                 if (pCodigoEmisorExtraF > 0)
                     cmbBanco.SelectedValue = pCodigoEmisorExtraF;
                 cmbBanco.Enabled = cmbPlazo.Enabled = opciones[3].Checked;
+                ActiveControl = cmdAceptar;
             };
-            Button cmdAceptar = new Button { Text = "Confirmar", Location = new Point(498, 366), Width = 90 };
             Button cmdCancelar = new Button { Text = "Cancelar", Location = new Point(598, 366), Width = 90, DialogResult = DialogResult.Cancel };
             cmdAceptar.Click += cmdAceptar_Click;
             Controls.Add(cmdAceptar);
             Controls.Add(cmdCancelar);
+            AcceptButton = cmdAceptar;
             CancelButton = cmdCancelar;
         }
 

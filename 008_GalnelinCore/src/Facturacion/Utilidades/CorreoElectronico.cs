@@ -1,13 +1,15 @@
 using System;
+using System.Configuration;
 using System.Net;
+using System.Net.Configuration;
 using System.Net.Mail;
 using Devart.Data.PostgreSql;
 
 namespace Galnelin.Core.Utilidades
 {
     /// <summary>
-    /// An HTML mail sent through an account of MailUserConfiguration. The client is made from the application's
-    /// mail settings (system.net/mailSettings), so a delivery method set there, such as a pickup folder, applies.
+    /// An HTML mail sent through an account of MailUserConfiguration. A pickup folder set in the application's mail
+    /// settings (system.net/mailSettings) takes the mail instead of the account's server.
     /// </summary>
     public class CorreoElectronico
     {
@@ -39,6 +41,12 @@ namespace Galnelin.Core.Utilidades
         {
             using (SmtpClient cliente = new SmtpClient())
             {
+                SmtpSection ajustes = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                if (ajustes != null && ajustes.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                {
+                    cliente.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                    cliente.PickupDirectoryLocation = ajustes.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                }
                 cliente.Host = configuracion.SMTP_Server;
                 cliente.Port = configuracion.SMTP_Port;
                 cliente.EnableSsl = configuracion.EnableSSL;
