@@ -411,7 +411,6 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
         {
             frmFacturacion_Nuevo cotizador = new frmFacturacion_Nuevo(pscConnection, soSucursal, UserActual, tFacturacion) { CodB = true, MdiParent = MdiParent };
             cotizador.TipoFactura(tFacturacion);
-            cotizador.cmdFacturar.Visible = false;
             cotizador.Show();
         }
 
