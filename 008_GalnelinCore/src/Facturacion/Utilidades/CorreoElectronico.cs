@@ -46,6 +46,7 @@ namespace Galnelin.Core.Utilidades
                 {
                     cliente.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
                     cliente.PickupDirectoryLocation = ajustes.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                    System.IO.Directory.CreateDirectory(cliente.PickupDirectoryLocation);
                 }
                 cliente.Host = configuracion.SMTP_Server;
                 cliente.Port = configuracion.SMTP_Port;
