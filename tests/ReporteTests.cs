@@ -64,6 +64,7 @@ public class ReporteTests
             string pdf = visor.toPdf("Compra " + documento);
             visor.Dispose();
             Assert.Equal("%PDF", new string(File.ReadAllBytes(pdf).Take(4).Select(b => (char)b).ToArray()));
+            File.Delete(pdf);
         }
     }
 }
