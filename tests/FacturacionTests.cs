@@ -52,6 +52,8 @@ public class FacturacionTests : IDisposable
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             f.Dispose();
+        foreach (string pdf in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), suc + "-*.pdf"))
+            File.Delete(pdf);
         conexion.Close();
     }
 
@@ -298,9 +300,7 @@ public class FacturacionTests : IDisposable
             Assert.Equal("Detalle", c["tipofacturacion"]);
             Assert.True(Math.Abs(((DateTime)c["fecha"] - (DateTime)Valor("select now()::timestamp")).TotalMinutes) < 5);
             Assert.Equal(2L, Valor("select count(*) from public.cotizacionesdetalle where numerocotizacion = :p0", numero));
-            string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), numero + " JUAN PEREZ.pdf");
-            Assert.True(File.Exists(pdf));
-            File.Delete(pdf);
+            Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), numero + " JUAN PEREZ.pdf")));
             Assert.True(Directory.GetFiles(carpeta).Length > impresas);
             Assert.Single(smtp.Correos);
             Assert.Contains("To: juan@cliente.test", smtp.Correos[0]);
