@@ -11,9 +11,6 @@ using Galnelin.Bodega.V2.Facturacion;
 using Galnelin.Bodega.V2.Facturacion.Forms;
 using Galnelin.Core;
 using Galnelin.Core.Users_Login;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 // 005 invoicing: frmFacturacion_Nuevo driven under Xvfb as a user would, its dialogs answered as they open.
@@ -172,50 +169,6 @@ public class FacturacionTests : IDisposable
         public string Todos => string.Join(" | ", Vistos);
     }
 
-    /// <summary>A mail server on this machine that keeps what it is sent (netDumbster drops multipart mail under Mono).</summary>
-    sealed class BuzonSmtp : IDisposable
-    {
-        readonly TcpListener escucha = new TcpListener(IPAddress.Loopback, 0);
-        public readonly List<string> Correos = new List<string>();
-        public int Puerto => ((IPEndPoint)escucha.LocalEndpoint).Port;
-
-        public BuzonSmtp()
-        {
-            escucha.Start();
-            new Thread(() =>
-            {
-                try
-                {
-                    while (true)
-                        using (var cliente = escucha.AcceptTcpClient())
-                        using (var lector = new StreamReader(cliente.GetStream()))
-                        using (var escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-                        {
-                            escritor.WriteLine("220 buzon");
-                            string linea, datos = null;
-                            while ((linea = lector.ReadLine()) != null)
-                            {
-                                if (datos != null)
-                                {
-                                    if (linea != ".") { datos += linea + "\n"; continue; }
-                                    lock (Correos) Correos.Add(datos);
-                                    datos = null;
-                                    escritor.WriteLine("250 ok");
-                                }
-                                else if (linea.StartsWith("DATA")) { datos = ""; escritor.WriteLine("354 datos"); }
-                                else if (linea.StartsWith("QUIT")) { escritor.WriteLine("221 adios"); break; }
-                                else escritor.WriteLine("250 ok");
-                            }
-                        }
-                }
-                catch (SocketException) { }
-                catch (ObjectDisposedException) { }
-            }) { IsBackground = true }.Start();
-        }
-
-        public void Dispose() => escucha.Stop();
-    }
-
     static Action<Form> Responder(DialogResult respuesta) => f => f.DialogResult = respuesta;
 
     static Action<Form> Si => Responder(DialogResult.Yes);
@@ -272,9 +225,8 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void CotizarSavesTheQuoteWithItsLinesPrintsAndMailsIt()
     {
-        var smtp = new BuzonSmtp();
         string correo = "ventas" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, smtp.Puerto);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', 2526)", correo);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var form = Formulario();
         Encabezado(form, "JUAN PEREZ", vendedor, "juan@cliente.test");
@@ -282,7 +234,7 @@ public class FacturacionTests : IDisposable
         Linea(form, productoB, 2);
         string carpeta = Path.Combine(Path.GetTempPath(), "printer", "default");
         int impresas = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta).Length : 0;
-        using (smtp)
+        using (var smtp = new SmtpSink.SmtpSink(2526))
         using (var d = new Dialogos(Telefono("99887766"), Si, Responder(DialogResult.OK), Si))
         {
             Clic(form, "cmdCotizar_Click");
@@ -302,9 +254,9 @@ public class FacturacionTests : IDisposable
             Assert.Equal(2L, Valor("select count(*) from public.cotizacionesdetalle where numerocotizacion = :p0", numero));
             Assert.True(File.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), numero + " JUAN PEREZ.pdf")));
             Assert.True(Directory.GetFiles(carpeta).Length > impresas);
-            Assert.Single(smtp.Correos);
-            Assert.Contains("To: juan@cliente.test", smtp.Correos[0]);
-            Assert.Contains("name=" + numero + ".pdf", smtp.Correos[0]);
+            Assert.Single(smtp.Mensajes);
+            Assert.Contains("To: juan@cliente.test", smtp.Mensajes[0]);
+            Assert.Contains("name=" + numero + ".pdf", smtp.Mensajes[0]);
         }
         Assert.Equal(0m, Total(form));
     }
@@ -551,9 +503,8 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void EnviarCotizacionPrintsOrMailsASavedQuote()
     {
-        var smtp = new BuzonSmtp();
         string correo = "envios" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, smtp.Puerto);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', 2526)", correo);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var conn = conexion;
         var producto = new Producto(conexion);
@@ -578,14 +529,14 @@ public class FacturacionTests : IDisposable
             Boton(f, "Enviar correo");
             f.DialogResult = DialogResult.OK;
         });
-        using (smtp)
+        using (var smtp = new SmtpSink.SmtpSink(2526))
         using (var d = new Dialogos(enviar, Responder(DialogResult.OK), Responder(DialogResult.OK)))
         {
             Explorador(form, "enviarcorreo");
             Assert.True(d.Vistos.Count == 3, d.Todos);
-            Assert.Single(smtp.Correos);
-            Assert.Contains("To: ana@cliente.test", smtp.Correos[0]);
-            Assert.Contains("name=" + cotizacion.NumeroCotizacion + ".pdf", smtp.Correos[0]);
+            Assert.Single(smtp.Mensajes);
+            Assert.Contains("To: ana@cliente.test", smtp.Mensajes[0]);
+            Assert.Contains("name=" + cotizacion.NumeroCotizacion + ".pdf", smtp.Mensajes[0]);
         }
         Assert.True(Directory.GetFiles(carpeta).Length > impresas);
     }

@@ -51,7 +51,8 @@ namespace Infragistics.Win.UltraWinEditors
         public DefaultableBoolean UseOsThemes { get; set; }
 
         /// <summary>The text, as the editor's value.</summary>
-        public object Value { get { return Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
+        /// <summary>The text; null while the editor is empty.</summary>
+        public object Value { get { return Text == "" ? null : Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
         public event EventHandler ValueChanged;
         protected override void OnTextChanged(EventArgs e)
         {
@@ -125,6 +126,9 @@ namespace Infragistics.Win.UltraWinEditors
             get
             {
                 if (Nullable && Text.Trim() == "") return null;
+                decimal typed;  // what the user typed counts before the editor loses the focus
+                if (decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed) && typed != base.Value)
+                    base.Value = Math.Max(Minimum, Math.Min(Maximum, typed));
                 return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value;
             }
             set
@@ -318,10 +322,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraColorPicker : TextBox
+    public class UltraColorPicker : TextBox, ISupportInitialize
     {
         Color color;
         public Color Color { get { return color; } set { color = value; BackColor = value.IsEmpty ? SystemColors.Window : value; } }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -1,15 +1,12 @@
 using System;
-using System.Configuration;
 using System.Net;
-using System.Net.Configuration;
 using System.Net.Mail;
 using Devart.Data.PostgreSql;
 
 namespace Galnelin.Core.Utilidades
 {
     /// <summary>
-    /// An HTML mail sent through an account of MailUserConfiguration. A pickup folder set in the application's mail
-    /// settings (system.net/mailSettings) takes the mail instead of the account's server.
+    /// An HTML mail sent through the server of an account of MailUserConfiguration.
     /// </summary>
     public class CorreoElectronico
     {
@@ -41,13 +38,6 @@ namespace Galnelin.Core.Utilidades
         {
             using (SmtpClient cliente = new SmtpClient())
             {
-                SmtpSection ajustes = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
-                if (ajustes != null && ajustes.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
-                {
-                    cliente.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
-                    cliente.PickupDirectoryLocation = ajustes.SpecifiedPickupDirectory.PickupDirectoryLocation;
-                    System.IO.Directory.CreateDirectory(cliente.PickupDirectoryLocation);
-                }
                 cliente.Host = configuracion.SMTP_Server;
                 cliente.Port = configuracion.SMTP_Port;
                 cliente.EnableSsl = configuracion.EnableSSL;
