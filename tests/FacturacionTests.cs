@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
@@ -169,6 +171,16 @@ public class FacturacionTests : IDisposable
         public string Todos => string.Join(" | ", Vistos);
     }
 
+    /// <summary>A port free on this machine, for the mail stand-in that the branch's mail account names.</summary>
+    static int PuertoLibre()
+    {
+        var escucha = new TcpListener(IPAddress.Loopback, 0);
+        escucha.Start();
+        int puerto = ((IPEndPoint)escucha.LocalEndpoint).Port;
+        escucha.Stop();
+        return puerto;
+    }
+
     static Action<Form> Responder(DialogResult respuesta) => f => f.DialogResult = respuesta;
 
     static Action<Form> Si => Responder(DialogResult.Yes);
@@ -225,8 +237,9 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void CotizarSavesTheQuoteWithItsLinesPrintsAndMailsIt()
     {
+        int puerto = PuertoLibre();
         string correo = "ventas" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', 2526)", correo);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, puerto);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var form = Formulario();
         Encabezado(form, "JUAN PEREZ", vendedor, "juan@cliente.test");
@@ -234,7 +247,7 @@ public class FacturacionTests : IDisposable
         Linea(form, productoB, 2);
         string carpeta = Path.Combine(Path.GetTempPath(), "printer", "default");
         int impresas = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta).Length : 0;
-        using (var smtp = new SmtpSink.SmtpSink(2526))
+        using (var smtp = new SmtpSink.SmtpSink(puerto))
         using (var d = new Dialogos(Telefono("99887766"), Si, Responder(DialogResult.OK), Si))
         {
             Clic(form, "cmdCotizar_Click");
@@ -503,8 +516,9 @@ public class FacturacionTests : IDisposable
     [Fact]
     public void EnviarCotizacionPrintsOrMailsASavedQuote()
     {
+        int puerto = PuertoLibre();
         string correo = "envios" + suc.ToLower() + "@galnelin.test";
-        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', 2526)", correo);
+        Sql("insert into public.correo_configuracion (email, smtp_server, smtp_port) values (:p0, '127.0.0.1', :p1)", correo, puerto);
         Sql("insert into public.correo_salida_sucursal values (:p0, :p1)", suc, correo);
         var conn = conexion;
         var producto = new Producto(conexion);
@@ -529,7 +543,7 @@ public class FacturacionTests : IDisposable
             Boton(f, "Enviar correo");
             f.DialogResult = DialogResult.OK;
         });
-        using (var smtp = new SmtpSink.SmtpSink(2526))
+        using (var smtp = new SmtpSink.SmtpSink(puerto))
         using (var d = new Dialogos(enviar, Responder(DialogResult.OK), Responder(DialogResult.OK)))
         {
             Explorador(form, "enviarcorreo");

@@ -38,8 +38,10 @@ public class ReporteTests
             sql(@"insert into public.compras_detalle (numerodocumento, codigoproveedor, sucursal, codigoproducto, cantidad, costo, costo_anterior)
                   values (:p0, :p1, :p2, :p3, 4, 10, 200), (:p0, :p1, :p2, :p4, 6, 2.5, 60)", new object[] { documento, proveedor, suc, "A" + id, "B" + id });
 
-            var porConexion = new rptComprasP(new PgSqlConnection(Db.ConnectionString), documento, proveedor, suc);
+            var conexionReporte = new PgSqlConnection(Db.ConnectionString);
+            var porConexion = new rptComprasP(conexionReporte, documento, proveedor, suc);
             porConexion.Run();
+            conexionReporte.Close();
             var porPool = new rptComprasP(Db.ConnectionString, documento, proveedor, suc);
             porPool.Run();
             foreach (var reporte in new[] { porConexion, porPool })
