@@ -28,8 +28,8 @@ public class FacturacionTests : IDisposable
     {
         conexion = new PgSqlConnection(Db.ConnectionString);
         conexion.Open();
-        string id = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
-        suc = "F" + id.Substring(0, 3);
+        string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        suc = "F" + id;
         empleado = "E" + id;
         vendedor = "V" + id;
         productoA = "PA" + id;

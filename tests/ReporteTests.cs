@@ -17,8 +17,8 @@ public class ReporteTests
     [Fact]
     public void ComprasPShowsThePurchaseLinesTotalsAndQrAndExportsPdf()
     {
-        string id = Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
-        string suc = "R" + id.Substring(0, 3), proveedor = "P" + id, documento = "DOC" + id;
+        string id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
+        string suc = "R" + id, proveedor = "P" + id, documento = "DOC" + id;
         using (var conn = new PgSqlConnection(Db.ConnectionString))
         {
             conn.Open();
