@@ -183,6 +183,7 @@ public class ComprasTests : IDisposable
     [InlineData(Filtro.NIVEL_GAP)]
     [InlineData(Filtro.CAMBIO_TENDENCIA)]
     [InlineData(Filtro.CAMBIO_VARIABILIDAD)]
+    [InlineData(Filtro.PRODUCTOS_VENDIDOS_X_FECHA)]
     [InlineData(Filtro.PRODUCTOS_MENOR_3_MESES)]
     [InlineData(Filtro.APORTACIONES)]
     [InlineData(Filtro.COTIZACIONES)]
@@ -221,6 +222,14 @@ public class ComprasTests : IDisposable
                 Compras.Bolson("CAMBIO_VARIABILIDAD", producto);
                 Compras.Bolson("CAMBIO_VARIABILIDAD", otro);
                 titulo = "LISTA DE PRODUCTOS CON CAMBIOS DE VARIABILIDAD";
+                break;
+            case Filtro.PRODUCTOS_VENDIDOS_X_FECHA:
+                string factura = "F" + Compras.Unico();
+                Compras.Sql(@"insert into public.facturas (numerofactura, sucursal, fechaemision, fechavence, tipofactura, subtotal, descuento, impuesto, total, saldo)
+                              values (:p0, '01', now(), now(), 1, 10, 0, 0, 10, 0)", factura);
+                Compras.Sql(@"insert into public.facturasdetalle (numerofactura, sucursal, codigoproducto, cantidad, precioventa, subtotal)
+                              values (:p0, '01', :p1, 1, 10, 10)", factura, producto);
+                titulo = "LISTA DE PRODUCTOS VENDIDOS EN LA FECHA " + DateTime.Today.ToShortDateString();
                 break;
             case Filtro.PRODUCTOS_MENOR_3_MESES:
                 Compras.Bolson("SIN_SUGERENCIA", producto);
