@@ -86,3 +86,27 @@ CREATE FUNCTION taller.sp_devuelve_suspenciones_segun_modelomotor(p_modelomotori
     SELECT tipo_suspencion_id, modelomotorid, tipo_suspencion FROM taller.tipo_suspencion
     WHERE modelomotorid = p_modelomotorid ORDER BY tipo_suspencion;
 $$ LANGUAGE sql;
+
+-- 005 invoicing: work orders and the jobs suggested on them, which a quote can take as its lines.
+CREATE TABLE taller.ordentrabajo (
+    ordentrabajoid serial PRIMARY KEY,
+    sucursal varchar NOT NULL,
+    placa varchar NOT NULL DEFAULT '',
+    cliente_exclusivo_id int,
+    nombrecliente_enfactura varchar NOT NULL DEFAULT '',
+    fecha timestamp NOT NULL DEFAULT now()
+);
+
+CREATE TABLE taller.trabajosugerido (
+    trabajosugeridoid serial PRIMARY KEY,
+    ordentrabajoid int NOT NULL REFERENCES taller.ordentrabajo,
+    codigoproducto varchar NOT NULL,
+    descripcion varchar NOT NULL,
+    cantidadsugerida numeric(14,2) NOT NULL,
+    precio numeric(14,2) NOT NULL,
+    descuento numeric(14,2) NOT NULL DEFAULT 0,
+    permitir_cambio_precio boolean NOT NULL DEFAULT false,
+    permitir_cambio_descuento boolean NOT NULL DEFAULT false,
+    en_ordentrabajo boolean NOT NULL DEFAULT false,
+    fila_padre_ordentrabajodetalleid int
+);

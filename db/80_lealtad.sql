@@ -58,6 +58,20 @@ LANGUAGE sql AS $$
     WHERE g.numero_boleto = p_numero_boleto;
 $$;
 
+-- 005 invoicing: the loyalty customers of the exclusive (tipo_cliente 1) and expert (2) cards.
+CREATE TABLE lealtad.clientes (
+    cliente_id serial PRIMARY KEY,
+    tipo_cliente int NOT NULL,
+    numero_tarjeta varchar NOT NULL UNIQUE,
+    nombre varchar NOT NULL,
+    cedula varchar NOT NULL DEFAULT '',
+    rtn varchar NOT NULL DEFAULT '',
+    bbpin varchar NOT NULL DEFAULT '',
+    telefono varchar NOT NULL DEFAULT '',
+    correo varchar NOT NULL DEFAULT '',
+    porcentaje_descuento numeric(6,2) NOT NULL DEFAULT 0,
+    aplica_ccp boolean NOT NULL DEFAULT false
+);
 -- 006 CuentasxCobrar: loyalty points posted at the cash box, the Banpais card promotion, raffle tickets for
 -- payments, and the configuration of the cloud matching service used to enrol and unenrol expert customers.
 CREATE TABLE lealtad.movimientos_puntos (

@@ -70,6 +70,16 @@ static class Program
                 return new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario);
             case "frmConsultaAportaciones":
                 return ComoHijoMdi(new Bodega.frmConsultaAportaciones(conexion, sucursal.NumSucursal));
+            case "frmFacturacion_Nuevo":
+                return ComoHijoMdi(new Galnelin.Bodega.V2.Facturacion.Forms.frmFacturacion_Nuevo(conexion, sucursal, usuario, Tools.TipoFacturacion.Detalle));
+            case "rptComprasP":
+                // arguments: document, supplier and branch of the purchase
+                if (argumentos.Length < 3)
+                    return null;
+                var compra = new Galnelin.Reportes.rptComprasP(ConfigurationManager.ConnectionStrings["Galnelin"].ConnectionString,
+                    argumentos[0], argumentos[1], argumentos[2]);
+                compra.Run();
+                return new Galnelin.Reportes.frmReporteador(compra);
             default:
                 return null;
         }
