@@ -67,9 +67,13 @@ public class CuentasTests : IDisposable
         int huella = Convert.ToInt32(c.Valor("select accounts.ft_mant_enrolar_cliente(:p0, :p1, 'PLANTILLA', :p2, :p3)", contacto, cliente, c.Empleado, c.Suc));
         var api = new CloudABISAPI("galnelin-app", "galnelin-secreto", "http://127.0.0.1:8090/");
         Assert.Equal("SUCCESS", api.Register(new CloudABISBiometricRequest { CustomerKey = "GALNELIN", EngineName = "FingerPrint", RegistrationID = huella.ToString(), Token = api.GetToken().AccessToken }).OperationResult);
-        var smtp = new SmtpSink.SmtpSink(2527);
-        c.Sql(@"insert into public.correo_configuracion (email, password, smtp_server, smtp_port, enable_ssl) values ('administracion@empresa.example', '', '127.0.0.1', 2527, false)
-                on conflict (email) do update set smtp_server = '127.0.0.1', smtp_port = 2527, enable_ssl = false");
+        var libre = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        libre.Start();
+        int puerto = ((System.Net.IPEndPoint)libre.LocalEndpoint).Port;
+        libre.Stop();
+        var smtp = new SmtpSink.SmtpSink(puerto);
+        c.Sql(@"insert into public.correo_configuracion (email, password, smtp_server, smtp_port, enable_ssl) values ('administracion@empresa.example', '', '127.0.0.1', :p0, false)
+                on conflict (email) do update set smtp_server = '127.0.0.1', smtp_port = :p0, enable_ssl = false", puerto);
         string numero = c.Factura(100, experto: cliente);
         var caja = c.Pantalla();
         Caja.Activar(caja, 1, numero);
