@@ -507,7 +507,7 @@ namespace Galnelin.CuentasxCobrar
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmSeleccioneFormaPago";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Seleccione la Forma de Pago";
             this.Activated += new System.EventHandler(this.frmSeleccioneFormaPago_Activated);
             this.Load += new System.EventHandler(this.frmSeleccioneFormaPago_Load);
