@@ -293,10 +293,20 @@ public class CajaTests : IDisposable
         string numero = c.Factura(100);
         c.Sql("insert into public.notascredito (numeronota, sucursal, numerofactura, monto) values (:p0, :p1, :p2, 15)", "N" + c.Id, c.Suc, numero);
         c.Sql("update public.facturas set numero_nota_credito_asociada = :p0 where numerofactura = :p1", "N" + c.Id, numero);
-        c.Sql("insert into api_facturacion.depositos (numero_factura, id_numero_cuenta, monto, monto_utilizar) values (:p0, 1, 100, 100)", numero);
+        c.Sql("insert into api_facturacion.depositos (numero_factura, id_numero_cuenta, monto, monto_utilizar) values (:p0, 1, 60, 60), (:p0, 2, 40, 40)", numero);
         var form = c.Pantalla();
         Assert.True((bool)Caja.Activar(form, 1, numero).Cells["tiene_depositos"].Value);
-        var d = Pagar(form, new Dictionary<int, decimal>());
+        string vista = "";
+        var d = new DialogosCaja(Caja.Con<frmSeleccioneFormaPago>(p =>
+        {
+            // The cashier sees every payment method from its name on, though the last deposit's amount was made active.
+            var g = Caja.Campo<UltraGrid>(p, "grFormaPago");
+            vista = g.FirstDisplayedScrollingRowIndex + " " + g.HorizontalScrollingOffset;
+            Caja.Clic(p, "cmdAceptar_Click");
+        }), Caja.Si);
+        Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
+        d.Dispose();
+        Assert.Equal("0 0", vista);
         Assert.True(Convert.ToDecimal(c.Valor("select sum(d.monto) from public.pagos_detalle d join public.pagos_documentos p on p.id_pago = d.id_pago where p.numerodocumento = :p0 and d.tipoemisor in (7, 11)", numero) ?? 0m) == 115m, d.Todos);
     }
 

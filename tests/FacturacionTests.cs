@@ -487,6 +487,10 @@ public class FacturacionTests : IDisposable
         Assert.Equal(10m, filas[0].descuento);
         Assert.Equal(105.8m, Total(form));
         Assert.Equal(vendedor, Campo<Galnelin.Bodega.V2.Facturacion.Components.cOpcionesFactura>(form, "cOpcionesFactura1").CodigoVendedor);
+        // The user clicks Facturar: the new-row line that had the focus, with nothing typed, adds no line.
+        Campo<Control>(form, "cmdFacturar").Focus();
+        Application.DoEvents();
+        Assert.Single(Campo<dsCotizacion>(form, "dsCotizacion1").cotizacionesdetalle.Rows);
         string numero = Facturar(form);
         Assert.Equal(true, Valor("select facturada from public.cotizaciones where numerocotizacion = :p0", cotizacion.NumeroCotizacion));
         Assert.Equal(105.8m, Valor("select total from public.facturas where numerofactura = :p0", numero));
@@ -541,7 +545,7 @@ public class FacturacionTests : IDisposable
             Assert.Equal("ana@cliente.test", f.txtCorreo.Text);
             Boton(f, "Imprimir");
             Boton(f, "Enviar correo");
-            f.DialogResult = DialogResult.OK;
+            Boton(f, "Cerrar");
         });
         using (var smtp = new SmtpSink.SmtpSink(puerto))
         using (var d = new Dialogos(enviar, Responder(DialogResult.OK), Responder(DialogResult.OK)))
@@ -651,7 +655,7 @@ public class FacturacionTests : IDisposable
         {
             Assert.Equal(76.5m.ToString("N6"), f.Controls["lblSubtotal"].Text);
             Assert.Equal(11.475m.ToString("N6"), f.Controls["lblImpuesto"].Text);
-            f.DialogResult = DialogResult.OK;
+            Boton(f, "Cerrar");
         });
         using (var d = new Dialogos(reales))
         {

@@ -88,10 +88,13 @@ static class Program
     /// <summary>A plain parent window that shows the screen as its MDI child.</summary>
     static Form ComoHijoMdi(Form pantalla)
     {
-        Form padre = new Form { IsMdiContainer = true, Text = pantalla.Text, WindowState = FormWindowState.Maximized };
+        // The parent takes the screen's working area itself: without a window manager (Xvfb) maximizing does not take.
+        Form padre = new Form { IsMdiContainer = true, Text = pantalla.Text, StartPosition = FormStartPosition.Manual,
+            Bounds = Screen.PrimaryScreen.WorkingArea, WindowState = FormWindowState.Maximized };
         padre.Load += (s, e) =>
         {
             pantalla.MdiParent = padre;
+            pantalla.FormClosed += (o, a) => padre.Close();
             pantalla.Show();
         };
         return padre;

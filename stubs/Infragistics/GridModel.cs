@@ -519,6 +519,8 @@ namespace Infragistics.Win.UltraWinGrid
             var column = cell.Column;
             if (row.IsTemplateAddRow)
             {
+                // Leaving the new-row line's editor with nothing typed adds no row.
+                if (Loose.IsNull(value) || "".Equals(value)) return true;
                 if (row != Template || list == null) { cell.unboundValue = value; return true; }
                 row = AddFromTemplate(row);
                 cell = row.Cells[column];

@@ -32,9 +32,11 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             Controls.Add(new Label { Text = "Correo", Location = new Point(12, 45), AutoSize = true });
             Button cmdImprimir = new Button { Text = "Imprimir", Location = new Point(110, 76), Width = 90 };
             Button cmdEnviar = new Button { Text = "Enviar correo", Location = new Point(206, 76), Width = 100 };
+            Button cmdCerrar = new Button { Text = "Cerrar", Location = new Point(312, 76), Width = 70, DialogResult = DialogResult.Cancel };
             cmdImprimir.Click += cmdImprimir_Click;
             cmdEnviar.Click += cmdEnviar_Click;
-            Controls.AddRange(new Control[] { txtNumeroCotizacion, txtCorreo, cmdImprimir, cmdEnviar });
+            Controls.AddRange(new Control[] { txtNumeroCotizacion, txtCorreo, cmdImprimir, cmdEnviar, cmdCerrar });
+            CancelButton = cmdCerrar;
             txtNumeroCotizacion.Validated += (s, e) => CorreoDeLaCotizacion();
         }
 

@@ -10,7 +10,7 @@ namespace Core.Factura_y_Devoluciones.Forms
         public frmDatosReales(object pSubTotal, object pDescuento, object pImpuesto, object pTotal)
         {
             Text = "Datos reales";
-            ClientSize = new Size(300, 140);
+            ClientSize = new Size(300, 176);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
             object[] valores = { pSubTotal, pDescuento, pImpuesto, pTotal };
@@ -24,6 +24,9 @@ namespace Core.Factura_y_Devoluciones.Forms
                     Size = new Size(170, 20), TextAlign = ContentAlignment.TopRight
                 });
             }
+            Button cmdCerrar = new Button { Text = "Cerrar", Location = new Point(200, 140), Width = 80, DialogResult = DialogResult.Cancel };
+            Controls.Add(cmdCerrar);
+            CancelButton = cmdCerrar;
         }
     }
 }
