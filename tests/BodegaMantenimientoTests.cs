@@ -154,11 +154,14 @@ public class BodegaMantenimientoTests
                 foreach (string campo in new[] { "txtMinimo", "txtMaximo", "txtUnidadVenta", "txtcantidadProductoVehiculo" })
                     Apoyo.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(crear, campo).Value = 2;
                 Apoyo.Invocar(crear, "cmdGuardar_Click", crear, EventArgs.Empty);
+                // the user leaves the secondary OEM grid, which the creation focused, for Salir
+                Apoyo.Campo<Control>(crear, "cmdSalir").Focus();
                 crear.Close();
             });
 
             string codigo = (string)Detalle("codigoproducto", id);
             Assert.Contains(mensajes, m => m.Contains("Se ha creado el producto No." + codigo));
+            Assert.DoesNotContain(mensajes, m => m.Contains("Debe ingresar"));
             Assert.Equal(codigo, fila.Cells["codigoproducto"].Value);
             Assert.Equal(true, Apoyo.Sql("select temporal from public.producto where codigoproducto = :p0 and oem = :p1 and marca = 'NGK'", codigo, oem));
             Assert.NotNull(Apoyo.Sql("select fecha_aportacion from aportaciones.nacimiento_producto where codigoproducto = :p0", codigo));

@@ -38,14 +38,12 @@ public class BodegaPedidoTests
 
         public UltraGridRow Fila(string numeroParte) => Grid.Rows.First(r => Equals(r.Cells["numero_parte"].Value, numeroParte));
 
-        /// <summary>Makes the part's row the active one, as a click on it does, and runs the screen's row activation.</summary>
+        /// <summary>Makes the part's row the active one, as a click on it does.</summary>
         public void Activar(string numeroParte) =>
             Apoyo.Dialogos(() =>
             {
                 Grid.ActiveRow = Fila(numeroParte);
                 Apoyo.Esperar();
-                if (Apoyo.Campo<UltraTabControl>(Forma, "uTabPrincipal").Tabs.Count == 0)
-                    Apoyo.Invocar(Forma, "grdDetalle_AfterRowActivate_1", Grid, EventArgs.Empty);
             });
 
         public void Dispose()

@@ -989,7 +989,8 @@ namespace Bodega
         }
 
         /// <summary>
-        /// Expects the product code as a string argument; null builds no tabs.
+        /// Expects the product code as a string argument; null (the worker started without one) builds no tabs and
+        /// leaves CancellationPending alone, which the direct call with the code that follows at once reads.
         /// </summary>
         private void bgCargarProductosEquivalentes_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -1001,8 +1002,8 @@ namespace Bodega
                 if (departamentoPostgres != null)
                 {
                     CargarTabsProductosEquivalente(departamentoPostgres);
+                    bgCargarTabsProductosEquivalentes.CancelAsync();
                 }
-                bgCargarTabsProductosEquivalentes.CancelAsync();
             }
         }
 
