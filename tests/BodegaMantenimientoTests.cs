@@ -144,13 +144,18 @@ public class BodegaMantenimientoTests
             string oem = Apoyo.Unico();
             Apoyo.Sql("insert into public.producto_marcas values ('NGK') on conflict do nothing");
             int id = Apoyo.Aportacion(p.Sucursal, oem, "NGK");
+            string categoria = Apoyo.Unico();
+            Apoyo.Sql("insert into aportaciones.categorias values (:p0, 'SUSPENSION ' || :p0)", categoria);
+            Apoyo.Sql("update aportaciones.aportaciones_detalle set codigocategoria = :p0 where aportacion_detalle_id = :p1", categoria, id);
             p.Cargar();
             UltraGridRow fila = p.Fila(id);
             p.Grid.ActiveRow = fila;
+            object categoriaMostrada = null;
 
             var mensajes = p.Boton(fila, "crear_nuevo_producto", ventana =>
             {
                 var crear = (frmCrearProductoTemporal)ventana;
+                categoriaMostrada = Apoyo.Campo<UltraGrid>(crear, "grdCategorias").ActiveRow.Cells["codigocategoria"].Value;
                 foreach (string campo in new[] { "txtMinimo", "txtMaximo", "txtUnidadVenta", "txtcantidadProductoVehiculo" })
                     Apoyo.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(crear, campo).Value = 2;
                 Apoyo.Invocar(crear, "cmdGuardar_Click", crear, EventArgs.Empty);
@@ -162,6 +167,7 @@ public class BodegaMantenimientoTests
             string codigo = (string)Detalle("codigoproducto", id);
             Assert.Contains(mensajes, m => m.Contains("Se ha creado el producto No." + codigo));
             Assert.DoesNotContain(mensajes, m => m.Contains("Debe ingresar"));
+            Assert.Equal(categoria, categoriaMostrada);
             Assert.Equal(codigo, fila.Cells["codigoproducto"].Value);
             Assert.Equal(true, Apoyo.Sql("select temporal from public.producto where codigoproducto = :p0 and oem = :p1 and marca = 'NGK'", codigo, oem));
             Assert.NotNull(Apoyo.Sql("select fecha_aportacion from aportaciones.nacimiento_producto where codigoproducto = :p0", codigo));
