@@ -58,12 +58,28 @@ static class Program
                 return new Galnelin.Core.HandHeld.Mantenimientos.frmMantenimientoPocketPCs(conexion);
             case "ctlListarProductos":
                 return ListaCompras.Ventana(argumentos, conexion, sucursal, usuario);
+            case "frmIngresoCaja":
+                return ComoHijoMdi(new Galnelin.CuentasxCobrar.frmIngresoCaja(conexion, sucursal.NumSucursal, usuario));
+            case "frmRevisionDepositoBotonPago":
+                return Caja.Revision(argumentos, conexion, usuario);
+            case "ctlDepositoFactura":
+                return Caja.Depositos(argumentos, conexion);
             case "frmMantenimientoAportaciones":
                 return ComoHijoMdi(new Bodega.frmMantenimientoAportaciones(conexion, sucursal.NumSucursal, usuario));
             case "frmPedidoBasadoEnAportaciones":
                 return new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario);
             case "frmConsultaAportaciones":
                 return ComoHijoMdi(new Bodega.frmConsultaAportaciones(conexion, sucursal.NumSucursal));
+            case "frmFacturacion_Nuevo":
+                return ComoHijoMdi(new Galnelin.Bodega.V2.Facturacion.Forms.frmFacturacion_Nuevo(conexion, sucursal, usuario, Tools.TipoFacturacion.Detalle));
+            case "rptComprasP":
+                // arguments: document, supplier and branch of the purchase
+                if (argumentos.Length < 3)
+                    return null;
+                var compra = new Galnelin.Reportes.rptComprasP(ConfigurationManager.ConnectionStrings["Galnelin"].ConnectionString,
+                    argumentos[0], argumentos[1], argumentos[2]);
+                compra.Run();
+                return new Galnelin.Reportes.frmReporteador(compra);
             default:
                 return null;
         }
