@@ -194,23 +194,34 @@ public class BodegaMantenimientoTests
             crear.Show();
             Apoyo.Esperar();
 
+            // typed into the grids' editors as the user does, and Tab to the next cell of the same row
+            Action<UltraGrid, string> teclear = (grid, texto) =>
+            {
+                grid.PerformAction(UltraGridAction.EnterEditMode);
+                grid.EditingControl.Text = texto;
+                Apoyo.Invocar(grid, "ProcessDialogKey", Keys.Tab);
+            };
             UltraGrid oems = Apoyo.Campo<UltraGrid>(crear, "grdOemSecundarios");
-            oems.ActiveRow = oems.Rows.TemplateAddRow;
-            oems.ActiveRow.Cells["oem"].Value = "SEC" + oem;
-            UltraGridRow nuevo = oems.Rows.Single(r => r.IsAddRow);
-            nuevo.Cells["marca"].Value = marca;
-            Apoyo.Dialogos(() => nuevo.Update());
+            var mensajes = Apoyo.Dialogos(() =>
+            {
+                oems.Focus();  // the grid's Enter opens the add row's part number
+                teclear(oems, "SEC" + oem);
+                oems.ActiveRow.Cells["marca"].Value = marca;
+                oems.ActiveRow.Update();
+            });
 
             UltraGrid equivalencias = Apoyo.Campo<UltraGrid>(crear, "grdEquivalencias");
-            equivalencias.ActiveRow = equivalencias.Rows.TemplateAddRow;
-            Apoyo.Dialogos(() =>
+            var pestanas = Apoyo.Campo<UltraTabControl>(crear, "utTabControl");
+            pestanas.SelectedTab = pestanas.Tabs["COMBOS / EQUIVALENTES"];
+            mensajes.AddRange(Apoyo.Dialogos(() =>
             {
-                equivalencias.ActiveRow.Cells["codigoproducto_r"].Value = equivalente;
-                UltraGridRow equivalencia = equivalencias.Rows.Single(r => r.IsAddRow);
-                equivalencia.Cells["tipo"].Value = "E";
-                equivalencia.Cells["cantidad"].Value = 1;
-                equivalencia.Update();
-            });
+                equivalencias.Focus();
+                equivalencias.ActiveCell = equivalencias.Rows.TemplateAddRow.Cells["codigoproducto_r"];
+                teclear(equivalencias, equivalente);
+                teclear(equivalencias, "1");
+                teclear(equivalencias, "E");
+                equivalencias.ActiveRow.Update();
+            }));
 
             UltraGrid categorias = Apoyo.Campo<UltraGrid>(crear, "grdCategorias");
             categorias.ActiveRow = categorias.Rows.First(r => Equals(r.Cells["codigocategoria"].Value, categoria));
@@ -224,10 +235,10 @@ public class BodegaMantenimientoTests
                 lista.ActiveRow = lista.Rows[0];
                 subclases.Controls.OfType<Infragistics.Win.Misc.UltraButton>().Single().PerformClick();
             });
-            var mensajes = Apoyo.Dialogos(() => Apoyo.Invocar(crear, "cmdGuardar_Click", crear, EventArgs.Empty));
+            mensajes.AddRange(Apoyo.Dialogos(() => Apoyo.Invocar(crear, "cmdGuardar_Click", crear, EventArgs.Empty)));
             crear.Dispose();
 
-            Assert.Contains(mensajes, m => m.Contains("modficado"));
+            Assert.Equal(new[] { "Se ha modficado el producto con exito." }, mensajes);
             Assert.Equal(producto, Apoyo.Sql("select codigoproducto from public.oemsecundario where oem = :p0", "SEC" + oem));
             Assert.Equal("E", Apoyo.Sql("select tipo from public.t_producto_producto where codigoproducto_b = :p0 and codigoproducto_r = :p1", producto, equivalente));
             Assert.Equal("S1", Detalle("codigosubclase", id));

@@ -927,6 +927,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal object GetValue(UltraGridCell cell)
         {
+            var grid = Layout.Owner as UltraGrid;
+            if (grid != null && grid.Leaving == cell) return grid.LeavingValue;
             if (cell.Column.pd == null || IsTemplateAddRow) return cell.unboundValue;
             var drv = ListObject as DataRowView;
             if (drv != null && drv.Row.RowState == DataRowState.Detached && !drv.IsNew) return DBNull.Value;
@@ -979,7 +981,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn Column { get; }
         public UltraGridBand Band { get { return Row.Band; } }
         public object Value { get { return Row.GetValue(this); } set { Row.Layout.SetCellValue(this, value, true); } }
-        public string Text { get { return Column.GetText(Value); } }
+        public string Text { get { return (Row.Layout.Owner as UltraGrid)?.EditingText(this) ?? Column.GetText(Value); } }
         public object OriginalValue { get { return dataChanged ? originalValue : Value; } }
         public bool DataChanged { get { return dataChanged; } }
         public Activation Activation { get { return activation ?? Column.CellActivation; } set { activation = value; Row.Layout.Owner.OnRowChanged(Row); } }
