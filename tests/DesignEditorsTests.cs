@@ -45,6 +45,9 @@ public class DesignEditorsTests
             {
                 var dialog = (PgSqlConnectionStringForm)form;
                 Assert.Equal("127.0.0.1", dialog.edHost.Text);
+                // Entering the database box lists the server's databases.
+                typeof(Control).GetMethod("OnEnter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(dialog.cbDatabase, new object[] { EventArgs.Empty });
+                Assert.Contains(Db.Name, dialog.cbDatabase.Items.Cast<string>());
                 Assert.StartsWith("Connected to PostgreSQL", dialog.Test());
             },
             box => box.Close(),
@@ -88,9 +91,11 @@ public class DesignEditorsTests
         host = Picking(builder, items => items.First(), out var builderCharsets);
         new PgSqlConnectionStringBuilderCharSetEditor().EditValue(host, host, "");
         Assert.Equal(charsets, builderCharsets);
+        builder.Schema = schema;
         host = Picking(builder, items => Db.Name, out var builderDatabases);
         Assert.Equal(Db.Name, new PgSqlConnectionStringBuilderDatabaseEditor().EditValue(host, host, ""));
         Assert.Equal(databases.OrderBy(d => d), builderDatabases);
+        Assert.Equal(schema, builder.Schema);
     }
 
     [Fact]
@@ -107,6 +112,8 @@ public class DesignEditorsTests
             form =>
             {
                 var frame = Field<CommandTextFrame>(form, "commandTextFrame");
+                // The object list shows beside the text, inside the frame.
+                Assert.True(Field<TextBox>(frame, "edText").Right <= frame.Objects.Left && frame.Objects.Right <= frame.ClientSize.Width);
                 Field<CheckBox>(frame, "cbAllSchemas").Checked = true;
                 Assert.Contains(schema + ".cliente", Field<ListBox>(frame, "lbObjects").Items.Cast<string>());
                 Field<ComboBox>(frame, "cbCommandType").SelectedItem = CommandType.StoredProcedure;
@@ -176,17 +183,19 @@ public class DesignEditorsTests
         var script = new PgSqlScript { Connection = connection, ScriptText = "SELECT 1;" };
         var host = new EditorHost { Instance = script };
         object text = null;
+        string shown = null;
         Drive(() => text = new PgSqlScriptTextEditor().EditValue(host, host, script.ScriptText), form =>
         {
             var edScript = Field<TextBox>(form, "edScript");
             Assert.Equal("SELECT 1;", edScript.Text);
             edScript.Text = "INSERT INTO " + schema + ".cliente VALUES (3, 'a;b'); -- one;\nINSERT INTO " + schema + ".cliente VALUES (4, 'c')";
-            Field<Button>(form, "btOK").PerformClick();
-        });
+            Field<Button>(form, "btExecute").PerformClick();
+        },
+        box => { shown = Field<string>(box, "msgbox_text"); box.Close(); },
+        form => Field<Button>(form, "btOK").PerformClick());
+        Assert.Equal("Script executed.", shown);
         Assert.Equal("INSERT INTO " + schema + ".cliente VALUES (3, 'a;b'); -- one;\nINSERT INTO " + schema + ".cliente VALUES (4, 'c')", text);
-        // The script runs statement by statement, a ; in quotes or a comment aside.
-        script.ScriptText = (string)text;
-        script.Execute();
+        // The script ran statement by statement, a ; in quotes or a comment aside.
         connection.Open();
         Assert.Equal(4, Convert.ToInt32(new PgSqlCommand("SELECT count(*) FROM " + schema + ".cliente", connection).ExecuteScalar()));
     }

@@ -14,6 +14,8 @@ namespace Devart.Common
   public abstract class DbScript : Component
   {
     public abstract string ScriptText { get; set; }
+
+    public abstract void Execute();
   }
 }
 
@@ -304,7 +306,7 @@ namespace Devart.Data.PostgreSql
 
     public PgSqlConnection Connection { get; set; }
 
-    public void Execute()
+    public override void Execute()
     {
       bool wasOpen = Connection.State == ConnectionState.Open;
       Connection.Open();

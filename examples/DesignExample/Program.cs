@@ -9,6 +9,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
 using System.Configuration;
 using System.IO;
 using Devart.Data.PostgreSql;
@@ -21,6 +22,7 @@ static class Program
   [STAThread]
   static void Main(string[] args)
   {
+    System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-HN");
     string folder = args.Length > 0 ? Path.GetFullPath(args[0]) : CopySample();
     Application.Run(new MainForm(new StandInDte(folder, "9.0"), folder));
   }
@@ -98,21 +100,34 @@ class MainForm : Form
   }
 
   private readonly PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill };
-  private readonly ComboBox components = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+  private readonly ComboBox components = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
   private ToolStripMenuItem designer;
+  private IDesignerHost host;
 
-  // The components as a form's designer holds them: a connection, a command, a script and a command builder
-  // on it, and a connection-string builder.
+  // The components as a form's designer holds them: on the design surface of a document of the active
+  // project, a connection, a command, a script and a command builder (and what their designers add), and
+  // a connection-string builder.
   void MakeComponents()
   {
+    ServiceContainer services = new ServiceContainer();
+    services.AddService(typeof(INameCreationService), new NameCreation());
+    if (dte.ActiveProject != null && dte.ActiveProject.ProjectItems.Count > 0)
+      services.AddService(typeof(EnvDTE.ProjectItem), dte.ActiveProject.ProjectItems.Item(1));
+    host = (IDesignerHost)new DesignSurface(services).GetService(typeof(IDesignerHost));
+    host.Container.Add(new Form(), "Form1");
     string connectionString = ConfigurationManager.ConnectionStrings["Galnelin"].ConnectionString;
     PgSqlConnection connection = new PgSqlConnection(connectionString);
     PgSqlCommand command = new PgSqlCommand("SELECT * FROM pg_database", connection);
     PgSqlCommandBuilder commandBuilder = new PgSqlCommandBuilder(new PgSqlDataAdapter(new PgSqlCommand("SELECT datname, datallowconn FROM pg_database", connection)));
     PgSqlScript script = new PgSqlScript { Connection = connection, ScriptText = "SELECT 1;\r\nSELECT 2;" };
     foreach (object component in new object[] { connection, command, new PgSqlConnectionStringBuilder(connectionString), script, commandBuilder })
+    {
+      if (component is IComponent)
+        host.Container.Add((IComponent)component);
       components.Items.Add(component);
-    components.Format += (s, e) => e.Value = e.ListItem.GetType().Name;
+    }
+    ((IComponentChangeService)host.GetService(typeof(IComponentChangeService))).ComponentAdded += (s, e) => components.Items.Add(e.Component);
+    components.Format += (s, e) => e.Value = (e.ListItem as IComponent)?.Site?.Name ?? e.ListItem.GetType().Name;
     components.SelectedIndexChanged += delegate { grid.SelectedObject = components.SelectedItem; };
     components.SelectedIndex = 0;
   }
@@ -122,13 +137,12 @@ class MainForm : Form
   {
     designer.DropDownItems.Clear();
     IComponent component = grid.SelectedObject as IComponent;
-    IDesigner componentDesigner = component == null ? null : TypeDescriptor.CreateDesigner(component, typeof(IDesigner));
+    IDesigner componentDesigner = component == null ? null : host.GetDesigner(component);
     if (componentDesigner == null)
     {
       designer.DropDownItems.Add("(none)");
       return;
     }
-    componentDesigner.Initialize(component);
     foreach (DesignerVerb verb in componentDesigner.Verbs)
     {
       DesignerVerb run = verb;
@@ -179,4 +193,22 @@ class MainForm : Form
   {
     log.AppendText(line + Environment.NewLine);
   }
+}
+
+// Names the components put on the design surface as the IDE's designer does: the type's name with a
+// lower-case first letter, and the first number that no component of the container has.
+class NameCreation : INameCreationService
+{
+  public string CreateName(IContainer container, Type dataType)
+  {
+    string name = char.ToLower(dataType.Name[0]) + dataType.Name.Substring(1);
+    int number = 1;
+    while (container != null && container.Components[name + number] != null)
+      number++;
+    return name + number;
+  }
+
+  public bool IsValidName(string name) => name.Length > 0;
+
+  public void ValidateName(string name) { }
 }

@@ -43,7 +43,8 @@ namespace Devart.Data.PostgreSql.Design
         Controls.Add(field.Item2);
         y += 28;
       }
-      cbDatabase.DropDown += delegate { ListDatabases(); };
+      // Listed on entering the box: a list filled only as it drops down shows empty the first time under Mono.
+      cbDatabase.Enter += delegate { ListDatabases(); };
       pgAdvanced.SetBounds(12, y, 416, 260);
       pgAdvanced.ToolbarVisible = false;
       pgAdvanced.PropertyValueChanged += delegate { FromBuilder(); };

@@ -196,8 +196,9 @@ protected override void GetValues(object instance, IList values)
 			// Instances of any other type produce no values.
 			if (instance is PgSqlConnectionStringBuilder)
 			{
-				((PgSqlConnectionStringBuilder)instance).Schema = "";
+				// The schema is left out of the listing connection only; the edited builder keeps its own.
 				cn = new PgSqlConnection(((PgSqlConnectionStringBuilder)instance).ConnectionString);
+				cn.Schema = "";
 			}
 			if (cn == null)
 				return;

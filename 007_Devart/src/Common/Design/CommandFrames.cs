@@ -40,8 +40,9 @@ namespace Devart.Common.Design
       cbAllSchemas.SetBounds(316, 256, 160, 20);
       cbAllSchemas.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
       cbAllSchemas.CheckedChanged += delegate { LoadObjects(); };
-      Controls.AddRange(new Control[] { cbCommandType, edText, lbObjects, cbAllSchemas });
+      // Sized before the controls join it, so that their anchors keep them where they are laid out.
       Size = new System.Drawing.Size(481, 288);
+      Controls.AddRange(new Control[] { cbCommandType, edText, lbObjects, cbAllSchemas });
     }
 
     protected virtual void GetStoredProcList(IDbConnection connection, IList procedures, bool allTables)
