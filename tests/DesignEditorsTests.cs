@@ -37,6 +37,7 @@ public class DesignEditorsTests
         Assert.IsType<PgSqlConnectionStateEditor>(properties["State"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
         properties["Database"].SetValue(connection, "postgres");
         Assert.Equal("postgres", connection.Database);
+        Assert.Equal(Db.ConnectionString.Replace("Database=" + Db.Name, "Database=postgres"), connection.ConnectionString);
         connection = new PgSqlConnection(Db.ConnectionString);
         var host = new EditorHost { Instance = connection };
         object result = null;

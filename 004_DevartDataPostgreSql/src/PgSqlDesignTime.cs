@@ -57,7 +57,14 @@ namespace Devart.Data.PostgreSql
       if (!string.IsNullOrEmpty(value))
         given[names[0]] = value;
       if (inner != null) Close();
-      connectionString = given.ConnectionString;
+      // The keys keep the spelling they are given in (the builder lower-cases them).
+      var text = new System.Text.StringBuilder();
+      foreach (string key in given.Keys)
+      {
+        int at = connectionString.IndexOf(key, StringComparison.OrdinalIgnoreCase);
+        DbConnectionStringBuilder.AppendKeyValuePair(text, at >= 0 ? connectionString.Substring(at, key.Length) : names[0], Convert.ToString(given[key]));
+      }
+      connectionString = text.ToString();
     }
 
     /// <summary>The connection string's Initial Schema.</summary>
