@@ -14,6 +14,8 @@ namespace Devart.Common
   public abstract class DbScript : Component
   {
     public abstract string ScriptText { get; set; }
+
+    public abstract void Execute();
   }
 }
 
@@ -55,7 +57,14 @@ namespace Devart.Data.PostgreSql
       if (!string.IsNullOrEmpty(value))
         given[names[0]] = value;
       if (inner != null) Close();
-      connectionString = given.ConnectionString;
+      // The keys keep the spelling they are given in (the builder lower-cases them).
+      var text = new System.Text.StringBuilder();
+      foreach (string key in given.Keys)
+      {
+        int at = connectionString.IndexOf(key, StringComparison.OrdinalIgnoreCase);
+        DbConnectionStringBuilder.AppendKeyValuePair(text, at >= 0 ? connectionString.Substring(at, key.Length) : names[0], Convert.ToString(given[key]));
+      }
+      connectionString = text.ToString();
     }
 
     /// <summary>The connection string's Initial Schema.</summary>
@@ -304,7 +313,7 @@ namespace Devart.Data.PostgreSql
 
     public PgSqlConnection Connection { get; set; }
 
-    public void Execute()
+    public override void Execute()
     {
       bool wasOpen = Connection.State == ConnectionState.Open;
       Connection.Open();
