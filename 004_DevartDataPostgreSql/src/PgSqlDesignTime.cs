@@ -14,8 +14,6 @@ namespace Devart.Common
   public abstract class DbScript : Component
   {
     public abstract string ScriptText { get; set; }
-
-    public abstract void Execute();
   }
 }
 
@@ -312,46 +310,6 @@ namespace Devart.Data.PostgreSql
     public override string ScriptText { get; set; } = "";
 
     public PgSqlConnection Connection { get; set; }
-
-    public override void Execute()
-    {
-      bool wasOpen = Connection.State == ConnectionState.Open;
-      Connection.Open();
-      try
-      {
-        foreach (string statement in Statements(ScriptText))
-          new PgSqlCommand(statement, Connection).ExecuteNonQuery();
-      }
-      finally
-      {
-        if (!wasOpen) Connection.Close();
-      }
-    }
-
-    /// <summary>The statements, split at semicolons outside quotes and comments.</summary>
-    internal static IEnumerable<string> Statements(string script)
-    {
-      int start = 0;
-      char quote = '\0';
-      for (int i = 0; i <= script.Length; i++)
-      {
-        char c = i < script.Length ? script[i] : ';';
-        if (quote == '\n' ? c == '\n' : c == quote)
-          quote = '\0';
-        else if (quote != '\0' && i < script.Length)
-          continue;
-        else if (c == '\'' || c == '"')
-          quote = c;
-        else if (c == '-' && i + 1 < script.Length && script[i + 1] == '-')
-          quote = '\n';
-        else if (c == ';')
-        {
-          string statement = script.Substring(start, Math.Min(i, script.Length) - start).Trim();
-          if (statement.Length > 0) yield return statement;
-          start = i + 1;
-        }
-      }
-    }
   }
 
   /// <summary>

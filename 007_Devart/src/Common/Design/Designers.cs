@@ -57,7 +57,6 @@ namespace Devart.Common.Design
   {
     protected Button btOK;
     protected Button btCancel;
-    protected Button btExecute;
     protected TextBox edScript;
     private DbScript component;
     private DbScript script;
@@ -67,7 +66,6 @@ namespace Devart.Common.Design
       edScript = new TextBox();
       btOK = new Button();
       btCancel = new Button();
-      btExecute = new Button();
       edScript.Multiline = true;
       edScript.ScrollBars = ScrollBars.Both;
       edScript.AcceptsReturn = true;
@@ -85,31 +83,12 @@ namespace Devart.Common.Design
       btCancel.DialogResult = DialogResult.Cancel;
       btCancel.SetBounds(416, 272, 75, 25);
       btCancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-      btExecute.Text = "Execute";
-      btExecute.SetBounds(8, 272, 75, 25);
-      btExecute.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-      btExecute.Click += delegate { Execute(); };
       CancelButton = btCancel;
       StartPosition = FormStartPosition.CenterParent;
-      Controls.AddRange(new Control[] { edScript, btExecute });
+      Controls.Add(edScript);
     }
 
     protected abstract DbScript CreateScript();
-
-    /// <summary>Runs the edited text on the script's connection; the result or the error is shown.</summary>
-    public void Execute()
-    {
-      script.ScriptText = edScript.Text;
-      try
-      {
-        script.Execute();
-        MessageBox.Show(this, "Script executed.", Text);
-      }
-      catch (Exception e)
-      {
-        MessageBox.Show(this, e.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-      }
-    }
 
     protected abstract void CopyScript(DbScript source, DbScript dest);
 
