@@ -302,7 +302,7 @@ namespace Devart.Data.PostgreSql
     public override string ToString() => SslMode.ToString();
   }
 
-  /// <summary>A script of SQL statements, separated by semicolons, run on a connection one by one.</summary>
+  /// <summary>A script of SQL statements for a connection.</summary>
   [Designer("Devart.Data.PostgreSql.Design.PgSqlScriptDesigner, Devart.Data.PostgreSql.Design")]
   public class PgSqlScript : Devart.Common.DbScript
   {
