@@ -20,18 +20,19 @@ class Caja : IDisposable
     public readonly string Id, Suc, Empleado, Cajero, CajaId;
     public readonly UsersLogin Usuario;
 
-    public Caja()
+    /// <summary>The cashier of a branch: a new one, or that of the given branch.</summary>
+    public Caja(string sucursal = null)
     {
         // As the starts do: the screens expect a day-first Spanish culture.
         Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es-HN");
         Conexion = new PgSqlConnection(Db.ConnectionString);
         Conexion.Open();
         Id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-        Suc = "C" + Id.Substring(0, 4);
+        Suc = sucursal ?? "C" + Id.Substring(0, 4);
         Empleado = "E" + Id;
         Cajero = "J" + Id;
         CajaId = "K" + Id;
-        Sql("insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", Suc, "SUCURSAL " + Id);
+        if (sucursal == null) Sql("insert into public.localidades (sucursal, descripcion) values (:p0, :p1)", Suc, "SUCURSAL " + Id);
         Sql("insert into public.empleados (codigo_empleado, nombre_empleado, alias, codigo_cajero) values (:p0, :p1, :p1, :p2)", Empleado, "CAJERO " + Id, Cajero);
         Sql("insert into public.cajeros values (:p0, :p1, :p2, :p3)", Cajero, "CAJERO " + Id, CajaId, Suc);
         Usuario = new UsersLogin(Conexion);
@@ -216,7 +217,7 @@ public class CajaTests : IDisposable
     public void Dispose() => c.Dispose();
 
     /// <summary>Pays the active row's document: the amounts typed into the payment methods, then Aceptar and its confirmation.</summary>
-    DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues)
+    internal static DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues)
     {
         var d = new DialogosCaja(new[] { Caja.Con<frmSeleccioneFormaPago>(p =>
         {

@@ -320,6 +320,24 @@ public class FacturacionTests : IDisposable
     }
 
     [Fact]
+    public void ACashInvoiceIsPaidAtTheBranchsCashier()
+    {
+        using (var caja = new Caja(suc))
+        {
+            var form = Formulario();
+            Encabezado(form, "PAGO EN CAJA", vendedor);
+            Linea(form, productoA, 1);
+            string numero = Facturar(form);
+            var pantalla = caja.Pantalla();
+            Caja.Activar(pantalla, 1, numero);
+            var d = CajaTests.Pagar(pantalla, new Dictionary<int, decimal> { { 0, 115m } });
+            Assert.True(false.Equals(Valor("select pendiente from public.facturas where numerofactura = :p0", numero)), d.Todos);
+            Assert.Equal(115m, Valor("select sum(d.monto) from public.pagos_detalle d join public.pagos_documentos p on p.id_pago = d.id_pago where p.numerodocumento = :p0", numero));
+            Assert.Empty(Caja.Documentos(pantalla, 1));
+        }
+    }
+
+    [Fact]
     public void CreditAccountsMustBeCollectibleWithOrderDaysAndNothingOverdue()
     {
         string cuenta = "C" + suc;
