@@ -83,17 +83,32 @@ public class PocketPCTests : IDisposable
         Assert.Equal(9100, Fila(Grid("grdServidores"), "sucursal", suc).Cells["puertoimpresion"].Value);
     }
 
-    // A handheld typed into the add row is stored, listening for requisitions, once; after the reload it has its stored id.
+    // Handhelds typed into the add row one after another are stored, listening for requisitions, once; after the
+    // reload they have their stored ids.
     [Fact]
     public void NewHandheldIsSavedOnce()
     {
-        string mac = DatosGalnelinCore.Unico();
+        string mac = DatosGalnelinCore.Unico(), otra = DatosGalnelinCore.Unico();
         Abrir();
         UltraGrid g = Grid("grdHandheld");
-        Escribir(g, -1, "mac_address", mac, "pc_descripcion", "HH BODEGA", "sucursal_predeterminada", suc);
+        DataGridView v = g;
+        foreach (string[] fila in new[] { new[] { mac, "HH BODEGA" }, new[] { otra, "HH CAJA" } })
+        {
+            // The user clicks the add row's cells and types into their editors.
+            int i = v.Rows.Count - 1;
+            foreach (string[] celda in new[] { new[] { "mac_address", fila[0] }, new[] { "pc_descripcion", fila[1] }, new[] { "sucursal_predeterminada", suc } })
+            {
+                v.CurrentCell = v.Rows[i].Cells.Cast<DataGridViewCell>().First(x => x.OwningColumn.Name.EndsWith(":" + celda[0]));
+                v.BeginEdit(true);
+                v.EditingControl.Text = celda[1];
+                v.EndEdit();
+            }
+        }
+        g.UpdateData();
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
         Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH BODEGA' and sucursal_predeterminada = :b and hilo_escucha_requisiciones::boolean", mac, suc));
+        Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH CAJA'", otra));
         Assert.True(Convert.ToInt32(Fila(g, "mac_address", mac).Cells["pc_id"].Value) > 0);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
@@ -109,7 +124,14 @@ public class PocketPCTests : IDisposable
         Abrir();
         UltraGrid g = Grid("grdHandheld");
         UltraGridRow fila = Fila(g, "mac_address", mac);
-        Escribir(g, Vista(g, fila), "pc_descripcion", "HH CAJA", "hilo_escucha_requisiciones", false);
+        Escribir(g, Vista(g, fila), "pc_descripcion", "HH CAJA");
+        // The user clicks the box: its cell stays in edit mode while the row is left.
+        DataGridView v = g;
+        v.CurrentCell = v.Rows[Vista(g, fila)].Cells.Cast<DataGridViewCell>().First(x => x.OwningColumn.Name.EndsWith(":hilo_escucha_requisiciones"));
+        v.BeginEdit(false);
+        ((IDataGridViewEditingCell)v.CurrentCell).EditingCellFormattedValue = false;
+        v.NotifyCurrentCellDirty(true);
+        g.UpdateData();
         fila.Cells["sucursal_predeterminada"].Value = DBNull.Value;
         Assert.Equal(suc, fila.Cells["sucursal_predeterminada"].Value);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
