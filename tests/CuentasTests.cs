@@ -121,9 +121,17 @@ public class CuentasTests : IDisposable
             Assert.True(2.Equals(c.Valor("select id_estado from api_facturacion.depositos where id_deposito = :p0", validar)), d.Todos);
         }
         Assert.Equal(450m, c.Valor("select monto from api_facturacion.depositos where id_deposito = :p0", validar));
+        // A deposit without a date shows its receipt, and validating it asks for the date.
+        c.Sql("update api_facturacion.depositos set fecha_deposito = null where id_deposito = :p0", rechazar);
         form = new frmRevisionDepositoBotonPago();
-        form.ConstruirControl(c.Conexion, c.Empleado, rechazar);
-        form.Show();
+        using (var d = new DialogosCaja(Caja.Ok))
+        {
+            form.ConstruirControl(c.Conexion, c.Empleado, rechazar);
+            form.Show();
+            Assert.True(Caja.Campo<PictureEdit>(form, "picImagenDeposito").Image != null, d.Todos);
+            Caja.Clic(form, "cmdAutorizar_Click");
+            Assert.True(d.Todos.Contains("Seleccione una fecha."), d.Todos);
+        }
         Caja.Campo<MemoEdit>(form, "txtObervaciones").Text = "NO COINCIDE " + c.Id;
         using (new DialogosCaja(Caja.Ok))
             Caja.Clic(form, "cmdRechazar_Click");

@@ -121,10 +121,8 @@ namespace Galnelin.CuentasxCobrar.FormaPagoDepositoBotonPago
                         var fecha_deposito = datos.GetDateTime("fecha_deposito").ToString();
 
                         // A default DateTime (1 January, year 1) means no date, so the calendar is
-                        // left empty and validating will ask for a date. The check compares text
-                        // in the current culture's format, so it only matches where that culture
-                        // prints the value this way.
-                        if (fecha_deposito != "01/01/0001 0:00:00")
+                        // left empty and validating will ask for a date.
+                        if (fecha_deposito != DateTime.MinValue.ToString())
                         {
                             calFecha.EditValue = fecha_deposito;                    
                         }
