@@ -98,15 +98,28 @@ public class BodegaMantenimientoTests
 
             Apoyo.Dialogos(() => fila.Cells["codigoproducto"].Value = producto);
             Apoyo.Dialogos(() => fila.Cells["marca"].Value = "DENSO");
-            fila.Cells["estadoid"].Value = 2;
-            fila.Cells["estado_aportacion_detalle"].Value = 3;
+            // the states are picked from the cells' lists and the check box ticked in its cell, as the user does
+            Action<string, string> escoger = (columna, texto) =>
+            {
+                p.Grid.ActiveCell = fila.Cells[columna];
+                p.Grid.PerformAction(UltraGridAction.EnterEditMode);
+                var lista = (ComboBox)p.Grid.EditingControl;
+                lista.SelectedIndex = lista.FindStringExact(texto);
+                Apoyo.Invocar(lista, "OnSelectionChangeCommitted", EventArgs.Empty);
+            };
+            escoger("estadoid", "RESUELTA");
+            Assert.Equal(DBNull.Value, fila.Cells["estado_aportacion_detalle"].Value);  // a new state asks for its detail again
+            escoger("estado_aportacion_detalle", "PEDIDO A PROVEEDOR");
             Apoyo.Dialogos(() => fila.Update());
-            Apoyo.Dialogos(() => fila.Cells["trabajada"].Value = true);
+            Assert.Equal(2, Detalle("estadoid", id));
+            Assert.Equal(3, Detalle("estado_aportacion_detalle", id));
+            p.Grid.ActiveCell = fila.Cells["trabajada"];
+            p.Grid.PerformAction(UltraGridAction.EnterEditMode);
+            ((IDataGridViewEditingCell)p.Grid.CurrentCell).EditingCellFormattedValue = true;
+            Apoyo.Dialogos(() => p.Grid.ActiveCell = fila.Cells["descripcion"]);
 
             Assert.Equal(producto, Detalle("codigoproducto", id));
             Assert.Equal("DENSO", Detalle("marca", id));
-            Assert.Equal(2, Detalle("estadoid", id));
-            Assert.Equal(3, Detalle("estado_aportacion_detalle", id));
             Assert.Equal(true, Detalle("trabajada", id));
         }
     }
@@ -219,7 +232,7 @@ public class BodegaMantenimientoTests
                 equivalencias.ActiveCell = equivalencias.Rows.TemplateAddRow.Cells["codigoproducto_r"];
                 teclear(equivalencias, equivalente);
                 teclear(equivalencias, "1");
-                teclear(equivalencias, "E");
+                teclear(equivalencias, "Equivalencia");
                 equivalencias.ActiveRow.Update();
             }));
 
