@@ -37,8 +37,9 @@ static class ListaCompras
 
         ventana.KeyDown += (s, e) =>
         {
-            if (e.KeyCode == Keys.F2) lista.PresionaTeclaF2(s, e);
-            if (e.KeyCode == Keys.F4) lista.PresionaTeclaF4(s, e);
+            // The dashboard takes its shortcuts: the grid does not also open its cell's editor on F2.
+            if (e.KeyCode == Keys.F2) { lista.PresionaTeclaF2(s, e); e.Handled = true; }
+            if (e.KeyCode == Keys.F4) { lista.PresionaTeclaF4(s, e); e.Handled = true; }
             if (e.KeyCode == Keys.Escape)
             {
                 lista.CerrarPopupBusqueda(s, e);
