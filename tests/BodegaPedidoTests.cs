@@ -101,9 +101,19 @@ public class BodegaPedidoTests
             int id = Trabajada(p.Sucursal, oem, Apoyo.Producto(oem, "NGK"));
             p.Cargar();
             UltraGridRow fila = p.Fila(oem);
-            fila.Cells["trabajada"].Value = true;
+            DataGridView vista = p.Grid;
+            Apoyo.Esperar();
+            DataGridViewCell casilla = vista.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == fila).Cells.Cast<DataGridViewCell>()
+                                            .Single(c => c.OwningColumn.Name.EndsWith(":trabajada"));
+            Rectangle caja = vista.GetCellDisplayRectangle(casilla.ColumnIndex, casilla.RowIndex, false);
+            var clic = new MouseEventArgs(MouseButtons.Left, 1, caja.X + caja.Width / 2, caja.Y + caja.Height / 2, 0);
 
-            Apoyo.Dialogos(() => Apoyo.Invocar(p.Forma, "grdDetalle_CellChange_1", p.Grid, new CellEventArgs(fila.Cells["trabajada"])));
+            // the user clicks the row's check box
+            Assert.Empty(Apoyo.Dialogos(() =>
+            {
+                foreach (string paso in new[] { "OnMouseDown", "OnMouseClick", "OnMouseUp" })
+                    Apoyo.Invocar(vista, paso, clic);
+            }));
 
             Assert.Equal(true, Apoyo.Sql("select trabajada_compras from aportaciones.aportaciones_detalle where aportacion_detalle_id = :p0", id));
             Assert.Equal(p.Usuario.CodigoEmpleado, Apoyo.Sql("select codigoempleado_compras from aportaciones.aportaciones_detalle where aportacion_detalle_id = :p0", id));
