@@ -127,6 +127,19 @@ namespace Infragistics.Win.UltraWinTabControl
             Tabs = new UltraTabsCollection(this);
             EventManager = new UltraTabControlEventManager();
             SharedControls = new SharedControlsCollection(this);
+            DrawMode = TabDrawMode.OwnerDrawFixed;
+        }
+
+        /// <summary>Draws each tab in its appearance's colours and font.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            Appearance look = (TabPages[e.Index] as UltraTabPageControl)?.Tab?.Appearance ?? new Appearance();
+            using (var back = new SolidBrush(look.BackColor.IsEmpty ? SystemColors.Control : look.BackColor))
+                e.Graphics.FillRectangle(back, e.Bounds);
+            ControlPaint.DrawBorder3D(e.Graphics, e.Bounds, Border3DStyle.Raised);
+            using (Font font = look.FontData.Apply(Font) ?? (Font)Font.Clone())
+                TextRenderer.DrawText(e.Graphics, TabPages[e.Index].Text, font, e.Bounds, look.ForeColor.IsEmpty ? ForeColor : look.ForeColor);
+            base.OnDrawItem(e);
         }
 
         public void BeginInit() { }
@@ -167,6 +180,7 @@ namespace Infragistics.Win.UltraWinTabControl
             if (tab.TabPage == null) tab.TabPage = new UltraTabPageControl();
             tab.TabPage.Tab = tab;
             tab.TabPage.Text = tab.Text ?? "";
+            tab.Appearance.Changed += (s, e) => Invalidate();
             adding = true;
             try { TabPages.Add(tab.TabPage); } finally { adding = false; }
             CheckSelection();
