@@ -67,7 +67,7 @@ static class Program
             case "frmMantenimientoAportaciones":
                 return ComoHijoMdi(new Bodega.frmMantenimientoAportaciones(conexion, sucursal.NumSucursal, usuario));
             case "frmPedidoBasadoEnAportaciones":
-                return new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario);
+                return ComoHijoMdi(new Bodega.frmPedidoBasadoEnAportaciones(conexion, sucursal.NumSucursal, usuario));
             case "frmConsultaAportaciones":
                 return ComoHijoMdi(new Bodega.frmConsultaAportaciones(conexion, sucursal.NumSucursal));
             case "frmFacturacion_Nuevo":
