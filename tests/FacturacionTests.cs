@@ -602,6 +602,12 @@ public class FacturacionTests : IDisposable
         Encabezado(form, "CLIENTE EXCLUSIVO", vendedor);
         string numero = Facturar(form, Responder(DialogResult.No));
         Assert.Equal(exclusivo, Valor("select cliente_exclusivo_id from public.facturas where numerofactura = :p0", numero));
+        // The next sale, without a card: the user steps through the emptied card box, which stays empty.
+        Encabezado(form, "SIN TARJETA", vendedor);
+        Linea(form, productoA, 1);
+        Llamar(encabezado.txtClienteExclusivo, "ValidateEditText");
+        numero = Facturar(form);
+        Assert.Equal(0, Valor("select cliente_exclusivo_id from public.facturas where numerofactura = :p0", numero));
     }
 
     [Fact]

@@ -140,6 +140,8 @@ namespace Infragistics.Win.UltraWinEditors
                 if (Nullable) UpdateEditText();
             }
         }
+        /// <summary>An emptied Nullable editor stays empty when the user leaves it (the up-down box showed its last number again).</summary>
+        protected override void ValidateEditText() { if (!Nullable || Text.Trim() != "") base.ValidateEditText(); }
     }
 
     /// <summary>A set of option buttons, one per item; Value is the checked item's DataValue.</summary>
