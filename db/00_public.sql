@@ -636,8 +636,8 @@ CREATE FUNCTION public.ft_monto_disponible_aval_ccp(p_codigovendedor varchar) RE
                      WHERE f.es_ccp AND NOT f.anulada AND f.codigovendedor_aval = p_codigovendedor), 0);
 $$;
 
--- The CCP account of an expert customer ('CCP' and the customer id), made on its first CCP sale: 15 days for
--- payment form 5, 30 for 6.
+-- The CCP account of an expert customer ('CCP' and the customer id), made on its first CCP sale; each CCP sale
+-- sets its term: 15 days for payment form 5, 30 for 6.
 CREATE FUNCTION public.ft_crear_cuenta_ccp_experto(p_cliente_experto_id int, p_forma_pago int) RETURNS varchar
 LANGUAGE plpgsql AS $$
 DECLARE
@@ -647,7 +647,7 @@ BEGIN
     SELECT v_cuenta, c.nombre, coalesce(nullif(c.rtn, ''), c.cedula), CASE WHEN p_forma_pago = 5 THEN 15 ELSE 30 END,
            true, c.cliente_id
     FROM lealtad.clientes c WHERE c.cliente_id = p_cliente_experto_id
-    ON CONFLICT (cuentacredito) DO NOTHING;
+    ON CONFLICT (cuentacredito) DO UPDATE SET diasplazo = EXCLUDED.diasplazo;
     RETURN v_cuenta;
 END;
 $$;

@@ -440,6 +440,17 @@ public class FacturacionTests : IDisposable
         Assert.Equal(jefe, f1.Rows[0]["ccp_codigojefecomercial"]);
         Assert.Equal(15, f1.Rows[0]["dias"]);
         Assert.Equal(4885m, Valor("select public.ft_monto_disponible_aval_ccp(:p0)", vendedor));
+        // The same expert buys again on 30-day CCP: the invoice falls due in 30 days.
+        Encabezado(form, "MECANICO EXPERTO", vendedor);
+        Linea(form, productoA, 1);
+        using (new Dialogos(deslizar))
+            Explorador(form, "asignar_cliente_experto");
+        encabezado.FormaPago = 6;
+        using (var d = new Dialogos(claves, Si, Responder(DialogResult.OK), Responder(DialogResult.No)))
+        {
+            Clic(form, "cmdFacturar_Click");
+            Assert.True(30.Equals(Valor("select fechavence::date - fechaemision::date from public.facturas where sucursal = :p0 and formapago = 6", suc)), d.Todos);
+        }
     }
 
     [Fact]
