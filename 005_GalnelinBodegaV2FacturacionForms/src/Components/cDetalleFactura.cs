@@ -280,7 +280,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Components
             txtImpuestoHidden.Value = impuesto;
             txtTotalHidden.Value = subtotal - descuento + impuesto;
             lblTotales.Text = string.Format("Subtotal: {0:N2}    Descuento: {1:N2}    Impuesto: {2:N2}    TOTAL: {3:N2}",
-                subtotal, descuento, Math.Round(impuesto, 2), Math.Round(subtotal - descuento + impuesto, 2));
+                subtotal, descuento, Math.Round(impuesto, 2, MidpointRounding.AwayFromZero), Math.Round(subtotal - descuento + impuesto, 2, MidpointRounding.AwayFromZero));
         }
 
         /// <summary>The product's price of the price type, else its usual price (type 0); null when it has none.</summary>
