@@ -302,7 +302,7 @@ public class CajaTests : IDisposable
         {
             // The cashier sees every payment method from its name on, though the last deposit's amount was made active.
             var g = Caja.Campo<UltraGrid>(p, "grFormaPago");
-            vista = g.FirstDisplayedScrollingRowIndex + " " + g.HorizontalScrollingOffset;
+            vista = g.VerticalScrollingOffset + " " + g.HorizontalScrollingOffset;
             Caja.Clic(p, "cmdAceptar_Click");
         }), Caja.Si);
         Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
