@@ -309,6 +309,8 @@ public class CajaTests : IDisposable
         d.Dispose();
         Assert.Equal("0 0", vista);
         Assert.True(Convert.ToDecimal(c.Valor("select sum(d.monto) from public.pagos_detalle d join public.pagos_documentos p on p.id_pago = d.id_pago where p.numerodocumento = :p0 and d.tipoemisor in (7, 11)", numero) ?? 0m) == 115m, d.Todos);
+        // Each deposit is saved with its own bank.
+        Assert.Equal("1,2", c.Valor("select string_agg(d.codigo_banco::text, ',' order by d.id) from public.pagos_detalle d join public.pagos_documentos p on p.id_pago = d.id_pago where p.numerodocumento = :p0 and d.tipoemisor = 11", numero));
     }
 
     [Fact]

@@ -462,6 +462,8 @@ namespace Galnelin.CuentasxCobrar
                                 // cell, while reused deposits use monto_utilizar and add to it.
                                 gridRow.Cells["DetallePago"].Value = monto;
                                 gridRow.Cells["marcada"].Value = true;
+                                gridRow.Cells["codigo_banco"].Value = iCodigoBanco;
+                                gridRow.Cells["cuenta"].Value = sCuentaBancaria;
                             }
                         }
                     }
