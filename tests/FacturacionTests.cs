@@ -700,11 +700,13 @@ public class FacturacionTests : IDisposable
         var opciones = Campo<Galnelin.Bodega.V2.Facturacion.Components.cOpcionesFactura>(form, "cOpcionesFactura1");
         opciones.EsExenta = true;
         Assert.Equal(76.5m, Total(form));
-        // The shown totals round as the saved ones: a tax of 3.825 shows 3.83.
+        // The shown totals round as the saved ones: a tax of 3.825 shows and is invoiced as 3.83.
         var otra = Formulario();
         Linea(otra, productoB, 1);
         Assert.Contains("Impuesto: " + 3.83m.ToString("N2") + "    TOTAL: " + 29.33m.ToString("N2"),
             Campo<Control>(Campo<Galnelin.Bodega.V2.Facturacion.Components.cDetalleFactura>(otra, "cDetalleFactura1"), "lblTotales").Text);
+        Encabezado(otra, "REDONDEO", vendedor);
+        Assert.Equal(29.33m, Valor("select total from public.facturas where numerofactura = :p0", Facturar(otra)));
     }
 
     [Fact]

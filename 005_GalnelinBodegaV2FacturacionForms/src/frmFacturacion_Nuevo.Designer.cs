@@ -439,7 +439,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
             factura.CodigoVendedor = cOpcionesFactura1.CodigoVendedor.Trim();
             factura.SubTotal = Math.Round(cDetalleFactura1.SubTotal, 2);
             factura.Descuento = Math.Round(cDetalleFactura1.Descuento, 2);
-            factura.Impuesto = Math.Round(cDetalleFactura1.Impuesto, 2);
+            factura.Impuesto = Math.Round(cDetalleFactura1.Impuesto, 2, MidpointRounding.AwayFromZero);
             factura.Total = factura.SubTotal - factura.Descuento + factura.Impuesto;
             if (cEncabezadoFactura2.txtClienteExclusivo.Value != null)
                 factura.Cliente_Exclusivo_ID = Convert.ToInt32(cEncabezadoFactura2.txtClienteExclusivo.Value);
