@@ -75,25 +75,7 @@ namespace Galnelin.CuentasxCobrar
                 comSel.Parameters.Add("p_fecha", PgSqlType.TimeStamp).Value = this.cmbFechadePosteo.Value;
                 comSel.Parameters.Add("p_sucursal", PgSqlType.Char).Value = sSucursal;
                 new PgSqlDataAdapter(comSel).Fill(dsDocumentosPendientes.detalle);
-                foreach (Galnelin.CuentasxCobrar.DataSets.dsFacturasCaja.detalleRow row in dsDocumentosPendientes.detalle)
-                {
-                    switch (row.id_forma_entrega)
-                    {
-                        case 1:
-                            row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_tienda;
-                            break;
-                        case 2:
-                            row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_autoservicio_;
-                            break;
-                        case 3:
-                            row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_domicilio;
-                            break;
-                    }
-                    if (row.tiene_depositos)
-                    {
-                        row.forma_pago = Galnelin.CuentasxCobrar.Properties.Resources.forma_pago_transferencia;
-                    }
-                }
+                NombrarEntregaYPago();
                 dsDocumentosPendientes.AcceptChanges();
                 foreach (string oculta in new[] { "tipo", "id_forma_entrega", "marcada_anular", "concatenacion" })
                     grFacturasPendientes.DisplayLayout.Bands[1].Columns[oculta].Hidden = true;
@@ -102,6 +84,34 @@ namespace Galnelin.CuentasxCobrar
             catch (Exception ex)
             {
                 CajaDialogo.Error("¡No se pudo cargar los documentos pendientes!", ex);
+            }
+        }
+
+        /// <summary>The pending documents' delivery and payment forms as the cashier reads them.</summary>
+        private void NombrarEntregaYPago()
+        {
+            foreach (Galnelin.CuentasxCobrar.DataSets.dsFacturasCaja.detalleRow row in dsDocumentosPendientes.detalle)
+            {
+                // Delivery codes other than 1 to 3 keep whatever text came from
+                // the query.
+                switch (row.id_forma_entrega)
+                {
+                    case 1:
+                        row.forma_entrega =Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_tienda;
+                        break;
+                    case 2:
+                        row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_autoservicio_;
+                        break;
+                    case 3:
+                        row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_domicilio;
+                        break;
+                }
+                // Any invoice with deposits is shown as a transfer, whatever
+                // payment form the query returned.
+                if (row.tiene_depositos)
+                {
+                    row.forma_pago = Galnelin.CuentasxCobrar.Properties.Resources.forma_pago_transferencia;
+                }
             }
         }
 

@@ -238,29 +238,7 @@ namespace Galnelin.CuentasxCobrar
                             // Accepting here removes the deleted rows for good and makes the fresh
                             // rows Unchanged.
                             dsDocumentosPendientes.detalle.AcceptChanges();
-                            foreach (Galnelin.CuentasxCobrar.DataSets.dsFacturasCaja.detalleRow row in dsDocumentosPendientes.detalle)
-                            {
-                                // Delivery codes other than 1 to 3 keep whatever text came from
-                                // the query.
-                                switch (row.id_forma_entrega)
-                                {
-                                    case 1:
-                                        row.forma_entrega =Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_tienda;
-                                        break;
-                                    case 2:
-                                        row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_autoservicio_;
-                                        break;
-                                    case 3:
-                                        row.forma_entrega = Galnelin.CuentasxCobrar.Properties.Resources.forma_entrega_domicilio;
-                                        break;
-                                }
-                                // Any invoice with deposits is shown as a transfer, whatever
-                                // payment form the query returned.
-                                if (row.tiene_depositos)
-                                {
-                                    row.forma_pago = Galnelin.CuentasxCobrar.Properties.Resources.forma_pago_transferencia;
-                                }
-                            }
+                            NombrarEntregaYPago();
                         }
                         else//Facturas Credito
                         {
