@@ -217,7 +217,10 @@ public class CajaTests : IDisposable
     public void Dispose() => c.Dispose();
 
     /// <summary>Pays the active row's document: the amounts typed into the payment methods, then Aceptar and its confirmation.</summary>
-    internal static DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues)
+    internal static DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, params Action<Form>[] despues) => Pagar(form, montos, null, despues);
+
+    /// <summary>Pays as above, the payment opened by the given action (a double click when none).</summary>
+    internal static DialogosCaja Pagar(frmIngresoCaja form, Dictionary<int, decimal> montos, Action abrir, params Action<Form>[] despues)
     {
         var d = new DialogosCaja(new[] { Caja.Con<frmSeleccioneFormaPago>(p =>
         {
@@ -225,7 +228,7 @@ public class CajaTests : IDisposable
             Caja.Clic(p, "cmdAceptar_Click");
             if (p.DialogResult != DialogResult.OK) p.DialogResult = DialogResult.Cancel;
         }), Caja.Si }.Concat(despues).ToArray());
-        Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty);
+        (abrir ?? (() => Caja.Llamar(form, "grFacturasPendientes_DoubleClick", form, EventArgs.Empty)))();
         d.Dispose();
         return d;
     }
@@ -254,14 +257,16 @@ public class CajaTests : IDisposable
     [Fact]
     public void PagaUnaFacturaEnEfectivoConCambio()
     {
-        string numero = c.Factura(100);
+        string numero = c.Factura(100), otra = c.Factura(50, cliente: "ZETA");
         var form = c.Pantalla();
+        var grid = Caja.Campo<UltraGrid>(form, "grFacturasPendientes");
         Caja.Activar(form, 1, numero);
-        var d = Pagar(form, new Dictionary<int, decimal> { { 0, 200m } });
+        // Enter pays the active row, which is not the last; the grid does not act on the key against the reloaded rows.
+        var d = Pagar(form, new Dictionary<int, decimal> { { 0, 200m } }, () => Caja.Llamar(grid, "OnKeyDown", new KeyEventArgs(Keys.Return)));
         Assert.True(c.Valor("select cambio from public.pagos_encabezado e join public.pagos_documentos p on p.id_pago = e.id_pago where p.numerodocumento = :p0", numero) is decimal cambio && cambio == 85m, d.Todos);
         Assert.Equal(200m, c.Valor("select d.monto from public.pagos_detalle d join public.pagos_documentos p on p.id_pago = d.id_pago where p.numerodocumento = :p0 and d.tipoemisor = 0", numero));
         Assert.Equal(c.CajaId, c.Valor("select cajaid from public.facturas where numerofactura = :p0", numero));
-        Assert.Empty(Caja.Documentos(form, 1));
+        Assert.Equal(new[] { otra }, Caja.Documentos(form, 1).Select(r => r.Cells["numerofactura"].Text));
         Assert.NotEmpty(Caja.Impresos("impresora_facturas", "Factura No " + numero));
         Assert.NotEmpty(Directory.GetFiles(Caja.Carpeta("impresora_billetera"), "raw_*"));
     }

@@ -132,14 +132,19 @@ public class PocketPCTests : IDisposable
         ((IDataGridViewEditingCell)v.CurrentCell).EditingCellFormattedValue = false;
         v.NotifyCurrentCellDirty(true);
         g.UpdateData();
-        fila.Cells["sucursal_predeterminada"].Value = DBNull.Value;
-        Assert.Equal(suc, fila.Cells["sucursal_predeterminada"].Value);
+        // The user empties the mac address and leaves the row: the blank is refused.
+        v.CurrentCell = v.Rows[Vista(g, fila)].Cells.Cast<DataGridViewCell>().First(x => x.OwningColumn.Name.EndsWith(":mac_address"));
+        v.BeginEdit(true);
+        v.EditingControl.Text = "";
+        v.EndEdit();
+        g.UpdateData();
+        Assert.Equal(mac, fila.Cells["mac_address"].Value);
         using (Dialogos d = new Dialogos(DialogResult.Yes, DialogResult.OK))
             Manejar("cmdGuardarCambios_Click");
         Assert.Equal(1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a and pc_descripcion = 'HH CAJA' and not hilo_escucha_requisiciones::boolean", mac));
     }
 
-    // Delete asks first: No keeps the handheld, Yes removes it from the database and the grid.
+    // Delete, pressed on the grid, asks once: No keeps the handheld, Yes removes it from the database and the grid.
     [Fact]
     public void DeleteHandheldAsksFirst()
     {
@@ -152,7 +157,10 @@ public class PocketPCTests : IDisposable
             g.Selected.Rows.Clear();
             Fila(g, "mac_address", mac).Selected = true;
             using (Dialogos d = new Dialogos(si ? DialogResult.Yes : DialogResult.No))
-                Manejar("grdHandheld_KeyDown", new KeyEventArgs(Keys.Delete));
+            {
+                typeof(UltraGrid).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.Single(d.Textos);
+            }
             Assert.Equal(si ? 0L : 1L, Contar("select count(*) from pocketpc.clientes_moviles where mac_address = :a", mac));
             Assert.Equal(!si, Fila(g, "mac_address", mac) != null);
         }
