@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
@@ -369,7 +370,10 @@ public class ControlTareasTests
             using (var f = new frmAdministracionSemanal(c, new Programador(admin, c)))
             {
                 CT.F<UltraCombo>(f, "cbUsuarios").Value = u;
-                string texto = CT.Reporte(() => CT.H(f, "btnReporte_Click"));
+                string impresora = Path.Combine(Path.GetTempPath(), "printer", ConfigurationManager.AppSettings["laser_printer1"]);
+                int impresas = Directory.Exists(impresora) ? Directory.GetFiles(impresora).Length : 0;
+                string texto = CT.Reporte(() => CT.H(f, "btnReporte_Click"), imprimir: true);
+                Assert.True(Directory.GetFiles(impresora, "*.png").Length > impresas);
                 string titulo = (string)CT.Escalar(c, "SELECT titulo FROM control_tareas.tareas WHERE tareaid = :t", "t", t);
                 Assert.Contains(titulo, texto);
                 Assert.Contains("Planificadas", texto);
@@ -730,11 +734,12 @@ static class CT
     public static UltraGridRow Fila(UltraGrid grid, string columna, object valor) =>
         grid.Rows.Single(r => Convert.ToString(r.Cells[columna].Value) == Convert.ToString(valor));
 
-    /// <summary>Runs what opens the weekly report viewer and returns the texts of its document's pages.</summary>
-    public static string Reporte(Action abrir)
+    /// <summary>Runs what opens the weekly report viewer and returns the texts of its document's pages (printed first from the viewer's toolbar when asked).</summary>
+    public static string Reporte(Action abrir, bool imprimir = false)
     {
         abrir();
         var visor = Application.OpenForms.OfType<frmReporteSemana>().Last();
+        if (imprimir) visor.viewer1.Controls.OfType<ToolStrip>().Single().Items["Print"].PerformClick();
         var textos = new List<string>();
         foreach (var pagina in visor.viewer1.Document.Pages)
         {

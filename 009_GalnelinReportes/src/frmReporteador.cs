@@ -8,8 +8,8 @@ using GrapeCity.ActiveReports.Viewer.Win;
 namespace Galnelin.Reportes
 {
     /// <summary>
-    /// Shows a report that has run, with buttons to print it (on its document's printer, or the one given), to
-    /// save it as PDF and to close (Escape closes too).
+    /// Shows a report that has run in the viewer (whose toolbar prints it on its document's printer, or the one given),
+    /// with buttons to save it as PDF and to close (Escape closes too).
     /// </summary>
     public class frmReporteador : Form
     {
@@ -23,7 +23,6 @@ namespace Galnelin.Reportes
             Text = string.IsNullOrEmpty(pReporte.Document.Name) ? "Reporte" : pReporte.Document.Name;
             Width = 900;
             Height = 700;
-            barra.Items.Add("Imprimir", null, (s, e) => reporte.Document.Print(false, false));
             barra.Items.Add("Exportar a PDF", null, cmdExportarPdf_Click);
             barra.Items.Add("Cerrar", null, (s, e) => Close());
             KeyPreview = true;

@@ -1,4 +1,5 @@
-// Stand-in for ActiveReports' WinForms viewer: shows a document's pages as images, one under the other.
+// Stand-in for ActiveReports' WinForms viewer: shows a document's pages as images, one under the other, under a toolbar
+// whose print button prints the document on its printer (see PrintExtension).
 using System.Drawing;
 using System.Windows.Forms;
 using GrapeCity.ActiveReports.Document;
@@ -13,7 +14,13 @@ namespace GrapeCity.ActiveReports.Viewer.Win
         };
         SectionDocument document;
 
-        public Viewer() { Controls.Add(pages); }
+        public Viewer()
+        {
+            var toolbar = new ToolStrip { Dock = DockStyle.Top };
+            toolbar.Items.Add(new ToolStripButton("Print", null, (s, e) => document?.Print(true, true)) { Name = "Print" });
+            Controls.Add(pages);
+            Controls.Add(toolbar);
+        }
 
         public SectionDocument Document
         {
