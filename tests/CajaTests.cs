@@ -357,11 +357,16 @@ public class CajaTests : IDisposable
     [Fact]
     public void ImprimeLasFacturasDeTallerYLasNotasDeCreditoPendientes()
     {
+        var form = c.Pantalla();
+        // A double click on a group row pays nothing; the documents that come to wait for printing light their buttons after it.
+        var grid = Caja.Campo<UltraGrid>(form, "grFacturasPendientes");
+        grid.ActiveRow = grid.Rows[0];
+        Caja.Clic(form, "grFacturasPendientes_DoubleClick");
         string taller = c.Factura(80, extra: "numeroordentrabajo = 77");
         string factura = c.Factura(100);
         c.Sql("insert into public.cambiosdevoluciones (numerodocumento, sucursal, numerofactura, total) values (:p0, :p1, :p2, 20)", "D" + c.Id, c.Suc, factura);
         c.Sql("insert into public.notascredito (numeronota, sucursal, numerofactura, numerocambiodevolucion, monto) values (:p0, :p1, :p2, :p3, 20)", "N" + c.Id, c.Suc, factura, "D" + c.Id);
-        var form = c.Pantalla();
+        Caja.Clic(form, "ControladorPintadoBotonesDocumentosPendientes_Tick");
         int cartas = Caja.Impresos("impresora_inyeccion_caja", "").Length;
         Assert.NotNull(Caja.Campo<Control>(form, "cmdTaller").Tag);
         using (var d = new DialogosCaja())

@@ -367,7 +367,10 @@ namespace Galnelin.CuentasxCobrar
             {
                 System.Windows.Forms.MessageBox.Show(exx.Message + exx.Source + exx.StackTrace);
             }
-            AtendiendoCLiente = false;
+            finally
+            {
+                AtendiendoCLiente = false;
+            }
         }
 
         /// <summary>
