@@ -188,6 +188,29 @@ public class BodegaMantenimientoTests
     }
 
     [Fact]
+    public void CrearNuevoProducto_ConUnProductoRelacionadoEncontradoSiContinuaNoSeDetiene()
+    {
+        using (var p = new Pantalla())
+        {
+            string oem = Apoyo.Unico();
+            int detenida = Apoyo.Aportacion(p.Sucursal, oem, "NGK"), continuada = Apoyo.Aportacion(p.Sucursal, oem, "NGK");
+            p.Cargar();
+            string producto = Apoyo.Producto(oem, "NGK");  // found when the row is scanned again
+            foreach (var (id, respuesta) in new[] { (detenida, DialogResult.No), (continuada, DialogResult.Yes) })
+            {
+                UltraGridRow fila = p.Fila(id);
+                p.Grid.ActiveRow = fila;
+                bool creacion = false;
+                var mensajes = Apoyo.Dialogos(() => Apoyo.Invocar(p.Forma, "grdDetalle_ClickCellButton", p.Grid, new CellEventArgs(fila.Cells["crear_nuevo_producto"])),
+                    respuesta, ventana => { creacion = ventana is frmCrearProductoTemporal; ventana.Close(); });
+                Assert.Contains(mensajes, m => m.Contains("¿Desea continuar con la creación de un nuevo producto?"));
+                Assert.Equal(respuesta == DialogResult.Yes, creacion);
+                Assert.Equal(producto, fila.Cells["codigoproducto"].Value);
+            }
+        }
+    }
+
+    [Fact]
     public void EditarProducto_OemSecundarioEquivalenteYReclasificacion()
     {
         using (var p = new Pantalla())

@@ -271,11 +271,10 @@ namespace Bodega
                     }
 
 
-                    // Answering anything other than Yes returns true, which lets creation
-                    // continue; only Yes returns false. This is the reverse of what the message
-                    // text suggests, so callers rely on the value, not the wording.
+                    // Yes returns true, which lets creation continue; any other answer keeps
+                    // the product found.
                     if (CajaDialogo.Question("Se escaneo nuevamente esta fila y se encontró un producto relacionado " +
-                                                "¿Desea continuar con la creación de un nuevo producto?") != DialogResult.Yes)
+                                                "¿Desea continuar con la creación de un nuevo producto?") == DialogResult.Yes)
                         return true;
 
                     return false;
