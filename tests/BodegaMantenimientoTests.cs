@@ -360,6 +360,8 @@ public class BodegaMantenimientoTests
 
             existencias.ActiveRow = sucursal;
             Apoyo.Dialogos(() => Apoyo.Invocar(inventario, "cmdSolicitar_Click", inventario, EventArgs.Empty));
+            // The lost sales' inventory tile, whose request the screen does not handle, offers none.
+            Assert.Empty(Apoyo.Campo<cConsulta_Inventario>(p.Forma, "cConsulta_Inventario2").Controls.OfType<Panel>());
             var lista = Apoyo.Campo<cListadoProductosSolicitados>(p.Forma, "cListadoProductosSolicitados1");
             var solicitado = lista.dsConsultaProductoCAAP1.tablaOrigenDestinoDetalleProductos.FindBysucursalorigensucursaldestinocodigoproducto(origen, p.Sucursal, producto);
             Assert.Equal(1, solicitado.cantidad);

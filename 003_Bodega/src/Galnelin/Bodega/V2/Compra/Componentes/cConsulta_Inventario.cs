@@ -10,13 +10,19 @@ using Infragistics.Win.UltraWinGrid;
 namespace Galnelin.Bodega.V2.Compra.Componentes
 {
     /// <summary>
-    /// The stock of a product in every active branch. A quantity can be requested from the chosen branch for this
-    /// one (Sucursal): the request is handed on as {origin branch, destination branch, product, quantity}.
+    /// The stock of a product in every active branch. Where the screen handles the request, a quantity can be requested
+    /// from the chosen branch for this one (Sucursal): the request is handed on as {origin branch, destination branch,
+    /// product, quantity}.
     /// </summary>
     public class cConsulta_Inventario : UserControl
     {
         public delegate void delegado(object[] fila);
-        public event delegado OnCantidadSolicitadaCorrectamente;
+        private delegado cantidadSolicitada;
+        public event delegado OnCantidadSolicitadaCorrectamente
+        {
+            add { cantidadSolicitada += value; Controls.Add(pnlSolicitud); }
+            remove { cantidadSolicitada -= value; }
+        }
 
         public PgSqlConnection Connection { get; set; }
         public string Sucursal { get; set; }
@@ -26,6 +32,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
         private UltraGrid grdInventario;
         private UltraNumericEditor txtCantidad;
         private UltraButton cmdSolicitar;
+        private readonly Panel pnlSolicitud = new Panel { Dock = DockStyle.Bottom, Height = 26 };
 
         public cConsulta_Inventario()
         {
@@ -37,11 +44,9 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             txtCantidad = new UltraNumericEditor { Dock = DockStyle.Left, Width = 80, Value = 1 };
             cmdSolicitar = new UltraButton { Dock = DockStyle.Fill, Text = "Solicitar a la sucursal" };
             cmdSolicitar.Click += cmdSolicitar_Click;
-            Panel pnlSolicitud = new Panel { Dock = DockStyle.Bottom, Height = 26 };
             pnlSolicitud.Controls.Add(cmdSolicitar);
             pnlSolicitud.Controls.Add(txtCantidad);
             Controls.Add(grdInventario);
-            Controls.Add(pnlSolicitud);
         }
 
         /// <summary>Shows the stock of the product in each branch; "" empties the list.</summary>
@@ -80,8 +85,8 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
                 CajaDialogo.Warning("La cantidad solicitada debe ser mayor que cero y no mayor que la existencia de la sucursal.");
                 return;
             }
-            if (OnCantidadSolicitadaCorrectamente != null)
-                OnCantidadSolicitadaCorrectamente(new object[] { sucursalOrigen, Sucursal, sCodigoProducto, cantidad });
+            if (cantidadSolicitada != null)
+                cantidadSolicitada(new object[] { sucursalOrigen, Sucursal, sCodigoProducto, cantidad });
         }
     }
 }
