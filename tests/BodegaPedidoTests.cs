@@ -172,9 +172,11 @@ public class BodegaPedidoTests
             var pedido = Apoyo.Campo<cConsulta_Pedido>(p.Forma, "cConsulta_Pedido1");
             Apoyo.Campo<UltraCombo>(pedido, "cmbProveedor").Value = proveedor;
             Apoyo.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pedido, "txtCantidad").Value = 6;
+            Apoyo.Campo<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(pedido, "txtCosto").Value = 12.5m;
             Apoyo.Dialogos(() => Apoyo.Invocar(pedido, "cmdRealizarPedido_Click", pedido, EventArgs.Empty));
 
             Assert.Equal(6, Apoyo.Sql("select pd.cantidad from public.pedidos_detalle pd join public.pedidos pe using (numero_pedido) where pd.codigoproducto = :p0 and pe.codigoproveedor = :p1", producto, proveedor));
+            Assert.Equal(12.5m, Apoyo.Sql("select pd.costo from public.pedidos_detalle pd join public.pedidos pe using (numero_pedido) where pd.codigoproducto = :p0 and pe.codigoproveedor = :p1", producto, proveedor));
             Assert.Equal(producto, pedido.CodigoProducto);
             var control = Apoyo.Campo<cControlPedidoAportaciones_Core>(p.Forma, "cControlPedidoAportaciones_Core1");
             Apoyo.Dialogos(() => control.CargarDatos(producto, oem, "NGK"));

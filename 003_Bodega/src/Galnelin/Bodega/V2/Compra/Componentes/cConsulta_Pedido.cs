@@ -42,7 +42,7 @@ namespace Galnelin.Bodega.V2.Compra.Componentes
             UltraLabel lblCantidad = new UltraLabel { Dock = DockStyle.Left, Width = 60, Text = "Cantidad" };
             txtCantidad = new UltraNumericEditor { Dock = DockStyle.Left, Width = 70, Value = 1 };
             UltraLabel lblCosto = new UltraLabel { Dock = DockStyle.Left, Width = 50, Text = "Costo" };
-            txtCosto = new UltraNumericEditor { Dock = DockStyle.Left, Width = 90, Value = 0 };
+            txtCosto = new UltraNumericEditor { Dock = DockStyle.Left, Width = 90, NumericType = NumericType.Decimal, Value = 0 };
             cmdRealizarPedido = new UltraButton { Dock = DockStyle.Left, Width = 150, Text = "Realizar Pedido" };
             cmdRealizarPedido.Click += cmdRealizarPedido_Click;
             Controls.AddRange(new Control[] { cmdRealizarPedido, txtCosto, lblCosto, txtCantidad, lblCantidad, cmbProveedor, lblProducto });
