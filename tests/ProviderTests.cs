@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using Devart.Data.PostgreSql;
 using Xunit;
@@ -162,6 +163,35 @@ public class ProviderTests
         new PgSqlDataAdapter("SELECT 1 AS uno", closed).Fill(ds);
         Assert.Equal(1, ds.Tables[0].Rows[0]["uno"]);
         Assert.Equal(ConnectionState.Closed, closed.State);
+    }
+
+    [Fact]
+    public void StoredProcedureIsReadAndGivesItsOutputParameters()
+    {
+        using (var conn = Open())
+        {
+            // Never committed: the function goes with the connection.
+            conn.BeginTransaction();
+            new PgSqlCommand("CREATE FUNCTION public.f_suma(p_a int, p_b numeric, OUT p_total numeric, OUT p_texto text) AS 'SELECT p_a + p_b, ''total '' || (p_a + p_b)' LANGUAGE sql", conn).ExecuteNonQuery();
+            var cmd = new PgSqlCommand("public.f_suma", conn) { CommandType = CommandType.StoredProcedure };
+            PgSqlCommandBuilder.DeriveParameters(cmd);
+            Assert.Equal(new[] { "p_a Input", "p_b Input", "p_total Output", "p_texto Output" }, cmd.Parameters.Cast<PgSqlParameter>().Select(p => p.ParameterName + " " + p.Direction));
+            cmd.Parameters["p_a"].Value = 2;
+            cmd.Parameters["p_b"].Value = 3.5m;
+            var table = new DataTable();
+            new PgSqlDataAdapter(cmd).Fill(table);
+            Assert.Equal(5.5m, table.Rows[0]["p_total"]);
+            Assert.Equal(5.5m, cmd.Parameters["p_total"].Value);
+
+            cmd.Parameters["p_a"].Value = 4;
+            cmd.ExecuteNonQuery();
+            Assert.Equal("total 7.5", cmd.Parameters["p_texto"].Value);
+            cmd.Parameters["p_a"].Value = 1;
+            var reader = cmd.ExecuteReader(CommandBehavior.SequentialAccess);
+            Assert.True(reader.Read());
+            Assert.Equal("total 4.5", reader.GetString(1));
+            Assert.Equal(4.5m, cmd.Parameters["p_total"].Value);
+        }
     }
 
     [Fact]

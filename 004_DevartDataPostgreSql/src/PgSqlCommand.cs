@@ -83,7 +83,7 @@ namespace Devart.Data.PostgreSql
             using (var command = CreateNpgsqlCommand())
                 try
                 {
-                    return command.ExecuteNonQuery();
+                    return WithOutputs(command, command.ExecuteNonQuery());
                 }
                 catch (NpgsqlException e)
                 {
@@ -97,7 +97,7 @@ namespace Devart.Data.PostgreSql
             using (var command = CreateNpgsqlCommand())
                 try
                 {
-                    return command.ExecuteScalar();
+                    return WithOutputs(command, command.ExecuteScalar());
                 }
                 catch (NpgsqlException e)
                 {
@@ -112,8 +112,10 @@ namespace Devart.Data.PostgreSql
             using (var command = CreateNpgsqlCommand())
                 try
                 {
-                    using (var reader = command.ExecuteReader(behavior & ~CommandBehavior.CloseConnection))
-                        return new PgSqlDataReader(reader, (behavior & CommandBehavior.CloseConnection) != 0 ? connection : null);
+                    // Every row is read at once, so sequential access gains nothing; and Npgsql reads the first row
+                    // twice where it fills output parameters.
+                    using (var reader = command.ExecuteReader(behavior & ~(CommandBehavior.CloseConnection | CommandBehavior.SequentialAccess)))
+                        return WithOutputs(command, new PgSqlDataReader(reader, (behavior & CommandBehavior.CloseConnection) != 0 ? connection : null));
                 }
                 catch (NpgsqlException e)
                 {
@@ -134,6 +136,14 @@ namespace Devart.Data.PostgreSql
             foreach (PgSqlParameter parameter in parameters)
                 command.Parameters.Add(parameter.ToNpgsql());
             return command;
+        }
+
+        /// <summary>The result, once the Output, InputOutput and ReturnValue parameters hold what Npgsql read into its own.</summary>
+        private T WithOutputs<T>(NpgsqlCommand command, T result)
+        {
+            for (int i = 0; i < parameters.Count; i++)
+                if (parameters[i].Direction != ParameterDirection.Input) parameters[i].Value = command.Parameters[i].Value;
+            return result;
         }
     }
 }
