@@ -49,6 +49,7 @@ public class DesignTests
         Assert.False(properties["Password"].IsReadOnly);
         Assert.IsType<PgSqlConnectionStringBuilderDatabaseEditor>(properties["Database"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
         Assert.IsType<PgSqlConnectionStringBuilderCharSetEditor>(properties["Charset"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
+        Assert.IsType<PgSqlConnectionStringBuilderSslCACertEditor>(properties["SslCACert"].GetEditor(typeof(System.Drawing.Design.UITypeEditor)));
     }
 
     [Fact]

@@ -1491,6 +1491,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("SSH")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("SSH Private Key"), ResCategory("SshOptions_PrivateKey")]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderSshPrivateKeyEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string SshPrivateKey
     {
       get
@@ -1539,6 +1540,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("SSH")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("SSH Host Key"), ResCategory("SshOptions_HostKey")]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderSshHostKeyEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string SshHostKey
     {
       get
@@ -1605,6 +1607,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("SSL")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("SSL CA Cert"), ResCategory("SslOptions_CACert")]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderSslCACertEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string SslCACert
     {
       get
@@ -1621,6 +1624,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("SSL")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("SSL Cert"), ResCategory("SslOptions_Cert")]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderSslCertEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string SslCert
     {
       get
@@ -1637,6 +1641,7 @@ namespace Devart.Data.PostgreSql.Design
     [Category("SSL")]
     [RefreshProperties(RefreshProperties.All)]
     [DisplayName("SSL Key"), ResCategory("SslOptions_Key")]
+    [Editor("Devart.Data.PostgreSql.Design.PgSqlConnectionStringBuilderSslKeyEditor, Devart.Data.PostgreSql.Design", typeof(UITypeEditor))]
     public string SslKey
     {
       get
