@@ -203,7 +203,7 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>A combo of value list items (or of a bound list); Value is the chosen item's DataValue.</summary>
-    public class UltraComboEditor : ComboBox, ISupportInitialize, IValueDisplay
+    public class UltraComboEditor : ComboBox, ISupportInitialize
     {
         object value, dataSource;
         string displayMember, valueMember;
@@ -322,12 +322,6 @@ namespace Infragistics.Win.UltraWinEditors
             else if (CharacterCasing == CharacterCasing.Lower) e.KeyChar = char.ToLower(e.KeyChar);
             base.OnKeyPress(e);
         }
-
-        // ---- as a grid column's editor: its items are the cells' list ----
-
-        string IValueDisplay.GetDisplayText(object v) { var i = Items.FindByValue(v); return i != null ? i.DisplayText : Convert.ToString(v); }
-        bool IValueDisplay.TryGetValue(string text, out object v) { var i = Items.FindByText(text); v = i?.DataValue; return i != null; }
-        IEnumerable<string> IValueDisplay.DisplayTexts { get { var texts = new List<string>(); foreach (var i in Items) texts.Add(i.DisplayText); return texts; } }
     }
 
     public class UltraColorPicker : TextBox, ISupportInitialize

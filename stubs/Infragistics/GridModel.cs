@@ -731,7 +731,16 @@ namespace Infragistics.Win.UltraWinGrid
             get { return Style == ColumnStyle.CheckBox || Style == ColumnStyle.TriStateCheckBox || (Style == ColumnStyle.Default && EditorComponent == null && DataType == typeof(bool)); }
         }
         internal bool IsButton { get { return Style == ColumnStyle.Button || Style == ColumnStyle.EditButton; } }
-        internal IValueDisplay Editor { get { return (EditorComponent as IValueDisplay) ?? (ValueList as IValueDisplay) ?? (ValueList is ValueList ? new ValueListDisplay((ValueList)ValueList) : null); } }
+        internal IValueDisplay Editor
+        {
+            get
+            {
+                // an UltraComboEditor as the column's editor gives the cells its items as their list
+                var combo = EditorComponent as UltraWinEditors.UltraComboEditor;
+                return (EditorComponent as IValueDisplay) ?? (combo != null ? new ValueListDisplay(combo.Items) : null)
+                    ?? (ValueList as IValueDisplay) ?? (ValueList is ValueList ? new ValueListDisplay(((ValueList)ValueList).ValueListItems) : null);
+            }
+        }
 
         /// <summary>The text a cell shows for a value: through the column's editor or value list, else its format.</summary>
         internal string GetText(object value)
@@ -772,11 +781,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     internal class ValueListDisplay : IValueDisplay
     {
-        readonly ValueList list;
-        public ValueListDisplay(ValueList list) { this.list = list; }
-        public string GetDisplayText(object value) { var i = list.ValueListItems.FindByValue(value); return i != null ? i.DisplayText : Convert.ToString(value); }
-        public bool TryGetValue(string text, out object value) { var i = list.ValueListItems.FindByText(text); value = i?.DataValue; return i != null; }
-        public IEnumerable<string> DisplayTexts { get { return list.ValueListItems.Select(i => i.DisplayText); } }
+        readonly ValueListItemsCollection items;
+        public ValueListDisplay(ValueListItemsCollection items) { this.items = items; }
+        public string GetDisplayText(object value) { var i = items.FindByValue(value); return i != null ? i.DisplayText : Convert.ToString(value); }
+        public bool TryGetValue(string text, out object value) { var i = items.FindByText(text); value = i?.DataValue; return i != null; }
+        public IEnumerable<string> DisplayTexts { get { return items.Select(i => i.DisplayText); } }
     }
 
     public class RowsCollection : IEnumerable<UltraGridRow>
