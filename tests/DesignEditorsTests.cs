@@ -256,12 +256,17 @@ public class DesignEditorsTests
         Assert.Equal("resource://" + pem, RunCertificate(host, "rbResource", pem));
         Assert.Equal("-----BEGIN CERTIFICATE-----\n", File.ReadAllText(Path.Combine(folder, "App", "root1.pem")));
         Assert.Contains("<EmbeddedResource Include=\"root1.pem\" />", File.ReadAllText(Path.Combine(folder, "App", "App.csproj")));
+
+        // The connection dialog's builder gives its own editors the dialog's designer host.
+        using (var dialog = new PgSqlConnectionStringForm(host.DesignerHost) { Component = connection })
+            Assert.Equal("resource://" + pem, RunCertificate(new EditorHost { Instance = dialog.pgAdvanced.SelectedObject }, "rbResource", pem, new PgSqlConnectionStringBuilderSslCACertEditor()));
+        Assert.Contains("<EmbeddedResource Include=\"root2.pem\" />", File.ReadAllText(Path.Combine(folder, "App", "App.csproj")));
     }
 
-    static object RunCertificate(EditorHost host, string source, string file)
+    static object RunCertificate(EditorHost host, string source, string file, System.Drawing.Design.UITypeEditor editor = null)
     {
         object url = null;
-        Drive(() => url = new SslOptionCACertEditor().EditValue(host, host, ""), form =>
+        Drive(() => url = (editor ?? new SslOptionCACertEditor()).EditValue(host, host, ""), form =>
         {
             Field<RadioButton>(form, source).Checked = true;
             Field<TextBox>(form, "textBoxURL").Text = file;

@@ -120,7 +120,7 @@ class MainForm : Form
     PgSqlCommand command = new PgSqlCommand("SELECT * FROM pg_database", connection);
     PgSqlCommandBuilder commandBuilder = new PgSqlCommandBuilder(new PgSqlDataAdapter(new PgSqlCommand("SELECT datname, datallowconn FROM pg_database", connection)));
     PgSqlScript script = new PgSqlScript { Connection = connection, ScriptText = "SELECT 1;\r\nSELECT 2;" };
-    foreach (object component in new object[] { connection, command, new PgSqlConnectionStringBuilder(connectionString), script, commandBuilder })
+    foreach (object component in new object[] { connection, command, new PgSqlConnectionStringBuilder(connectionString) { DesignerHost = host }, script, commandBuilder })
     {
       if (component is IComponent)
         host.Container.Add((IComponent)component);

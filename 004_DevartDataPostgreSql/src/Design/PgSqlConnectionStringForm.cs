@@ -84,6 +84,7 @@ namespace Devart.Data.PostgreSql.Design
       edPassword.Text = builder.Password;
       cbDatabase.Text = builder.Database;
       edSchema.Text = builder.Schema;
+      builder.DesignerHost = designerHost;
       pgAdvanced.SelectedObject = builder;
     }
 

@@ -17,10 +17,14 @@ namespace Devart.Common.Design
   /// The base of the providers' connection-string builders: the typed properties of a subclass keep
   /// the builder's key/value pairs through SetValue, under each key's own name.
   /// </summary>
-  public class DbConnectionStringBuilder : System.Data.Common.DbConnectionStringBuilder
+  public class DbConnectionStringBuilder : System.Data.Common.DbConnectionStringBuilder, IDesignerHostProvider
   {
     protected string initializationCommandInternal = "";
     protected string runOnceCommandInternal = "";
+
+    /// <summary>The designer host the builder is edited in, for its editors; not a key of the connection string.</summary>
+    [Browsable(false)]
+    public IDesignerHost DesignerHost { get; set; }
 
     /// <summary>Stores a key's value as the connection string shows it; an empty string removes the key.</summary>
     protected void SetValue(string keyword, object value)
