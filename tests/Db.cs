@@ -1,7 +1,8 @@
 using System;
 
-// Tests share one database and drive windows on one display: they run one at a time.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+// Tests share one database and drive windows on one display: they run one at a time, on one thread (xunit.runner.json:
+// xunit's own worker thread). Mono hands every BackgroundWorker's completion to the thread that made the first window,
+// so a test that ran on another thread would wait for it in vain.
 
 // The test database: the one that db/setup.sh makes (GALNELIN_DB names another, made the same way).
 static class Db
