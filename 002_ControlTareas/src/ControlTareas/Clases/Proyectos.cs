@@ -62,9 +62,9 @@ namespace ControlTareas.Clases
                 PgSqlCommand cmd = new PgSqlCommand("SELECT * FROM control_tareas.ft_recuperar_proyecto(:proyectoid)",
                                                       psConexion);
                 cmd.Parameters.Add("proyectoid", PgSqlType.BigInt).Value = proyectoid;
-                // The reader is never closed here. Depending on the connection, that can block the
-                // next command issued on the same connection.
-                PgSqlDataReader r = cmd.ExecuteReader();
+                // The reader is closed once the row has been read, so the connection is free for
+                // the next command issued on it.
+                using (PgSqlDataReader r = cmd.ExecuteReader())
 
                 // If no row comes back, recuperado keeps its earlier value. On a fresh instance
                 // that is false, but after an earlier successful load it stays true and the fields
@@ -159,9 +159,9 @@ namespace ControlTareas.Clases
         public int siguienteProyecto()
         {
             int resultado = 0;
-            PgSqlDataReader r = new PgSqlCommand(@"SELECT tb.idsiguiente 
+            using (PgSqlDataReader r = new PgSqlCommand(@"SELECT tb.idsiguiente 
                              FROM control_tareas.tablaids tb 
-                             WHERE tb.tabla = 'proyectos'", psConexion).ExecuteReader();
+                             WHERE tb.tabla = 'proyectos'", psConexion).ExecuteReader())
             if (r.Read())
             {
                 resultado = r.GetInt32(0);
