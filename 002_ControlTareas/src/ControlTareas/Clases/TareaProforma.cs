@@ -38,10 +38,12 @@ namespace ControlTareas.Clases
         {
             try
             {
-                PgSqlCommand cmd = new PgSqlCommand( @"SELECT * FROM control_tareas.ft_recuperar_registro(   :p_tarea_id);",
-                                                      psConnection);
+                using (PgSqlCommand cmd = new PgSqlCommand( @"SELECT * FROM control_tareas.ft_recuperar_registro(   :p_tarea_id);",
+                                                      psConnection))
+                {
                 cmd.Parameters.Add("p_tarea_id", PgSqlType.Int).Value = pTareaId;
-                PgSqlDataReader r = cmd.ExecuteReader();
+                using (PgSqlDataReader r = cmd.ExecuteReader())
+                {
 
                 if (r.Read())
                 {
@@ -54,6 +56,8 @@ namespace ControlTareas.Clases
                     GrupoID = r.GetInt32(6);
                     Orden = r.GetInt32(7);
                     Recuperado = true;
+                }
+                }
                 }
             }
             catch (Exception ex)
