@@ -310,17 +310,18 @@ namespace ControlTareas.Clases
             pscComando.Parameters.Add("p_opc", PgSqlType.Integer).Value = opc;
             pscComando.Parameters.Add("p_codigoempleado", PgSqlType.VarChar).Value = codigoempleado;
 
-            // The reader is not closed here; it stays open while this object is alive.
-            PgSqlDataReader pscLector = pscComando.ExecuteReader();
-
-            if (pscLector.Read())
+            // The reader is closed when this block ends, even if reading throws.
+            using (PgSqlDataReader pscLector = pscComando.ExecuteReader())
             {
+                if (pscLector.Read())
+                {
 
-                // GetInt32 throws if a column is null or is not an integer type.
-                estadisticas.Add(pscLector.GetInt32(0));
-                estadisticas.Add(pscLector.GetInt32(1));
-                estadisticas.Add(pscLector.GetInt32(2));
-                estadisticas.Add(pscLector.GetInt32(3));
+                    // GetInt32 throws if a column is null or is not an integer type.
+                    estadisticas.Add(pscLector.GetInt32(0));
+                    estadisticas.Add(pscLector.GetInt32(1));
+                    estadisticas.Add(pscLector.GetInt32(2));
+                    estadisticas.Add(pscLector.GetInt32(3));
+                }
             }
             return estadisticas;
         }
