@@ -80,7 +80,8 @@ namespace ControlTareas.Clases
                 // converted.
                 pscComando.Parameters.Add("p_imagenid", PgSqlType.VarChar).Value = imagenid;
 
-                PgSqlDataReader pscLector = pscComando.ExecuteReader();
+                using (PgSqlDataReader pscLector = pscComando.ExecuteReader())
+                {
 
                 // When no row is found, the properties keep their previous values and recuperado
                 // is not changed.
@@ -96,6 +97,7 @@ namespace ControlTareas.Clases
                     // catch block and the fields set before it stay changed.
                     etiqueta = pscLector.GetString(6);
                     recuperado = true;
+                }
                 }
 
             }
@@ -119,7 +121,8 @@ namespace ControlTareas.Clases
                 pscComando.Parameters.Add("p_id", PgSqlType.Integer).Value = p_id;
                 pscComando.Parameters.Add("p_tipo", PgSqlType.Integer).Value = p_tipo;
 
-                PgSqlDataReader pscLector = pscComando.ExecuteReader();
+                using (PgSqlDataReader pscLector = pscComando.ExecuteReader())
+                {
 
                 while (pscLector.Read())
                 {
@@ -127,6 +130,7 @@ namespace ControlTareas.Clases
                     // must both be non-null strings.
                     imgCinta = new cImagenesCinta(pscLector.GetString(0), pscLector.GetString(1));
                     vect.Add(imgCinta);
+                }
                 }
 
             }
