@@ -63,7 +63,7 @@ namespace ControlTareas.Clases
                 PgSqlCommand command = new PgSqlCommand(nombreBase, psConnection);
                 command.Parameters.Add("tareaid", PgSqlType.Int).Value = tareaid;
 
-                PgSqlDataReader reader = command.ExecuteReader();
+                using (PgSqlDataReader reader = command.ExecuteReader())
                 if (reader.Read())
                 {
                     proyectoid = reader.GetInt32(0);
@@ -236,8 +236,9 @@ namespace ControlTareas.Clases
 
                 command.ExecuteNonQuery();
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                CajaDialogo.Error(ex.Message);
             }
         }
 
@@ -250,7 +251,7 @@ namespace ControlTareas.Clases
             
             try
             {
-                PgSqlDataReader reader = command.ExecuteReader();
+                using (PgSqlDataReader reader = command.ExecuteReader())
                 if (reader.Read())
                 {
                     horasTrabajadas = reader.GetTimeSpan(0);
@@ -351,7 +352,7 @@ namespace ControlTareas.Clases
                              FROM control_tareas.tablaids tb
                              WHERE tb.tabla = 'tareas'";
             PgSqlCommand command = new PgSqlCommand(nombreBase, psConnection);
-            PgSqlDataReader reader = command.ExecuteReader();
+            using (PgSqlDataReader reader = command.ExecuteReader())
             if (reader.Read())
             {
                 nextid = reader.GetInt32(0);
@@ -382,7 +383,7 @@ namespace ControlTareas.Clases
 
             PgSqlCommand command = new PgSqlCommand(@"SELECT *FROM control_tareas.ft_tareas_abiertas_cerradas(:proyectoid)", psConnection);
             command.Parameters.Add("proyectoid", PgSqlType.Int).Value = proyectoid;
-            PgSqlDataReader reader = command.ExecuteReader();
+            using (PgSqlDataReader reader = command.ExecuteReader())
             if (reader.Read())
             {
                 veces[0] = reader.GetInt32(0);
@@ -441,7 +442,7 @@ namespace ControlTareas.Clases
                 command.Parameters.Add("id", PgSqlType.Int).Value = id;
                 command.Parameters.Add("opcion", PgSqlType.Int).Value = opcion;
                 command.Parameters.Add("codigoempleado", PgSqlType.VarChar).Value = codigo;
-                PgSqlDataReader reader = command.ExecuteReader();
+                using (PgSqlDataReader reader = command.ExecuteReader())
                 if (reader.Read())
                 {
                     horas[0] = reader.GetTimeSpan(0);
