@@ -31,7 +31,7 @@ namespace ControlTareas
             // earlier fields set.
             try
             {
-                PgSqlDataReader pdrData = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrData = pscCommand.ExecuteReader())
                 if (pdrData.Read())
                 {
                     this.sNombreCompleto = pdrData.GetString(0);
@@ -149,7 +149,7 @@ namespace ControlTareas
             {
                 PgSqlCommand psCommand = new PgSqlCommand(query, psConnection);
 
-                PgSqlDataReader pdrDatareader = psCommand.ExecuteReader();
+                using (PgSqlDataReader pdrDatareader = psCommand.ExecuteReader())
 
                 while (pdrDatareader.Read())
                 {
