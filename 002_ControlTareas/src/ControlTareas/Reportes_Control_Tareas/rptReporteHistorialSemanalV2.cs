@@ -64,7 +64,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             ArrayList retorno = new ArrayList();
 
             PgSqlCommand pscCommand = new PgSqlCommand("SELECT * FROM control_tareas.ft_devuelve_tipos_reporte()",psConnection);
-            PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+            using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
 
             try
             {
@@ -99,7 +99,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             pscCommnad.Parameters.Add("p_opc", PgSqlType.Integer).Value = opc;
             pscCommnad.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = usuario;
 
-            PgSqlDataReader pdrReader = pscCommnad.ExecuteReader();
+            using (PgSqlDataReader pdrReader = pscCommnad.ExecuteReader())
 
             if (pdrReader.Read())
             {
@@ -117,7 +117,7 @@ namespace ControlTareas.Reportes_Control_Tareas
             pscCommnad.Parameters.Add("p_opc", PgSqlType.Integer).Value = opc;
             pscCommnad.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = usuario;
 
-            PgSqlDataReader pdrReader = pscCommnad.ExecuteReader();
+            using (PgSqlDataReader pdrReader = pscCommnad.ExecuteReader())
 
             if (pdrReader.Read())
             {
@@ -178,7 +178,7 @@ namespace ControlTareas.Reportes_Control_Tareas
                 pscCommand.Parameters.Add("p_opc", PgSqlType.Integer).Value = 2;
                 pscCommand.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = textBox11.Value.ToString();
 
-                PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
 
                 if (pdrReader.Read())
                 {
@@ -209,7 +209,7 @@ namespace ControlTareas.Reportes_Control_Tareas
                 pscCommand.Parameters.Add("p_opc", PgSqlType.Integer).Value = 2;
                 pscCommand.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = textBox11.Value.ToString();
 
-                PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
 
                 if (pdrReader.Read())
                 {
@@ -240,7 +240,7 @@ namespace ControlTareas.Reportes_Control_Tareas
                 pscCommand.Parameters.Add("p_opc", PgSqlType.Integer).Value = opc;
                 pscCommand.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = textBox11.Value.ToString();
 
-                PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
 
                 if (pdrReader.Read())
                 {
@@ -273,7 +273,7 @@ namespace ControlTareas.Reportes_Control_Tareas
                 pscCommand.Parameters.Add("p_opc", PgSqlType.Integer).Value = opc;
                 pscCommand.Parameters.Add("p_codigo", PgSqlType.VarChar).Value = textBox11.Value.ToString();
 
-                PgSqlDataReader pdrReader = pscCommand.ExecuteReader();
+                using (PgSqlDataReader pdrReader = pscCommand.ExecuteReader())
 
                 if (pdrReader.Read())
                 {
