@@ -73,6 +73,8 @@ namespace ControlTareas
         }
         private void btnHistorial_Click(object sender, EventArgs e)
         {
+            if (cbSabados.Value == null)
+                return;
             ugridTareas.Visible = true;
             uGridTrabajadas.Visible = true;
             ugridTareasPendientes.Visible = false;
@@ -148,6 +150,8 @@ namespace ControlTareas
 
         private void btnTareasExtras_Click(object sender, EventArgs e)
         {
+            if (cbSabados.Value == null)
+                return;
             this.setusuarios1.tareas_reasignar.Clear();
             ugridTareas.Visible = false;
             uGridTrabajadas.Visible = false;
