@@ -62,6 +62,7 @@ namespace ControlTareas
             btnEmergencia.Text = "No es Emergencia";
 
 
+            dias = 1;
             // Moves the target date to the first Saturday after today by the clock from Tools.Now.
             // For example, with today a Wednesday and dias at 1, the loop sets Thursday, Friday,
             // then Saturday and stops with dias at 4. If the editor already holds a Saturday, it
@@ -139,8 +140,8 @@ namespace ControlTareas
 
         /// <summary>
         /// The F2 handlers call this method, not the one on the save button. Unlike that one, it
-        /// does not add text still in cbTags, does not treat "Sin asignar" as empty, and does not
-        /// offer to add tasks.
+        /// does not add text still in cbTags, and does not offer to add tasks. A combo with no
+        /// value is saved without a responsible person.
         /// </summary>
         private void btnCrearProyecto_Click(object sender, EventArgs e)
         {
@@ -150,7 +151,7 @@ namespace ControlTareas
                 {
                     string responsable = null;
 
-                    if (this.cbResponsables.Text != "")
+                    if (this.cbResponsables.Text != "" && this.cbResponsables.Value != null)
                     {
                         
                        responsable = cbResponsables.Value.ToString();
