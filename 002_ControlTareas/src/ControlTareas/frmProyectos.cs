@@ -178,6 +178,9 @@ namespace ControlTareas
             {
                 proyectos.recuperarProyectos(2, programador.sCodigo).Fill(setusuarios1.proyectos);
             }
+            chkOcultos.Checked = false;
+            chkOcultos.Checked = true;
+            controladorFilas();
         }
 
         private void utxtBusqueda_ValueChanged(object sender, EventArgs e)
@@ -221,7 +224,7 @@ namespace ControlTareas
                     // This branch only un-hides rows and never hides any. A selected Saturday
                     // minus 6 days is the Sunday before it, so rows created after that Sunday's
                     // start are shown.
-                    if (DateTime.Parse(row.Cells["fechacreado"].Text) > DateTime.Parse(cbSabados.Value.ToString()).AddDays(-6))
+                    if (cbSabados.Value != null && DateTime.Parse(row.Cells["fechacreado"].Text) > DateTime.Parse(cbSabados.Value.ToString()).AddDays(-6))
                     {
                         row.Hidden = false;
                     }
