@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -62,18 +63,25 @@ namespace ControlTareas
             ArrayList grupos = new ArrayList();
             PgSqlCommand comando = new PgSqlCommand("SELECT * FROM control_tareas.f_gruposcreados(:codigoempleado)", psConnection);
             comando.Parameters.Add("codigoempleado", PgSqlType.VarChar).Value = programador.sCodigo;
-            PgSqlDataReader reader = comando.ExecuteReader();
-            while (reader.Read())
+            using (PgSqlDataReader reader = comando.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    grupos.Add(reader.GetString(0));
+                }
+            }
+            foreach (string grupo in grupos)
             {
                 // Tab key and text are both the group number. Handlers parse SelectedTab.Key with
                 // Convert.ToInt32, so keys must stay numeric.
-                tbBarra.Tabs.Add(reader.GetString(0), reader.GetString(0)); 
-                CargarDetalle(Convert.ToInt32(reader.GetString(0)));
+                tbBarra.Tabs.Add(grupo, grupo); 
             }
      // An employee with no groups still gets one tab, since adding, saving and generating all read
      // tbBarra.SelectedTab.Key.
      if(tbBarra.Tabs.Count==0)
             btnAgregarGrupo_Click(new object(), new EventArgs());
+     if (tbBarra.SelectedTab != null)
+            CargarDetalle();
         }
         public void CargarDetalle(int pTabId)
         {
@@ -135,21 +143,21 @@ namespace ControlTareas
                 string[] horas = new string[2];
                 // If the text has no '.', the array has a single element and the minutes and
                 // seconds stay 0.
-                horas = tiempo.TotalHours.ToString().Split('.');
+                horas = tiempo.TotalHours.ToString(CultureInfo.InvariantCulture).Split('.');
                 horasAux += int.Parse(horas[0]);
                 double decimalH = 0;
                 if (horas.Length != 1)
                 {
-                    decimalH = double.Parse("0." + horas[1]);
+                    decimalH = double.Parse("0." + horas[1], CultureInfo.InvariantCulture);
                 }
                 decimalH *= 60.00;
                 string[] minuto = new string[2];
-                minuto = decimalH.ToString().Split('.'); ;
+                minuto = decimalH.ToString(CultureInfo.InvariantCulture).Split('.'); ;
                 minutosAux += int.Parse(minuto[0]);
                 double decimalM = 0;
                 if (minuto.Length != 1)
                 {
-                    decimalM = double.Parse("0." + minuto[1]);
+                    decimalM = double.Parse("0." + minuto[1], CultureInfo.InvariantCulture);
                 }
                 decimalM *= 60.00;
                 secondAuxs += (int)decimalM;
@@ -188,11 +196,13 @@ namespace ControlTareas
                                 from control_tareas.tareas_proforma tp
                                 where tp.grupo_id = :p_group", psConnection);
                 comando.Parameters.Add("p_group", PgSqlType.Int).Value = pGrupoId;
-                PgSqlDataReader reader = comando.ExecuteReader();
-                if (reader.Read() && !reader.IsDBNull(0))
+                using (PgSqlDataReader reader = comando.ExecuteReader())
                 {
-                    TimeSpan tiempo = reader.GetTimeSpan(0);
-                    timeTotal = cambiosHoras(tiempo);
+                    if (reader.Read() && !reader.IsDBNull(0))
+                    {
+                        TimeSpan tiempo = reader.GetTimeSpan(0);
+                        timeTotal = cambiosHoras(tiempo);
+                    }
                 }
                 return timeTotal;
             }
