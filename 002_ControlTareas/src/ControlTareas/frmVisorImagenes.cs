@@ -62,6 +62,7 @@ namespace ControlTareas
             // path.
             ultraPictureBox1.Image = Image.FromFile(imagen.url);
             lbNombreImagen.Text = imagen.nombre;
+            puntero = listImagenes.IndexOf(imagen);
         }
 
         private void lbLeft_Click(object sender, EventArgs e)
