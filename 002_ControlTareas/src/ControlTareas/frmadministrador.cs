@@ -103,7 +103,8 @@ namespace ControlTareas
                 // Every row is checked, selected or not. A missing required value fails validation
                 // without setting any error message.
                 if (ug.Cells["proyectoid"].Value == null || ug.Cells["titulo"].Value == null
-                    || ug.Cells["fechameta"].Value == null || ug.Cells["tiempoestimado"].Value == null)
+                    || ug.Cells["fechameta"].Value == null || ug.Cells["tiempoestimado"].Value == null
+                    || ug.Cells["proyectoid"].Value is DBNull || ug.Cells["tiempoestimado"].Value is DBNull)
                 {
                     return false;
                 }
@@ -218,8 +219,7 @@ namespace ControlTareas
         }
         /// <summary>
         /// This fires for any edited cell, including the agregar checkbox, and saves the whole row
-        /// again. Exceptions are swallowed, so a bad value leaves the edit unsaved without any
-        /// message.
+        /// again. Exceptions are reported with a message, and a bad value leaves the edit unsaved.
         /// </summary>
         private void ugridTareas_AfterCellUpdate(object sender, CellEventArgs e)
         {
@@ -246,8 +246,9 @@ namespace ControlTareas
                     false,
                     Tools.Now(psConnection).ToShortDateString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CajaDialogo.Error(ex.Message);
             }
         }
         private void ugridTareas_KeyDown(object sender, KeyEventArgs e)
