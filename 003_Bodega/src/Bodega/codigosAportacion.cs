@@ -37,9 +37,12 @@ namespace Bodega
                 Devart.Data.PostgreSql.PgSqlCommand psqlCommand;
 
                 psqlCommand = new Devart.Data.PostgreSql.PgSqlCommand(strSQL, psConnection);
+                using (psqlCommand)
+                {
                 // The string is bound to an Int parameter, so it must hold digits.
                 psqlCommand.Parameters.Add("aportacionid", Devart.Data.PostgreSql.PgSqlType.Int).Value = aportacionid;
-                Devart.Data.PostgreSql.PgSqlDataReader r = psqlCommand.ExecuteReader();
+                using (Devart.Data.PostgreSql.PgSqlDataReader r = psqlCommand.ExecuteReader())
+                {
 
                 // Only the first row is read; any further rows are ignored.
                 if (r.Read())
@@ -55,6 +58,8 @@ namespace Bodega
                     observacion = r.GetString(6);
                     corregida = r.GetBoolean(7);
 
+                }
+                }
                 }
                 
             }
