@@ -357,7 +357,7 @@ namespace Bodega
                         break;
                     case "cantidad":
                     case "cantidad_b":
-                        if ((int)activo.Value < 0)
+                        if (activo.Value == null || activo.Value == DBNull.Value || (int)activo.Value < 0)
                             e.Cancel = true;
                         break;
                     case "tipo":
