@@ -710,6 +710,7 @@ namespace Bodega
                     {
                         psTransaction.Rollback();
                         CajaDialogo.Error("Error al registrar aportación."+ex.Message);
+                        return false;
                     }
 
                 }
@@ -717,6 +718,7 @@ namespace Bodega
                 {
                     errorProvider2.SetError(this.cmbMarca, "Debe seleccionar una marca de la lista.");
                     this.cmbMarca.Focus();
+                    return false;
 
                 }
 
@@ -725,6 +727,7 @@ namespace Bodega
             {
                 errorProvider2.SetError(this.cmbMarca, "Debe ingresar el Número OEM.");
                 this.txtOEM.Focus();
+                return false;
             }
             return true;
         }
