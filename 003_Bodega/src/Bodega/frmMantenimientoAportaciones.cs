@@ -617,9 +617,21 @@ namespace Bodega
         private void cmdLimpiar_Click(object sender, EventArgs e)
         {
 
-            // The worker is asked to stop before its rows are cleared. The form then reloads and
-            // processes again straight away.
-            cmdDetener_Click(sender, e);
+            // A running worker is asked to stop, and the rows are only cleared once it has
+            // finished. The form then reloads and processes again.
+            if (bkgTrabajador.IsBusy)
+            {
+                cmdDetener_Click(sender, e);
+                RunWorkerCompletedEventHandler mAlTerminar = null;
+                mAlTerminar = (s, a) =>
+                {
+                    bkgTrabajador.RunWorkerCompleted -= mAlTerminar;
+                    if (!IsDisposed)
+                        cmdLimpiar_Click(sender, e);
+                };
+                bkgTrabajador.RunWorkerCompleted += mAlTerminar;
+                return;
+            }
             dsAportaciones1.Aportaciones.Clear();
 
             txtDescripcionProducto.Value = DBNull.Value;
