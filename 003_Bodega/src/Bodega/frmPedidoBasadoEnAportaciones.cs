@@ -399,17 +399,15 @@ namespace Bodega
             {
                 cmdActualizarEstadosAportaciones.ExecuteNonQuery();
                 transaccion.Commit();
-
-
-
-                PintarFila(fila);
-
             }
             catch (Exception X)
             {
                 transaccion.Rollback();
                 CajaDialogo.Error("Error al actualizar datos de fila en base de datos...No se efectuo ningun cambio en base de datos." + X.Message);
+                return;
             }
+
+            PintarFila(fila);
         }
 
         /// <summary>
