@@ -543,7 +543,7 @@ namespace Galnelin.Bodega.V2.Catalogo.Formas
         {
             // Subgroups depend on both the specification and the group. Without a group the user
             // is warned and the list is left as it is.
-            if (this.cbxGrupo.Value != null)
+            if (this.cbxGrupo.Value != null && this.cbxGrupo.Value != DBNull.Value)
             {
                 Devart.Data.PostgreSql.PgSqlCommand cmd =
                     new Devart.Data.PostgreSql.PgSqlCommand(@"SELECT * FROM taller.tools_catalogo_busqueda_subgrupos(:value, :grupo);", this.psConnection);
