@@ -120,21 +120,27 @@ namespace Devart.Data.PostgreSql.Design
         if (!fullName)
           command.Parameters.AddWithValue("schema", sch);
         PgSqlDataReader dataReader = command.ExecuteReader();
-
-        while (dataReader.Read())
+        try
         {
-          string schName = dataReader.GetString(0);
-          string tabName = dataReader.GetString(1);
+          while (dataReader.Read())
+          {
+            string schName = dataReader.GetString(0);
+            string tabName = dataReader.GetString(1);
 
-          // "public" is kept unquoted even though it is a reserved word check candidate.
-          if (schName != @"public")
-            schName = QuoteNameIfNeeded(schName);
-          if (tabName != @"public")
-            tabName = QuoteNameIfNeeded(tabName);
-          if (fullName)
-            result.Add(schName + @"." + tabName);
-          else
-            result.Add(tabName);
+            // "public" is kept unquoted even though it is a reserved word check candidate.
+            if (schName != @"public")
+              schName = QuoteNameIfNeeded(schName);
+            if (tabName != @"public")
+              tabName = QuoteNameIfNeeded(tabName);
+            if (fullName)
+              result.Add(schName + @"." + tabName);
+            else
+              result.Add(tabName);
+          }
+        }
+        finally
+        {
+          dataReader.Close();
         }
       }
       return result;
