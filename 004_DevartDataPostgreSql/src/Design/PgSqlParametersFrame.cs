@@ -288,7 +288,8 @@ namespace Devart.Data.PostgreSql.Design
         cbObjectTypeName.Cursor = Cursors.WaitCursor;
         if (Command.Connection != null)
         {
-          Command.Connection.Open();
+          if (Command.Connection.State != ConnectionState.Open)
+            Command.Connection.Open();
           string schemaName = null;
           if (cbAllTypes.Checked)
             schemaName = "%";
