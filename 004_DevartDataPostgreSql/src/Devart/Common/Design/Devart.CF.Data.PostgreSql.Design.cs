@@ -60,10 +60,8 @@ namespace Devart.Common.Design
       InitializeComponent();
       designerHost = host;
       keyType = key;
-      // ChangeType runs only for non-Public key types. A dialog built with the one-argument
-      // constructor keeps the certificate captions.
-      if (keyType != KeyFileTypes.Public)
-        ChangeType(keyType);
+      // A dialog built with the one-argument constructor keeps the certificate captions.
+      ChangeType(keyType);
     }
 
     protected override void Dispose(bool disposing)
