@@ -231,7 +231,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                 // instead.
                 if (tFacturacion == Core.Tools.TipoFacturacion.HojaRepuesto || tFacturacion == Core.Tools.TipoFacturacion.Forzada)
                 {
-                    if (cEncabezadoFactura2.ClienteCredito.CuentaCredito == null || cEncabezadoFactura2.ClienteCredito.CuentaCredito == "")
+                    if (cEncabezadoFactura2.ClienteCredito == null || cEncabezadoFactura2.ClienteCredito.CuentaCredito == null || cEncabezadoFactura2.ClienteCredito.CuentaCredito == "")
                     {
                         try
                         {
@@ -763,8 +763,8 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                             }
 
                                             // Everything from here on runs only after a successful
-                                            // commit. An exception in these follow-up steps still
-                                            // reaches `Rollback` on a transaction that has already
+                                            // commit. An exception in these follow-up steps is only
+                                            // reported, because the transaction has already
                                             // committed.
                                             if (TodoBienFacturar)
                                             {
@@ -843,7 +843,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                         }
                                         catch (Exception myEx)
                                         {
-                                            myTransaccion.Rollback();
+                                            if (!TodoBienFacturar) myTransaccion.Rollback();
                                             CajaDialogo.CajaDialogo.Error(myEx.Message);
                                         }
                                     }
