@@ -321,14 +321,21 @@ namespace Galnelin.CuentasxCobrar.FormaPagoDepositoBotonPago
                 return;
 
 
-            string[] arreglo_file_name_1 = Pro_filename.Split('.');
+            try
+            {
+                string[] arreglo_file_name_1 = Pro_filename.Split('.');
 
-            // Takes the parts before and after the first dot, e.g. "dep123.jpg" becomes
-            // "dep123_2.jpg", and "a.b.jpg" becomes "a_2.b". A name with no dot throws here, and
-            // this handler has no catch.
-            Pro_filename_nuevo = arreglo_file_name_1[0] + "_2." + arreglo_file_name_1[1];
+                // Takes the parts before and after the first dot, e.g. "dep123.jpg" becomes
+                // "dep123_2.jpg", and "a.b.jpg" becomes "a_2.b". A name with no dot throws here, and
+                // the catch below shows the message.
+                Pro_filename_nuevo = arreglo_file_name_1[0] + "_2." + arreglo_file_name_1[1];
 
-            subirImagen(clipboardImage, Pro_filename_nuevo);
+                subirImagen(clipboardImage, Pro_filename_nuevo);
+            }
+            catch (Exception ex)
+            {
+                CajaDialogo.Error(ex.Message);
+            }
 
         }
 
