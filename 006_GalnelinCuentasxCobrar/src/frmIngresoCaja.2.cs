@@ -386,7 +386,7 @@ namespace Galnelin.CuentasxCobrar
             {
                 PgSqlCommand cmd = new PgSqlCommand(sql, this.psConnection);
                 cmd.Parameters.Add("p_sucursal", Devart.Data.PostgreSql.PgSqlType.VarChar).Value = this.sSucursal;
-                PgSqlDataReader DR = cmd.ExecuteReader();
+                using (PgSqlDataReader DR = cmd.ExecuteReader())
                 while (DR.Read())
                 {
                     rptValeParaCompra a2r = new rptValeParaCompra(this.psConnection, DR.GetString("empleado_autorizo_firma"), DR.GetString("empleado_autoriza"),
