@@ -251,7 +251,7 @@ namespace Devart.Common.Addin
               {
                 try
                 {
-                  loadedAssembly = Assembly.Load(AssemblyName.GetAssemblyName(fileName));
+                  loadedAssembly = Assembly.Load(AssemblyName.GetAssemblyName(productVersion == IdeVersion.VS2017 ? fileName : toolboxAssemblies[j]));
                 }
                 catch
                 {
@@ -259,7 +259,7 @@ namespace Devart.Common.Addin
                   loadedAssembly = null;
                 }
               }
-              loadedAssemblies.Add(toolboxAssemblies[j], loadedAssembly);
+              loadedAssemblies[toolboxAssemblies[j]] = loadedAssembly;
             }
 
             if (loadedAssembly != null)
