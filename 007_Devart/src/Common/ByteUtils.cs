@@ -41,8 +41,8 @@ namespace Devart.Common
 
 		public static ulong ReadUInt64BigEndian(byte[] array)
 		{
-			return (ulong)(((array[0] << 24) | (array[1] << 16) | (array[2] << 8) | array[3]
-				| (array[4] << 24) | (array[5] << 16) | (array[6] << 8) | array[7]));
+			return ((ulong)(uint)((array[0] << 24) | (array[1] << 16) | (array[2] << 8) | array[3]) << 32)
+				| (ulong)(uint)((array[4] << 24) | (array[5] << 16) | (array[6] << 8) | array[7]);
 		}
 
 		public static void XorBytes(byte[] source, int sourceOffset, int length, byte[] result, int resultOffset)
