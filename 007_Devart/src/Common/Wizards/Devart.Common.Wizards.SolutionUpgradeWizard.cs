@@ -516,7 +516,7 @@ namespace Devart.Common.Wizards
                         }
                       }
 
-                      if (devartAssemblyName != devartNewAssemblyName)
+                      if (devartNewAssemblyName != null && devartAssemblyName != devartNewAssemblyName)
                       {
                         // update assembly name
                         content = content.Substring(0, devartAssemblyPos) + devartNewAssemblyName +
