@@ -137,7 +137,8 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                grdHandheld.ActiveRow.CancelUpdate();
+                if (grdHandheld.ActiveRow != null)
+                    grdHandheld.ActiveRow.CancelUpdate();
             }
         }
 
@@ -450,7 +451,8 @@ namespace Galnelin.Core.HandHeld.Mantenimientos
             }
             else if (e.KeyCode == Keys.Escape)
             {
-                grdServidores.ActiveRow.CancelUpdate();
+                if (grdServidores.ActiveRow != null)
+                    grdServidores.ActiveRow.CancelUpdate();
             }
         }
 
