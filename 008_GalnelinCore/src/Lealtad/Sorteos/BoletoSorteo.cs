@@ -43,13 +43,14 @@ namespace Galnelin.Core.Lealtad.Sorteos
             cmd.Parameters.Add("numboleto", PgSqlType.VarChar).Value = Numero_Boleto.Trim();
             cmd.Parameters.Add("sorteo_id", PgSqlType.Int).Value = SorteoId;
             PgSqlDataReader dr = cmd.ExecuteReader();
+            string codigoSucursal = null;
             if (dr.Read())
             {
                 NumeroBoleto = dr.GetString(0);
                 ClienteID = dr.GetInt32(1);
-                // The branch is loaded by a second command while this reader is still open on the
+                // The branch is loaded by a second command once this reader is closed on the
                 // same connection.
-                Sucursal.RecuperarRegistro(dr.GetString(2));
+                codigoSucursal = dr.GetString(2);
                 NumeroDocumento = dr.GetString(3);
                 NumeroSorteo = dr.GetInt32(4);
                 Nulo = dr.GetBoolean(5);
@@ -57,6 +58,9 @@ namespace Galnelin.Core.Lealtad.Sorteos
                 id_contacto = dr.GetInt32(7);
                 Recuperado = true;
             }
+            dr.Close();
+            if (Recuperado)
+                Sucursal.RecuperarRegistro(codigoSucursal);
             return Recuperado;
         }
         /// <summary>
@@ -73,6 +77,7 @@ namespace Galnelin.Core.Lealtad.Sorteos
             {
                 result = dr.GetInt32(0);
             }
+            dr.Close();
             return result;
         }
 
