@@ -50,6 +50,7 @@ namespace Galnelin.Core.Lealtad.Sorteos
                 ListaPremios.Add(dr.GetInt32(0));
                 result = true;
             }
+            dr.Close();
             return result;
         }
 
@@ -112,8 +113,9 @@ namespace Galnelin.Core.Lealtad.Sorteos
                 AplicaATodos = dr.GetBoolean(11);
                 Recuperado = true;
             }
-            // Runs even when no draw row was found, using the SorteoID already held, and while the
-            // first reader is still open.
+            dr.Close();
+            // Runs even when no draw row was found, using the SorteoID already held, after the
+            // first reader is closed.
             RecuperarPremiosSorteo();
             return Recuperado;
         }
