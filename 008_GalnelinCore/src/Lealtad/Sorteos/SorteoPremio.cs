@@ -42,16 +42,18 @@ namespace Galnelin.Core.Lealtad.Sorteos
                               lealtad.sorteo_premios p
                               where p.premio_id = :premio_id;", psConnection);
             cmd.Parameters.Add("premio_id", PgSqlType.Int).Value = Premio_id;
-            PgSqlDataReader dr = cmd.ExecuteReader();
-            if (dr.Read())
+            using (PgSqlDataReader dr = cmd.ExecuteReader())
             {
-                PremioID = dr.GetInt32(0);
-                PremioDescripcion = dr.GetString(1);
-                Cantidad = dr.GetInt32(2);
-                Entregado = dr.GetBoolean(3);
-                SorteoId = dr.GetInt32(4);
-                Activo = dr.GetBoolean(5);
-                Recuperado = true;
+                if (dr.Read())
+                {
+                    PremioID = dr.GetInt32(0);
+                    PremioDescripcion = dr.GetString(1);
+                    Cantidad = dr.GetInt32(2);
+                    Entregado = dr.GetBoolean(3);
+                    SorteoId = dr.GetInt32(4);
+                    Activo = dr.GetBoolean(5);
+                    Recuperado = true;
+                }
             }
             return Recuperado;
         }
