@@ -58,7 +58,7 @@ public class ReporteTests
                 Assert.NotEmpty(reporte.Document.Pages);
             }
             Assert.Equal("COM$$" + documento + "%" + proveedor, ((GrapeCity.ActiveReports.SectionReportModel.Barcode)Campo(porConexion, "barcode1")).Text);
-            Assert.Equal("COM$$" + documento + "-" + proveedor, ((GrapeCity.ActiveReports.SectionReportModel.Barcode)Campo(porPool, "barcode1")).Text);
+            Assert.Equal("COM$$" + documento + "%" + proveedor, ((GrapeCity.ActiveReports.SectionReportModel.Barcode)Campo(porPool, "barcode1")).Text);
 
             var visor = new frmReporteador(porPool);
             visor.Show();

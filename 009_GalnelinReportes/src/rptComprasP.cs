@@ -103,9 +103,9 @@ namespace Galnelin.Reportes
 
             mcCambio = new MonedaCambio(pscConnection, soSucursal);
 
-            // In this constructor the separator between document number and supplier code is "-".
-            // For example, "A12" and "P01" give "COM$$A12-P01".
-            barcode1.Text = "COM$$" + pNumeroDocumento.Trim() + "-" + pCodigoProveedor.Trim();
+            // In this constructor the separator between document number and supplier code is "%".
+            // For example, "A12" and "P01" give "COM$$A12%P01".
+            barcode1.Text = "COM$$" + pNumeroDocumento.Trim() + "%" + pCodigoProveedor.Trim();
         }
 
         /// <summary>
