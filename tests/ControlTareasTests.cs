@@ -140,6 +140,11 @@ public class ControlTareasTests
                     Assert.Contains("Cerrado " + palabra, textos);
                     Assert.DoesNotContain("Viejo " + palabra, textos);
                 }
+
+                // After a new project the list is filled again: the finished ones hide again and take no task.
+                CT.H(f, "btnCrearTarea_Click");
+                Assert.True(CT.Fila(grid, "proyectoid", cerrado).Hidden);
+                Assert.Equal(Activation.Disabled, CT.Fila(grid, "proyectoid", cerrado).Cells["agregar"].Activation);
             }
         }
     }
@@ -289,8 +294,8 @@ public class ControlTareasTests
             string u = CT.Usuario(c, 2), titulo = "Proyecto " + CT.Unico();
             int t = CT.Tarea(c, CT.Proyecto(c, u, titulo), u, u);
             int comentario = (int)CT.Escalar(c, "SELECT control_tareas.ft_publicar_comentario(:u, 'con fotos', true, :t, NULL)", "u", u, "t", t);
-            string primera = CT.Imagen(), segunda = CT.Imagen();
-            foreach (string imagen in new[] { primera, segunda })
+            string primera = CT.Imagen(), segunda = CT.Imagen(), tercera = CT.Imagen();
+            foreach (string imagen in new[] { primera, segunda, tercera })
             {
                 CT.Ejecutar(c, "SELECT control_tareas.ft_guardar_imagen(:url, :c, 3, :n, :u)", "url", imagen, "c", comentario, "n", Path.GetFileName(imagen), "u", u);
             }
@@ -300,7 +305,8 @@ public class ControlTareasTests
                 vistos.Add(CT.F<Control>(visor, "lbProyecto").Text);
                 var cinta = CT.F<Infragistics.Win.Misc.UltraTilePanel>(visor, "uPanelCintaImagenes").Tiles.Select(x => (ControlTareas.Controles_controlTareas.cImagenesCinta)x.Control).ToList();
                 vistos.AddRange(cinta.Select(x => x.url));
-                CT.H(visor, "ClicEnImagen", EventArgs.Empty, cinta[1]);
+                // The arrows go on from the thumbnail clicked.
+                CT.H(visor, "ClicEnImagen", EventArgs.Empty, cinta[2]);
                 vistos.Add(CT.F<Control>(visor, "lbNombreImagen").Text);
                 vistos.Add((CT.F<Infragistics.Win.UltraWinEditors.UltraPictureBox>(visor, "ultraPictureBox1").Image != null).ToString());
                 CT.H(visor, "lbLeft_Click");
@@ -315,7 +321,7 @@ public class ControlTareasTests
                 Assert.NotEqual(Activation.Disabled, celda.Activation);
                 CT.H(f, "uGridComentarios_ClickCellButton", new CellEventArgs(celda));
             }
-            Assert.Equal(new[] { "Proyecto: " + titulo, primera, segunda, Path.GetFileName(segunda), "True", Path.GetFileName(primera) }, vistos);
+            Assert.Equal(new[] { "Proyecto: " + titulo, primera, segunda, tercera, Path.GetFileName(tercera), "True", Path.GetFileName(segunda) }, vistos);
         }
     }
 
@@ -409,6 +415,12 @@ public class ControlTareasTests
                 CT.H(f, "cmdGenerarTareas_Click");
                 CT.H(f, "cmdGenerarTareas_Click");
                 Assert.Equal(true, grid.Rows[0].Cells["tarea_generada"].Value);
+            }
+            // Reopened with a second group, the form shows the first tab's tasks.
+            CT.Ejecutar(c, "INSERT INTO control_tareas.tareas_proforma (codigoempleado_creo, tiempoestimado, descripcion, grupo_id, orden) SELECT :u, '01:00', 'Otra', max(grupo_id) + 1, 1 FROM control_tareas.tareas_proforma", "u", u);
+            using (var f = new frmTareasProforma(c, new Programador(u, c)))
+            {
+                Assert.Equal("Editada " + p, CT.F<UltraGrid>(f, "grDetalle").Rows.Single().Cells["descripcion"].Value);
             }
             Assert.Equal(1L, CT.Escalar(c, "SELECT count(*) FROM control_tareas.tareas WHERE proyectoid = :p AND titulo = :d AND tiempoestimado = '01:30'", "p", p, "d", "Editada " + p));
             Assert.Equal(1L, CT.Escalar(c, "SELECT count(*) FROM control_tareas.tareas WHERE proyectoid = :p", "p", p));
