@@ -46,21 +46,21 @@ namespace Devart.Common
       }
       // Width of the half-open range [minValue, maxValue); long so that int.MinValue..int.MaxValue
       // does not overflow.
-      long num = (long)maxValue - (long)minValue;
-      uint num2;
+      long range = (long)maxValue - minValue;
+      uint draw;
 
-      long num3, num4;
+      long drawCount, remainder;
       // Rejection sampling: values in the top partial block of 2^32 are redrawn so every residue
       // is equally likely. For a width of 10, 2^32 % 10 = 6, so draws >= 4294967290 are retried.
       do
       {
         random.GetBytes(randomBytes);
-        num2 = BitConverter.ToUInt32(randomBytes, 0);
-        num3 = 4294967296L;
-        num4 = num3 % (long)num;
+        draw = BitConverter.ToUInt32(randomBytes, 0);
+        drawCount = 4294967296L;
+        remainder = drawCount % range;
       }
-      while ((long)num2 >= num3 - num4);
-      return (int)((long)minValue + (long)((long)num2 % (long)num));
+      while (draw >= drawCount - remainder);
+      return (int)(minValue + draw % range);
     }
 
     /// <summary>

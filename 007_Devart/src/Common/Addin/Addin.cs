@@ -128,17 +128,17 @@ namespace Devart.Common.Addin
       // Opens the page through the command registered for HTML files, with the URL appended.
       // Without that key, the shell opens the URL.
       RegistryKey HtmlKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes\htmlfile\shell\open\command");
-      string s2 = m_Info.FeedbackUrl;
+      string command = m_Info.FeedbackUrl;
       if (HtmlKey != null)
       {
-        s2 = (string)HtmlKey.GetValue("") + " " + s2;
+        command = (string)HtmlKey.GetValue("") + " " + command;
         HtmlKey.Close();
         // With wait set and a 0 ms timeout, this returns without blocking. A failed CreateProcess
         // throws to the caller.
-        ProcessLauncher.LaunchProcess(s2, ProcessLauncher.ShowWindowStyle.Normal, true, 0);
+        ProcessLauncher.LaunchProcess(command, ProcessLauncher.ShowWindowStyle.Normal, true, 0);
       }
       else
-        ProcessLauncher.OpenUrl(s2);
+        ProcessLauncher.OpenUrl(command);
     }
 
     internal void OpenProductPage()
@@ -386,8 +386,8 @@ namespace Devart.Common
     private static extern void GetStartupInfo([In, Out] StartupInfo lpStartupInfo);
 
     [DllImport("kernel32", CharSet = CharSet.Auto, SetLastError = true)]
-    private static extern int CreateProcess([MarshalAs(UnmanagedType.VBByRefStr)] ref string text, [MarshalAs(UnmanagedType.VBByRefStr)] ref string text2, SecurityAttributes securityAttributes, SecurityAttributes securityAttributes2,
-       bool inheritHandles, int dwCreationFlags, int lpEnvironment, [MarshalAs(UnmanagedType.VBByRefStr)] ref string text3, StartupInfo startupInfo, ProcessInformation processInfo);
+    private static extern int CreateProcess([MarshalAs(UnmanagedType.VBByRefStr)] ref string applicationName, [MarshalAs(UnmanagedType.VBByRefStr)] ref string commandLine, SecurityAttributes processAttributes, SecurityAttributes threadAttributes,
+       bool inheritHandles, int dwCreationFlags, int lpEnvironment, [MarshalAs(UnmanagedType.VBByRefStr)] ref string currentDirectory, StartupInfo startupInfo, ProcessInformation processInfo);
 
     [DllImport("kernel32", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
     private static extern int CloseHandle(IntPtr handle);
@@ -404,7 +404,7 @@ namespace Devart.Common
     /// </summary>
     public static int LaunchProcess(string cmd, ShowWindowStyle windowState, bool wait, int millisec)
     {
-      int exitCode;
+      int processId;
       StartupInfo startupInfo = new StartupInfo();
       ProcessInformation processInfo = new ProcessInformation();
 
@@ -419,12 +419,12 @@ namespace Devart.Common
       // 1 is STARTF_USESHOWWINDOW; without it, ShowWindow is ignored.
       startupInfo.Flags = 1;
       startupInfo.ShowWindow = (short)windowState;
-      string text = null;
-      string text2 = null;
+      string currentDirectory = null;
+      string applicationName = null;
       // 32 is NORMAL_PRIORITY_CLASS. Handles are not inherited, and a null directory starts the
       // child in this process's current directory.
-      int num = CreateProcess(ref text2, ref cmd, null, null, false, 32, 0, ref text, startupInfo, processInfo);
-      if (num == 0)
+      int created = CreateProcess(ref applicationName, ref cmd, null, null, false, 32, 0, ref currentDirectory, startupInfo, processInfo);
+      if (created == 0)
       {
         throw new Exception("Can't create process.");
       }
@@ -432,16 +432,16 @@ namespace Devart.Common
       if (wait)
       {
         WaitForSingleObject(processInfo.Process, millisec);
-        exitCode = processInfo.ProcessId;
+        processId = processInfo.ProcessId;
       }
       else
       {
         WaitForInputIdle(processInfo.Process, 10000);
-        exitCode = processInfo.ProcessId;
+        processId = processInfo.ProcessId;
       }
       CloseHandle(processInfo.Process);
 
-      return exitCode;
+      return processId;
     }
 
     [StructLayout(LayoutKind.Sequential)]
