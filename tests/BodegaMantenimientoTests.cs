@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
-// Issue 10: the contributions maintenance (frmMantenimientoAportaciones) and what it opens.
+// The contributions maintenance (frmMantenimientoAportaciones) and what it opens.
 public class BodegaMantenimientoTests
 {
     class Pantalla : IDisposable

@@ -14,7 +14,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
-// Issue 11: the orders based on contributions (frmPedidoBasadoEnAportaciones) and the contributions query
+// The orders based on contributions (frmPedidoBasadoEnAportaciones) and the contributions query
 // (frmConsultaAportaciones).
 public class BodegaPedidoTests
 {
