@@ -63,6 +63,14 @@ public class CuentasTests : IDisposable
     [Fact]
     public void DesenrolaAlClienteDesdeLaCaja()
     {
+        // Without the photo's address nothing is recorded: the cashier is told so, and nothing is committed.
+        var (otro, otroCliente) = Contacto();
+        using (var sinRuta = new frmInformacionContacto(otro, otroCliente, c.Suc, c.Empleado, c.Conexion) { fotoIdentidad = new Bitmap(40, 30) })
+        using (var d = new DialogosCaja(Caja.Si, Caja.Ok, Caja.Ok))
+        {
+            Caja.Clic(sinRuta, "btnDesenrolar_Click");
+            Assert.True(d.Todos.Contains("No se pudo desenrolar al cliente") && !d.Todos.Contains("con exito"), d.Todos);
+        }
         var (contacto, cliente) = Contacto();
         int huella = Convert.ToInt32(c.Valor("select accounts.ft_mant_enrolar_cliente(:p0, :p1, 'PLANTILLA', :p2, :p3)", contacto, cliente, c.Empleado, c.Suc));
         var api = new CloudABISAPI("galnelin-app", "galnelin-secreto", "http://127.0.0.1:8090/");

@@ -171,7 +171,8 @@ namespace Galnelin.CuentasxCobrar
 
         private void eliminarHuellasDB()
         {
-            // When rutaFoto is empty, nothing is recorded, uploaded or emailed.
+            // When rutaFoto is empty, or the function returns false, nothing is recorded, uploaded
+            // or emailed, and the exception at the end lets the caller roll back.
             if (rutaFoto.Length > 0)
             {
                 var separador = rutaFoto.Split('/');
@@ -204,8 +205,10 @@ namespace Galnelin.CuentasxCobrar
                     CuerpoCorreoDesenrolamiento cuerpoCorreoDesenrolamiento =
                         new CuerpoCorreoDesenrolamiento();
                     cuerpoCorreoDesenrolamiento.enviarCorreoE(detalles_desenrolamiento, psConnection);
+                    return;
                 }
             }
+            throw new Exception("No se registro el desenrolamiento.");
         }
 
         private void detallesClienteDesenrolado()

@@ -331,7 +331,7 @@ namespace Galnelin.CuentasxCobrar
                         {
                             // A debit note with no credit account is paid at the cash box. A note
                             // with an account goes to credit signature.
-                            if (lnotadebito.CuentaCredito.CuentaCredito == "" || lnotadebito.CuentaCredito == null)
+                            if (lnotadebito.CuentaCredito == null || lnotadebito.CuentaCredito.CuentaCredito == "")
                             {
                                 decimal monto = lnotadebito.Monto;
                                 // A zero-amount note skips the payment dialog, but the list is
@@ -390,16 +390,18 @@ namespace Galnelin.CuentasxCobrar
                 PgSqlCommand cNC = new PgSqlCommand(@"SELECT * FROM public.ft_devuelve_numerofactura_de_nc(  :p_numero_notacredito, :p_sucursal)", psConnection);
                 cNC.Parameters.Add("p_numero_notacredito", PgSqlType.VarChar).Value = numeroNotaCredito;
                 cNC.Parameters.Add("p_sucursal", PgSqlType.VarChar).Value = sSucursal;
-                PgSqlDataReader drNC = cNC.ExecuteReader();
                 // Column order matters: 0 is the invoice, 1 is the tax ID, 2 is the loyalty
                 // advisor and 3 is the points flag. A database NULL in any of them makes GetString
                 // or GetBoolean throw, which is caught below.
+                using (PgSqlDataReader drNC = cNC.ExecuteReader())
+                {
                 if (drNC.Read())
                 {
                     snumerofacturareferencia = drNC.GetString(0);
                     snit = drNC.GetString(1);
                     snumeroasesorlealtad = drNC.GetString(2);
                     puntos = drNC.GetBoolean(3);
+                }
                 }
                 if (!string.IsNullOrEmpty(snit))
                 {

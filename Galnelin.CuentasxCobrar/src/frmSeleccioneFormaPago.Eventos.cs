@@ -233,7 +233,8 @@ namespace Galnelin.CuentasxCobrar
             PgSqlCommand sql = new PgSqlCommand("select * from public.sp_devuelve_ajuste_delay_impresora_caja ( :sucursal )",
                 psConnection);
             sql.Parameters.Add("sucursal", PgSqlType.VarChar).Value = sSucursal;
-            return Convert.ToInt32(sql.ExecuteScalar());
+            object delay = sql.ExecuteScalar();
+            return delay == DBNull.Value ? 0 : Convert.ToInt32(delay);
         }
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)

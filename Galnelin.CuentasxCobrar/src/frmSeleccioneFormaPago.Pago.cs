@@ -359,9 +359,9 @@ namespace Galnelin.CuentasxCobrar
                                 if (cFactura_.FacturaPreAnulada)
                                 {
                                     global::Core.Clases.CajaDialogo.CajaDialogo.Warning("La factura No. '" + numero_factura + "' fue marcada para anular por el Jefe Comercial. No puede ser cobrada.");
-                                    // Returning here leaves the transaction open, without a commit
-                                    // or rollback, and points credited to earlier invoices in the
-                                    // list stay pending.
+                                    // The transaction is rolled back, with the points credited to
+                                    // earlier invoices in the list.
+                                    tran.Rollback();
                                     return;
                                 }
                                 //ahora si postear los puntos de la factura, que no este preanulada.
