@@ -271,6 +271,8 @@ public class ControlTareasTests
             int t = CT.Tarea(c, CT.Proyecto(c, u), u, u);
             CT.Trabajar(c, t, u, 90);
             CT.Ejecutar(c, "UPDATE control_tareas.tareas SET activa = true, horainiciotrabajo = now() - interval '13 hours' WHERE tareaid = :t", "t", t);
+            // A culture whose decimal separator is a comma reads the hour and a half the same.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
             using (var f = new frmTareaDetalles(c, new Programador(u, c), new Proyectos(c), t))
             {
                 CT.F<System.Windows.Forms.Timer>(f, "timer1").Stop();
@@ -283,6 +285,7 @@ public class ControlTareasTests
                 }
                 Assert.Equal("14:31:" + int.Parse(partes[2]).ToString("00"), reloj.Text);
             }
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-HN");
         }
     }
 
@@ -404,6 +407,8 @@ public class ControlTareasTests
                     CT.F<NumericUpDown>(f, "nHoras").Value = 1;
                     CT.F<NumericUpDown>(f, "nMinuto").Value = 30;
                     CT.H(f, "ultraButton1_Click");
+                    // Another employee's group of the same number counts in neither total.
+                    CT.Ejecutar(c, "INSERT INTO control_tareas.tareas_proforma (codigoempleado_creo, tiempoestimado, descripcion, grupo_id, orden) SELECT 'OTRO', '05:00', 'Ajena', max(grupo_id), 1 FROM control_tareas.tareas_proforma WHERE codigoempleado_creo = :u", "u", u);
                 }
                 Assert.Equal("03:00:00", CT.F<Control>(f, "lblTiempoTotal").Text);
                 CT.H(f, "grDetalle_ClickCellButton", new CellEventArgs(CT.Fila(grid, "descripcion", "Segunda " + p).Cells["eliminar"]));

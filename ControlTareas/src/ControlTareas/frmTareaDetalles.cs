@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -299,24 +300,24 @@ namespace ControlTareas
                 // Splits the fractional hours into whole hours and a fraction by cutting the text
                 // at '.'. Example: 2.75 gives "2" and "75", so 2 hours plus 0.75 * 60 = 45
                 // minutes.
-                pruebaArray = horasEstado[1].TotalHours.ToString().Split('.');
+                pruebaArray = horasEstado[1].TotalHours.ToString(CultureInfo.InvariantCulture).Split('.');
                 horas = horas + int.Parse(pruebaArray[0]);
                 Double temporal = 0;
                 // A whole number of hours has no '.' in its text, so the fraction stays 0.
                 if (pruebaArray.Length != 1)
                 {
-                    temporal = double.Parse("0." + pruebaArray[1]);
+                    temporal = double.Parse("0." + pruebaArray[1], CultureInfo.InvariantCulture);
                 }
                 temporal = temporal * 60;
                 String[] minutosExtras = new string[2];
                 // The minutes are split the same way, so that the leftover fraction of a minute
                 // becomes seconds. Example: 45.5 gives 45 minutes and 0.5 * 60 = 30 seconds.
-                minutosExtras = temporal.ToString().Split('.');
+                minutosExtras = temporal.ToString(CultureInfo.InvariantCulture).Split('.');
                 minutos = minutos + int.Parse(minutosExtras[0]);
                 double segundosTemporales = 0;
                 if (minutosExtras.Length != 1)
                 {
-                    segundosTemporales = double.Parse("0." + minutosExtras[1]);
+                    segundosTemporales = double.Parse("0." + minutosExtras[1], CultureInfo.InvariantCulture);
                 }
                 segundosTemporales = segundosTemporales * 60;
                 segundos += (int)segundosTemporales;

@@ -190,12 +190,13 @@ namespace ControlTareas
             string timeTotal = "";
             try
             {
-                // Sums the stored estimates of the whole group, not the grid rows, so unsaved
+                // Sums the stored estimates of the employee's group, not the grid rows, so unsaved
                 // edits are not counted. A group with no rows sums to NULL and yields "".
                 PgSqlCommand comando = new PgSqlCommand(@"select sum(tp.tiempoestimado)
                                 from control_tareas.tareas_proforma tp
-                                where tp.grupo_id = :p_group", psConnection);
+                                where tp.grupo_id = :p_group and tp.codigoempleado_creo = :p_codigo_empleado", psConnection);
                 comando.Parameters.Add("p_group", PgSqlType.Int).Value = pGrupoId;
+                comando.Parameters.Add("p_codigo_empleado", PgSqlType.VarChar).Value = programador.sCodigo;
                 using (PgSqlDataReader reader = comando.ExecuteReader())
                 {
                     if (reader.Read() && !reader.IsDBNull(0))

@@ -93,9 +93,8 @@ namespace ControlTareas.Clases
                     tipoAdjunto = pscLector.GetInt32(3);
                     nombre = pscLector.GetString(4);
                     fechaPublicada = pscLector.GetDateTime(5);
-                    // GetString throws on a null column, so an image with no label jumps to the
-                    // catch block and the fields set before it stay changed.
-                    etiqueta = pscLector.GetString(6);
+                    // An image with no label gets an empty one.
+                    etiqueta = pscLector.IsDBNull(6) ? "" : pscLector.GetString(6);
                     recuperado = true;
                 }
                 }
