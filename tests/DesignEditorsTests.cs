@@ -92,6 +92,15 @@ public class DesignEditorsTests
         host = Picking(builder, items => items.First(), out var builderCharsets);
         new PgSqlConnectionStringBuilderCharSetEditor().EditValue(host, host, "");
         Assert.Equal(charsets, builderCharsets);
+        // Each drop-down closes the connection that it opened: dropping it down again leaves no server session behind.
+        var sesiones = new PgSqlCommand("select count(*) from pg_stat_activity where datname = current_database()", connection);
+        long antes = Convert.ToInt64(sesiones.ExecuteScalar());
+        for (int i = 0; i < 3; i++)
+        {
+            host = Picking(builder, items => items.First(), out _);
+            new PgSqlConnectionStringBuilderCharSetEditor().EditValue(host, host, "");
+        }
+        Assert.True(Convert.ToInt64(sesiones.ExecuteScalar()) <= antes);
         builder.Schema = schema;
         host = Picking(builder, items => Db.Name, out var builderDatabases);
         Assert.Equal(Db.Name, new PgSqlConnectionStringBuilderDatabaseEditor().EditValue(host, host, ""));

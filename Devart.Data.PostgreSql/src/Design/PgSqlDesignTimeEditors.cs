@@ -389,6 +389,7 @@ protected override void GetValues(object instance, IList values)
 			conn = new PgSqlConnection(((PgSqlConnectionStringBuilder)instance).ConnectionString);
 		if (conn == null)
 			return;
+		using (conn)
 		using(PgSqlCommand cmd = conn.CreateCommand())
 		{	
 		    try
