@@ -451,6 +451,19 @@ public class FacturacionTests : IDisposable
             Clic(form, "cmdFacturar_Click");
             Assert.True(30.Equals(Valor("select fechavence::date - fechaemision::date from public.facturas where sucursal = :p0 and formapago = 6", suc)), d.Todos);
         }
+        // After an exclusive customer's card, the expert's card does not apply CCP.
+        Sql("insert into lealtad.clientes (tipo_cliente, numero_tarjeta, nombre, cedula) values (1, :p0, 'CLIENTE EXCLUSIVO', '0801198000321')", "T" + suc);
+        Encabezado(form, "MECANICO EXPERTO", vendedor);
+        Linea(form, productoA, 1);
+        using (new Dialogos(Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
+        {
+            f.txtTarjeta.Text = "T" + suc;
+            Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
+        }), Responder(DialogResult.Cancel)))
+            Explorador(form, "asignar_cliente_exclusivo");
+        using (new Dialogos(deslizar))
+            Explorador(form, "asignar_cliente_experto");
+        Assert.Equal("NO APLICA CCP", Campo<Label>(form, "lblAplicaCCP").Text);
     }
 
     [Fact]
@@ -619,6 +632,21 @@ public class FacturacionTests : IDisposable
         Llamar(encabezado.txtClienteExclusivo, "ValidateEditText");
         numero = Facturar(form);
         Assert.Equal(0, Valor("select cliente_exclusivo_id from public.facturas where numerofactura = :p0", numero));
+        // A second expert card replaces the first one's discount and identification.
+        Sql(@"insert into lealtad.clientes (tipo_cliente, numero_tarjeta, nombre, cedula, porcentaje_descuento)
+              values (2, :p0, 'EXPERTO UNO', '0801197000001', 5), (2, :p1, 'EXPERTO DOS', '0801197000002', 10)", "E" + suc, "F" + suc);
+        form = Formulario();
+        Encabezado(form, "EXPERTOS", vendedor);
+        Linea(form, productoA, 2);
+        foreach (string tarjeta in new[] { "E", "F" })
+            using (new Dialogos(Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
+            {
+                f.txtTarjeta.Text = tarjeta + suc;
+                Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
+            })))
+                Explorador(form, "asignar_cliente_experto");
+        Assert.Equal("0801197000002", Campo<Galnelin.Bodega.V2.Facturacion.Components.cOpcionesFactura>(form, "cOpcionesFactura1").rtnCliente.Text);
+        Assert.Equal(207m, Total(form));
     }
 
     [Fact]

@@ -443,6 +443,7 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                     cEncabezadoFactura2.txtClienteExclusivo.Value = mostrarForm.ClienteID_Encontrado;
                                     cDetalleFactura1.ClienteExclusivo = mostrarForm.ClienteID_Encontrado;
                                     cDetalleFactura1.ClienteExclusivoRecalcularPrecios();
+                                    Pro_HayClienteExclusivo = true;
                                     global::Core.Lealtad.Clases.ClienteLealtad cliente = new global::Core.Lealtad.Clases.ClienteLealtad(pscConnection);
                                     if (cliente.RecuperarRegistro(cDetalleFactura1.ClienteExclusivo))
                                     {
@@ -535,6 +536,8 @@ namespace Galnelin.Bodega.V2.Facturacion.Forms
                                 else if (Convert.ToInt32(cOpcionesFactura1.txtClienteExpertoID.Value) != mostrarForm.ClienteID_Encontrado)
                                 {
                                     cOpcionesFactura1.txtClienteExpertoID.Value = mostrarForm.ClienteID_Encontrado;
+                                    cDetalleFactura1.ClienteExperto = mostrarForm.ClienteID_Encontrado;
+                                    cDetalleFactura1.ClienteExclusivoRecalcularPrecios();
 
                                     global::Core.Lealtad.Clases.ClienteLealtad cliente = new global::Core.Lealtad.Clases.ClienteLealtad(pscConnection);
                                     if (cliente.RecuperarRegistro(cDetalleFactura1.ClienteExperto) && cDetalleFactura1.ClienteExclusivo <= 0)
