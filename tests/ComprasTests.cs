@@ -289,9 +289,13 @@ public class ComprasTests : IDisposable
         var lista = Compras.Lista(Filtro.PEDIDOS_PROVEEDORES, proveedor, pedido);
         var boton = Compras.Campo<Control>(lista, "cmdAnalizadorPedidos");
         var trabajador = Compras.Campo<System.ComponentModel.BackgroundWorker>(lista, "bgEjecutaAnalizadordePedido");
+        // The grid's table changes only on the window's thread, never on the worker's.
+        var hilos = new HashSet<int>();
+        Compras.Campo<Galnelin.Core.Compras_Dashboard.DataSet.dsAnalizadorPedido>(lista, "dsAnalizadorPedido1").dtListadoProductos.RowChanged += (s, e) => hilos.Add(Thread.CurrentThread.ManagedThreadId);
 
         Compras.Invocar(lista, "CmdAnalizadorPedidos_Click", boton, EventArgs.Empty);
         Compras.Esperar(() => !trabajador.IsBusy && Application.OpenForms.OfType<frmEspera>().Count() == 0);
+        Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, hilos);
 
         UltraGridRow fila = Compras.Fila(lista, producto);
         Assert.Equal(17, fila.Cells["cant_sistema"].Value);
@@ -538,6 +542,13 @@ public class ComprasTests : IDisposable
         Compras.Invocar(lista, "cmdIrAtras_Click", null, EventArgs.Empty);
         Assert.Equal("", Compras.Campo<Control>(lista, "lblRegistrosTotales").Text);
         lista.grdListadoProductos1.ActiveRow = Compras.Fila(lista, producto);
+        // Backspace in a cell that is being edited belongs to the cell's text: the list stays.
+        lista.grdListadoProductos1.ActiveCell = Compras.Fila(lista, producto).Cells["cantidad_pedido"];
+        Assert.True(lista.grdListadoProductos1.PerformAction(UltraGridAction.EnterEditMode));
+        Compras.Invocar(lista, "grdListadoProductos_KeyDown", lista.grdListadoProductos1, new KeyEventArgs(Keys.Back));
+        Assert.Single(origenes);
+        Assert.NotEmpty(Compras.Filas(lista));
+        lista.grdListadoProductos1.PerformAction(UltraGridAction.ExitEditMode);
         Compras.Invocar(lista, "grdListadoProductos_KeyDown", lista.grdListadoProductos1, new KeyEventArgs(Keys.Back));
 
         Assert.Equal(new object[] { Filtro.STOCK_SEGURIDAD, Filtro.STOCK_SEGURIDAD }, origenes);

@@ -998,6 +998,7 @@ namespace Infragistics.Win.UltraWinGrid
         public string ToolTipText { get { return toolTip; } set { toolTip = value; Row.Layout.Owner.OnRowChanged(Row); } }
         public object Tag { get; set; }
         public bool IsActiveCell { get { return Row.Layout.Owner.ActiveCell == this; } }
+        public bool IsInEditMode { get { return IsActiveCell && (Row.Layout.Owner as UltraGrid)?.IsCurrentCellInEditMode == true; } }
         public bool Selected { get { return IsActiveCell; } set { if (value) Activate(); } }
         public Appearance Appearance
         {

@@ -188,12 +188,13 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
 
             try
             {
-                // This runs on the worker thread and fills the table bound to the grid, so the
-                // grid sees the change from off the UI thread. The table is cleared first so rows
-                // from an earlier run are not merged with the new ones.
-                dsAnalizadorPedido1.dtListadoProductos.Clear();  
+                // This runs on the worker thread, so it fills a copy of the table bound to the
+                // grid; RunWorkerCompleted puts its rows in place of the earlier run's on the UI
+                // thread.
+                System.Data.DataTable tablaAnalisis = dsAnalizadorPedido1.dtListadoProductos.Clone();
+                e.Result = tablaAnalisis;
                 PgSqlDataAdapter fuenteDatos = new PgSqlDataAdapter(PGcommand);
-                fuenteDatos.Fill(dsAnalizadorPedido1.dtListadoProductos);                
+                fuenteDatos.Fill(tablaAnalisis);                
             }
             catch (Exception ex)
             {
@@ -596,7 +597,8 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
                         }
 
                 //Retorna a vista aterior
-                if (e.KeyCode == Keys.Back)
+                // In a cell that is being edited, Backspace only deletes text.
+                if (e.KeyCode == Keys.Back && grdListadoProductos1.ActiveCell?.IsInEditMode != true)
                 {
                     OnIrAtras?.Invoke(this.Pro_OrigenFiltro, e);
                     this.dsAnalizadorPedido1.dtListadoProductos.Clear();
@@ -654,6 +656,12 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
 
 
             cmdAnalizadorPedidos.Image = Properties.Resources.corriente;
+
+            if (e.Error == null && e.Result != null)
+            {
+                dsAnalizadorPedido1.dtListadoProductos.Clear();
+                dsAnalizadorPedido1.dtListadoProductos.Merge((System.Data.DataTable)e.Result);
+            }
 
             foreach (UltraGridRow row in grdListadoProductos1.Rows)
             {         
