@@ -657,7 +657,8 @@ namespace Galnelin.Core.Compras_Dashboard.Componentes
 
             cmdAnalizadorPedidos.Image = Properties.Resources.corriente;
 
-            if (e.Error == null && e.Result != null)
+            // A stopped or failed run hands on nothing: the list keeps the rows that it has.
+            if (e.Error == null && e.Result != null && !bgEjecutaAnalizadordePedido.CancellationPending)
             {
                 dsAnalizadorPedido1.dtListadoProductos.Clear();
                 dsAnalizadorPedido1.dtListadoProductos.Merge((System.Data.DataTable)e.Result);
