@@ -202,6 +202,12 @@ public class FacturacionTests : IDisposable
         Boton(f, "Aceptar");
     });
 
+    static Action<Form> Tarjeta(string numero) => Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
+    {
+        f.txtTarjeta.Text = numero;
+        Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
+    });
+
     static Action<Form> PagoEfectivo => Con<frmOpcionesPreviasFormaPagoFacturacion>(f => Boton(f, "Efectivo"));
 
     static Action<Form> Confirmar => Con<Galnelin.Core.Facturacion.Formas.frmConfirmacionFacturaMostrador>(f => Boton(f, "Confirmar"));
@@ -405,11 +411,7 @@ public class FacturacionTests : IDisposable
             Clic(form, "cmdFacturar_Click");
             Assert.Contains("deslice la tarjeta de un cliente experto", d.Todos);
         }
-        Action<Form> deslizar = Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
-        {
-            f.txtTarjeta.Text = "X" + suc;
-            Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
-        });
+        Action<Form> deslizar = Tarjeta("X" + suc);
         using (new Dialogos(deslizar))
             Explorador(form, "asignar_cliente_experto");
         Assert.Equal("APLICA CCP", Campo<Label>(form, "lblAplicaCCP").Text);
@@ -455,11 +457,7 @@ public class FacturacionTests : IDisposable
         Sql("insert into lealtad.clientes (tipo_cliente, numero_tarjeta, nombre, cedula) values (1, :p0, 'CLIENTE EXCLUSIVO', '0801198000321')", "T" + suc);
         Encabezado(form, "MECANICO EXPERTO", vendedor);
         Linea(form, productoA, 1);
-        using (new Dialogos(Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
-        {
-            f.txtTarjeta.Text = "T" + suc;
-            Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
-        }), Responder(DialogResult.Cancel)))
+        using (new Dialogos(Tarjeta("T" + suc), Responder(DialogResult.Cancel)))
             Explorador(form, "asignar_cliente_exclusivo");
         using (new Dialogos(deslizar))
             Explorador(form, "asignar_cliente_experto");
@@ -609,11 +607,7 @@ public class FacturacionTests : IDisposable
         var form = Formulario();
         Encabezado(form, "CLIENTE EXCLUSIVO", vendedor);
         Linea(form, productoA, 2);
-        Action<Form> deslizar = Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
-        {
-            f.txtTarjeta.Text = "T" + suc;
-            Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
-        });
+        Action<Form> deslizar = Tarjeta("T" + suc);
         using (var d = new Dialogos(deslizar, Responder(DialogResult.Cancel)))
             Explorador(form, "asignar_cliente_exclusivo");
         var encabezado = Campo<Galnelin.Bodega.V2.Facturacion.Components.cEncabezadoFactura>(form, "cEncabezadoFactura2");
@@ -639,11 +633,7 @@ public class FacturacionTests : IDisposable
         Encabezado(form, "EXPERTOS", vendedor);
         Linea(form, productoA, 2);
         foreach (string tarjeta in new[] { "E", "F" })
-            using (new Dialogos(Con<SistemaLealtadCliente.frmDeslizarTarjeta>(f =>
-            {
-                f.txtTarjeta.Text = tarjeta + suc;
-                Llamar(f, "txtTarjeta_KeyDown", f.txtTarjeta, new KeyEventArgs(Keys.Enter));
-            })))
+            using (new Dialogos(Tarjeta(tarjeta + suc)))
                 Explorador(form, "asignar_cliente_experto");
         Assert.Equal("0801197000002", Campo<Galnelin.Bodega.V2.Facturacion.Components.cOpcionesFactura>(form, "cOpcionesFactura1").rtnCliente.Text);
         Assert.Equal(207m, Total(form));
