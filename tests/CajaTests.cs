@@ -28,7 +28,7 @@ class Caja : IDisposable
         Conexion = new PgSqlConnection(Db.ConnectionString);
         Conexion.Open();
         Id = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpper();
-        Suc = sucursal ?? "C" + Id.Substring(0, 4);
+        Suc = sucursal ?? "C" + Id;
         Empleado = "E" + Id;
         Cajero = "J" + Id;
         CajaId = "K" + Id;

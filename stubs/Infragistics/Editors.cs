@@ -17,8 +17,11 @@ namespace Infragistics.Win
         public static Appearance Attach(Control control, Appearance appearance)
         {
             if (appearance == null) return null;
-            EventHandler apply = (s, e) =>
+            EventHandler apply = null;
+            apply = (s, e) =>
             {
+                // A change made on another thread (a worker that makes a label blink) reaches the control on its own thread.
+                if (control.InvokeRequired) { control.BeginInvoke(apply, s, e); return; }
                 if (!appearance.BackColor.IsEmpty) control.BackColor = appearance.BackColor;
                 if (!appearance.ForeColor.IsEmpty) control.ForeColor = appearance.ForeColor;
                 if (appearance.HasFont) { var f = appearance.FontData.Apply(control.Font); if (f != null) control.Font = f; }
