@@ -140,7 +140,10 @@ class Caja : IDisposable
             Servicio("CloudAbisService.exe", "8090 galnelin-app galnelin-secreto"),
             Servicio("ScanrService.exe", ConfigurationManager.AppSettings["ScanrUrl"])
         };
-        AppDomain.CurrentDomain.DomainUnload += (s, e) => procesos.ForEach(p => { if (!p.HasExited) p.Kill(); });
+        // Stopped when the tests' AppDomain unloads, or when the test host exits where it is not unloaded (Tests.runsettings).
+        EventHandler parar = (s, e) => procesos.ForEach(p => { if (!p.HasExited) p.Kill(); });
+        AppDomain.CurrentDomain.DomainUnload += parar;
+        AppDomain.CurrentDomain.ProcessExit += parar;
         Thread.Sleep(1500);
     }
 
