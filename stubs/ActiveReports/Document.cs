@@ -69,7 +69,9 @@ namespace GrapeCity.ActiveReports.Document
 
     internal class TextItem : PageItem
     {
-        static readonly Graphics measure = Graphics.FromImage(new Bitmap(1, 1));
+        // The bitmap is held as long as the graphics made on it: once collected, the graphics would use freed memory.
+        static readonly Bitmap measureBitmap = new Bitmap(1, 1);
+        static readonly Graphics measure = Graphics.FromImage(measureBitmap);
         internal string Text;
         internal readonly object Value;
         internal readonly Style Style;
