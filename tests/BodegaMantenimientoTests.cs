@@ -35,8 +35,13 @@ public class BodegaMantenimientoTests
         /// <summary>Loads the pending contributions and waits for the processing that follows.</summary>
         public void Cargar()
         {
-            Apoyo.Dialogos(() => Apoyo.Invocar(Forma, "cmdCargarAportaciones_Click", Forma, EventArgs.Empty));
             BackgroundWorker trabajador = Apoyo.Campo<BackgroundWorker>(Forma, "bkgTrabajador");
+            // The worker changes the window from its own thread, as the screen is written: the window is not drawn meanwhile,
+            // as Mono's controls are not to be drawn from two threads at once.
+            var hecho = new System.Threading.ManualResetEventSlim();
+            trabajador.DoWork += (s, e) => hecho.Set();
+            Apoyo.Dialogos(() => Apoyo.Invocar(Forma, "cmdCargarAportaciones_Click", Forma, EventArgs.Empty));
+            hecho.Wait(120000);
             Apoyo.Esperar(() => !trabajador.IsBusy, 120000);
             Apoyo.Esperar();
         }
