@@ -607,8 +607,7 @@ public class FacturacionTests : IDisposable
         var form = Formulario();
         Encabezado(form, "CLIENTE EXCLUSIVO", vendedor);
         Linea(form, productoA, 2);
-        Action<Form> deslizar = Tarjeta("T" + suc);
-        using (var d = new Dialogos(deslizar, Responder(DialogResult.Cancel)))
+        using (var d = new Dialogos(Tarjeta("T" + suc), Responder(DialogResult.Cancel)))
             Explorador(form, "asignar_cliente_exclusivo");
         var encabezado = Campo<Galnelin.Bodega.V2.Facturacion.Components.cEncabezadoFactura>(form, "cEncabezadoFactura2");
         var opciones = Campo<Galnelin.Bodega.V2.Facturacion.Components.cOpcionesFactura>(form, "cOpcionesFactura1");
